@@ -1,0 +1,7 @@
+namespace landevo.sforce.webapp.download
+{
+    public partial class download
+    {
+        protected global::System.Web.UI.HtmlControls.HtmlForm form1;
+    }
+}

@@ -1,0 +1,57 @@
+using Landevo.Platform;
+using Newtonsoft.Json;
+using System;
+using System.Runtime.Serialization;
+
+namespace Landevo.Platform.Objects
+{
+    /// <summary>
+    /// Storage backend definition; the type is kept as an enum and exposed as a string for
+    /// persistence.
+    /// </summary>
+    [Serializable]
+    [DataContract]
+    public class FileStorage : DatabaseObject
+    {
+        public const String TBName = "FileStorage";
+        public StorageType StorageTypeEnum;
+
+        public FileStorage() : base("FileStorage") { }
+
+        [DataMember]
+        public String StorageType
+        {
+            get { return StorageTypeEnum.ToString(); }
+            // Enum.Parse is case-sensitive here and throws on null or on an unknown name, so
+            // stored values must match enum names exactly.
+            set { StorageTypeEnum = (StorageType)Enum.Parse(typeof(StorageType), value); }
+        }
+
+        [DataMember]
+        public String SettingsJSON { get; set; }
+
+        private JsonObject _settings;
+        public JsonObject Settings
+        {
+            get
+            {
+                // Parsed lazily and only once; changing SettingsJSON after the first read does not
+                // refresh the cached _settings.
+                if (_settings == null && !String.IsNullOrEmpty(SettingsJSON))
+                {
+                    _settings = JsonObject.Deserialize(SettingsJSON, "JsonObject");
+                }
+                return _settings;
+            }
+            set
+            {
+                // Assigning null leaves SettingsJSON as it was, and the setter never updates
+                // _settings, so a prior read keeps returning the old object.
+                if (value != null)
+                {
+                    SettingsJSON = JsonObject.Serialize(value);
+                }
+            }
+        }
+    }
+}
