@@ -1,0 +1,2 @@
+-- Schema of the tables that the attachments web site (003) reads and writes.
+-- Loaded into MariaDB by scripts/services.sh (sql_mode MSSQL); every statement is idempotent.

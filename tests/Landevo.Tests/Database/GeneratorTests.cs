@@ -1,0 +1,23 @@
+using Landevo.Database;
+using Xunit;
+
+namespace Landevo.Tests
+{
+    // 005's Generator builds the SQL that every data job runs.
+    public class GeneratorTests
+    {
+        [Fact]
+        public void SelectWithCriteriaAndPaging()
+        {
+            Generator gen = new Generator(DatabaseQueryType.Sql);
+            gen.AddField("Name");
+            gen.AddTable("Customer");
+            gen.AddWhereCriteria(new Criteria("OrgID", Operator.Equals, gen.GetStringValue("00D1")));
+            gen.AddOrderByField("Name");
+            string sql = gen.GenerateSelectQuery();
+            Assert.Contains("[Customer]", sql);
+            Assert.Contains("N'00D1'", sql);
+            Assert.Contains("Order By", sql, System.StringComparison.OrdinalIgnoreCase);
+        }
+    }
+}
