@@ -1,0 +1,1 @@
+<%@ Application Language="C#" Inherits="landevo.sforce.webapp.WebApplication" %>

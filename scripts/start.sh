@@ -1,0 +1,54 @@
+#!/usr/bin/env bash
+# The start command: installs what is missing, starts MariaDB (with the schema) and the
+# other local servers, builds, then serves the site through fastcgi-mono-server4 behind
+# nginx on loopback and prints the URLs.   Usage: scripts/start.sh [stop]
+set -e
+source "$(dirname "$0")/env.sh"
+
+stop() {
+  [ -f "$RUN/nginx.pid" ] && kill "$(cat "$RUN/nginx.pid")" 2>/dev/null || true
+  [ -f "$RUN/fastcgi.pid" ] && kill "$(cat "$RUN/fastcgi.pid")" 2>/dev/null || true
+  rm -f "$RUN/nginx.pid" "$RUN/fastcgi.pid"
+  "$ROOT/scripts/services.sh" stop
+}
+
+if [ "$1" = "stop" ]; then stop; exit 0; fi
+
+"$ROOT/scripts/services.sh" start
+[ -n "$NO_BUILD" ] || (cd "$ROOT" && dotnet build landevo.sln -nologo -v q)
+
+# fastcgi-mono-server4 hosts the site roots; nginx passes every request to it.
+[ -f "$RUN/fastcgi.pid" ] && kill "$(cat "$RUN/fastcgi.pid")" 2>/dev/null || true
+APPS="/:$ROOT/003_landevo/web"
+nohup fastcgi-mono-server4 /applications="$APPS" /socket=tcp:127.0.0.1:9000 \
+  /logfile="$RUN/fastcgi.log" /loglevels=Standard,Error >"$RUN/site.log" 2>&1 &
+echo $! > "$RUN/fastcgi.pid"
+
+cat > "$RUN/nginx.conf" <<CONF
+worker_processes 1;
+pid $RUN/nginx.pid;
+error_log $RUN/nginx-error.log;
+events { worker_connections 256; }
+http {
+  access_log $RUN/nginx-access.log;
+  client_max_body_size 512m;
+  client_body_temp_path $RUN/nginx-body;
+  fastcgi_temp_path $RUN/nginx-fastcgi;
+  proxy_temp_path $RUN/nginx-proxy;
+  server {
+    listen 127.0.0.1:$WEB_PORT;
+    root $ROOT/003_landevo/web;
+    location / {
+      include /etc/nginx/fastcgi_params;
+      fastcgi_param PATH_INFO "";
+      fastcgi_param SCRIPT_FILENAME \$document_root\$fastcgi_script_name;
+      fastcgi_pass 127.0.0.1:9000;
+    }
+  }
+}
+CONF
+[ -f "$RUN/nginx.pid" ] && kill "$(cat "$RUN/nginx.pid")" 2>/dev/null && sleep 1 || true
+nginx -c "$RUN/nginx.conf"
+
+echo "Site:     http://127.0.0.1:$WEB_PORT/"
+echo "Logs:     $RUN/site.log (Application_Start), $RUN/fastcgi.log, $RUN/nginx-error.log"
