@@ -1,5 +1,6 @@
 using System;
 using System.Collections;
+using Landevo.Database;
 
 namespace landevo.db
 {
@@ -93,7 +94,7 @@ namespace landevo.db
 	/// </summary>
 	[Serializable]
 	[System.Xml.Serialization.XmlInclude(typeof(Relation))]
-	public class Criteria
+	public class Criteria : Landevo.Database.Criteria
 	{
 		/// <summary>
 		/// Exactly one of these is in use once built: m_rec for a single comparison, m_arrCrit for
@@ -213,7 +214,7 @@ namespace landevo.db
 					m_arrCrit.Add(new Relation(new Criteria(m_rec.Left, m_rec.Op, m_rec.Right)));
 					m_rec = null;
 				}
-				m_arrCrit.Add(new Relation(crit, rel));
+				m_arrCrit.Add(new Relation(crit, (Landevo.Database.Operator) rel));
 			}
 		}
 
@@ -228,7 +229,7 @@ namespace landevo.db
 				// Only a single comparison has operands; a combined criteria yields "" here and
 				// Operator.Empty below.
 				if (m_rec != null)
-					return m_rec.Left.GetField(DBQueryType.SQLServer);
+					return m_rec.Left.GetField(DatabaseQueryType.Sql);
 				return "";
 			}
 		}
@@ -254,7 +255,7 @@ namespace landevo.db
 			get
 			{
 				if (m_rec != null)
-					return m_rec.Right.GetField(DBQueryType.SQLServer);
+					return m_rec.Right.GetField(DatabaseQueryType.Sql);
 				return "";
 			}
 		}
@@ -277,12 +278,12 @@ namespace landevo.db
 					{
 						foreach (Relation rel in m_arrCrit)
 						{
-							strCriteria +=  GetOperator(eDbType, rel.m_relation) + rel.m_crit.GetCriteria(eDbType);
+							strCriteria +=  GetOperator(eDbType, (Operator) rel.m_relation) + rel.m_crit.GetCriteria((DatabaseQueryType) eDbType);
 						}
 					}
 					else if (m_rec != null)
 					{
-						strCriteria += m_rec.Left.GetField(eDbType) + GetOperator(eDbType, m_rec.Op) + m_rec.Right.GetField(eDbType);
+						strCriteria += m_rec.Left.GetField((DatabaseQueryType) eDbType) + GetOperator(eDbType, m_rec.Op) + m_rec.Right.GetField((DatabaseQueryType) eDbType);
 					}
 					break;
 
@@ -295,18 +296,26 @@ namespace landevo.db
 							// Only the SQL Server branch accepts a relation with no criteria and
 							// emits just its operator.
 							if (null == rel.m_crit)
-								strCriteria += GetOperator(eDbType, rel.m_relation);
+								strCriteria += GetOperator(eDbType, (Operator) rel.m_relation);
 							else
-								strCriteria +=  GetOperator(eDbType, rel.m_relation) + rel.m_crit.GetCriteria(eDbType);
+								strCriteria +=  GetOperator(eDbType, (Operator) rel.m_relation) + rel.m_crit.GetCriteria((DatabaseQueryType) eDbType);
 						}
 					}
 					else if (m_rec != null)
 					{
-						strCriteria += m_rec.Left.GetField(eDbType) + GetOperator(eDbType, m_rec.Op) + m_rec.Right.GetField(eDbType);
+						strCriteria += m_rec.Left.GetField((DatabaseQueryType) eDbType) + GetOperator(eDbType, m_rec.Op) + m_rec.Right.GetField((DatabaseQueryType) eDbType);
 					}
 					break;
 			}
 			return "(" + strCriteria + ")";
+		}
+
+		/// <summary>
+		/// 005's Generator renders its Where, Having and Join criteria through this.
+		/// </summary>
+		public override string GetCriteria(DatabaseQueryType eDbType)
+		{
+			return GetCriteria((DBQueryType) eDbType);
 		}
 
 		/// <summary>

@@ -634,14 +634,14 @@ namespace landevo.db
 						string strField = odbcReader.GetString( odbcReader.GetOrdinal( "Field" ) );
 
 						// Only "PRI" and "UNI" rows are kept; any other Key value, or an empty
-						// one, is skipped. Kept columns are always reported as unique, and key
-						// columns stay null.
+						// one, is skipped. Kept columns are always reported as unique, each as
+						// its own index named after the column, which is its one key.
 						bool isPri = strInfo == "PRI";
 						bool isUnique = strInfo == "UNI";
 
 						if( isPri || isUnique )
 						{
-							ColumnData index = new ColumnData( strField, true, isPri, null );
+							ColumnData index = new ColumnData( strField, true, isPri, new string[] { strField } );
 							ar.Add( index );
 						}
 					}

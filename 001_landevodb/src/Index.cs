@@ -1,4 +1,5 @@
 using System;
+using Landevo.Database;
 
 namespace landevo.db
 {
@@ -40,7 +41,7 @@ namespace landevo.db
 			{
 				if( m_strValidationQuery == null )
 				{
-					Generator gen =  new Generator(QueryType);
+					Generator gen =  new Generator((DatabaseQueryType) QueryType);
 					gen.AddField("ID");
 					gen.AddTable( TableName );
 					// Placeholder "{0}" is the ID to exclude and "{1}".. are the index columns in

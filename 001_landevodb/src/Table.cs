@@ -1,4 +1,5 @@
 using System;
+using Landevo.Database;
 using System.Collections;
 using System.Data;
 using System.Text;
@@ -77,7 +78,7 @@ namespace landevo.db
 				// string.Format.
 				if( m_strDoesItExistQuery == null )
 				{
-					Generator gen =  new Generator(QueryType);
+					Generator gen =  new Generator((DatabaseQueryType) QueryType);
 					gen.AddField("ID");
 					gen.AddTable(TableName);
 					gen.AddWhereCriteria( new Criteria("ID", Operator.Equals, "'{0}'" ) );
@@ -106,7 +107,7 @@ namespace landevo.db
 				// However, we will not use this DataSet for anything but iterating
 				// over the meta-data.
 				//
-				Generator gen =  new Generator(conDb.QueryType);
+				Generator gen =  new Generator((DatabaseQueryType) conDb.QueryType);
 				gen.AddField("*", true);
 				gen.AddTable(m_strTbName);
 				gen.AddLimitCount(1);

@@ -197,7 +197,7 @@ namespace Landevo.Database
             }
         }
 
-        public string GetCriteria(DatabaseQueryType eDbType)
+        public virtual string GetCriteria(DatabaseQueryType eDbType)
         {
             StringBuilder sb = new StringBuilder();
 
