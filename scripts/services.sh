@@ -5,7 +5,7 @@
 set -e
 source "$(dirname "$0")/env.sh"
 
-APT_PACKAGES="mono-complete mono-fastcgi-server4 nginx-light mariadb-server odbc-mariadb unixodbc ca-certificates-mono"
+APT_PACKAGES="mono-complete mono-fastcgi-server4 nginx-light mariadb-server odbc-mariadb unixodbc ca-certificates-mono libcurl4-openssl-dev gcc"
 
 install() {
   local missing=""

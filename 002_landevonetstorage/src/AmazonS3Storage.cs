@@ -286,16 +286,17 @@ namespace landevo.net.storage
 
             string[] paths = null;
 
-            // The remote path must split into at least three segments, using "~" if one is present
-            // and "/" otherwise, because the third segment becomes the download file name. For
-            // example, "a/b/report.pdf" gives "report.pdf"; fewer segments throw
-            // IndexOutOfRangeException.
+            // The remote path splits on "~" if one is present and on "/" otherwise, and the third
+            // segment becomes the download file name. For example, "a/b/report.pdf" gives
+            // "report.pdf"; a shorter path, such as the profile test's DefaultFolder + "test.dll",
+            // gives its last segment.
             if(strRemoteFile.Contains("~"))
             {
                 paths = strRemoteFile.Split(new char[] { '~' });
             }
             else
                 paths = strRemoteFile.Split(new char[] { '/' });
+            if (paths.Length < 3) paths = new string[] { null, null, paths[paths.Length - 1] };
             bool hasUnicodeChar = false; 
 
             // Url encode the file name

@@ -51,7 +51,7 @@ namespace landevo.net.storage
             }
             catch (Exception ex)
             {
-                Global.Log(ex);
+                Global.Log(ex, 0, 3);
                 throw ex;
             }
             finally
