@@ -522,7 +522,7 @@ namespace Landevo.Database
             {
                 case DatabaseQueryType.MySql:
                     {
-                        strRetVal = "Delete From " + Tables[0].Value + (Where != null ? " where " + Where.GetCriteria(this.DatabaseType) : "");
+                        strRetVal = "Delete From `" + Tables[0].Value + "`" + (Where != null ? " where " + Where.GetCriteria(this.DatabaseType) : "");
                     }
                     break;
                 case DatabaseQueryType.Sql:
@@ -686,19 +686,15 @@ namespace Landevo.Database
                                 isFirst = false;
                             else
                                 strTables += ", ";
-                            strTables += field.Value;
+                            strTables += "`" + field.Value + "`" + (string.IsNullOrWhiteSpace(field.Alias) ? "" : " As " + field.Alias);
                         }
                         foreach (Join join in InnerJoin)
                         {
-                            strInnerJoins += "\nInner Join " + join.Value + " on " + join.Criteria.GetCriteria(this.DatabaseType);
-                            if (join.Alias != null && join.Alias.Length > 0)
-                                strInnerJoins += " As " + join.Alias;
+                            strInnerJoins += "\nInner Join `" + join.Value + "`" + ((join.Alias != null && join.Alias.Length > 0) ? " As " + join.Alias : "") + " on " + join.Criteria.GetCriteria(this.DatabaseType);
                         }
                         foreach (Join join in LeftJoin)
                         {
-                            strLeftJoins += "\nLeft Join " + join.Value + " on " + join.Criteria.GetCriteria(this.DatabaseType);
-                            if (join.Alias != null && join.Alias.Length > 0)
-                                strLeftJoins += " As " + join.Alias;
+                            strLeftJoins += "\nLeft Join `" + join.Value + "`" + ((join.Alias != null && join.Alias.Length > 0) ? " As " + join.Alias : "") + " on " + join.Criteria.GetCriteria(this.DatabaseType);
                         }
                         isFirst = true;
                         foreach (OrderGroup field in OrderBy)

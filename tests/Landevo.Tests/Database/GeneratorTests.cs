@@ -19,5 +19,17 @@ namespace Landevo.Tests
             Assert.Contains("N'00D1'", sql);
             Assert.Contains("Order By", sql, System.StringComparison.OrdinalIgnoreCase);
         }
+    
+        [Fact]
+        public void MySqlSelectQuotesTablesAndKeepsAliasesAndJoins()
+        {
+            Generator gen = new Generator(DatabaseQueryType.MySql);
+            gen.AddField("o.ID");
+            gen.AddTable("Order", "o");
+            gen.AddLeftJoin("Customer", new Criteria("c.ID", Operator.Equals, "o.CustomerID"), "c");
+            string sql = gen.GenerateSelectQuery();
+            Assert.Contains("From `Order` As o", sql);
+            Assert.Contains("Left Join `Customer` As c on", sql);
+        }
     }
 }
