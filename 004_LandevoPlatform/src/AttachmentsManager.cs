@@ -202,7 +202,7 @@ namespace Landevo.Platform
 
         public static Error GetAttachments(Command command, User userLoggedIn, string strOptions)
         {
-            JsonObject options = JsonObject.Deserialize(strOptions);
+            JsonObject options = (JsonObject)JsonObject.Deserialize(strOptions);
             string strFields = (string)options["Fields"];
             string strParentField = (string)options["ParentField"];
             string strParentFieldValue = (string)options["ParentId"];

@@ -73,7 +73,7 @@ namespace Landevo.Platform
                 }
 
                 String strDllPath = ClassManager.AppDomainBaseFolder + System.IO.Path.DirectorySeparatorChar + action.ToString() + System.IO.Path.DirectorySeparatorChar + System.IO.Path.GetFileName(compRes.PathToAssembly);
-                File.Copy(compRes.PathToAssembly, strDllPath, true);
+                System.IO.File.Copy(compRes.PathToAssembly, strDllPath, true);
                 AppDomainSetup domainSetup = new AppDomainSetup();
                 domainSetup.ApplicationBase = ClassManager.AppDomainBaseFolder;
                 domainSetup.PrivateBinPath = action.ToString();

@@ -45,17 +45,22 @@ namespace Landevo.Platform
             ConnectionStringSettings csReadOnly = ConfigurationManager.ConnectionStrings["ReadOnly"];
             MasterConnectionString = csMaster.ConnectionString + ";Application Name=" + ConfigurationManager.AppSettings["Application"] + ".";
             ReadOnlyConnectionString = csReadOnly.ConnectionString + ";Application Name=" + ConfigurationManager.AppSettings["Application"] + ".";
-            // The SQLOLEDB provider selects OLE DB. Every other provider name falls back to
+            // The SQLOLEDB provider selects OLE DB and Microsoft.Data.Odbc selects ODBC (MariaDB in
+            // sql_mode MSSQL, which runs the T-SQL forms). Every other provider name falls back to
             // SqlClient.
             switch (csMaster.ProviderName.ToUpperInvariant())
             {
                 case "SQLOLEDB":
-                    DBConType = DatabaseType.MSSQL_OLEDB;
-                    DBQueryType = DatabaseQueryType.TextQuery;
+                    DBConType = DatabaseType.OleDB;
+                    DBQueryType = DatabaseQueryType.Sql;
+                    break;
+                case "MICROSOFT.DATA.ODBC":
+                    DBConType = DatabaseType.Odbc;
+                    DBQueryType = DatabaseQueryType.Sql;
                     break;
                 default:
-                    DBConType = DatabaseType.MSSQL_SqlClient;
-                    DBQueryType = DatabaseQueryType.TextQuery;
+                    DBConType = DatabaseType.Sql;
+                    DBQueryType = DatabaseQueryType.Sql;
                     break;
             }
         }
@@ -258,7 +263,7 @@ namespace Landevo.Platform
                 // strSource is appended to the connection string, so it also ends up after
                 // "Application Name=...". Any failure to open is reported as
                 // TemporarilyDownException.
-                conDB = new Landevo.Database.Connection(conType, queryType, Data.MasterConnectionString + strSource, LocatedAt.External, strSource + "." + strMethod);
+                conDB = new Landevo.Database.Connection(conType, queryType, Data.MasterConnectionString + strSource, LocatedAt.Server, strSource + "." + strMethod);
                 conDB.Open();
                 // Every open connection is tracked, and ReleaseConnection removes it again.
                 s_dictActiveConnections.Add(conDB, strSource);
@@ -279,7 +284,7 @@ namespace Landevo.Platform
 
             try
             {
-                conDB = new Landevo.Database.Connection(conType, queryType, Data.ReadOnlyConnectionString + strSource, LocatedAt.External, strSource + "." + strMethod);
+                conDB = new Landevo.Database.Connection(conType, queryType, Data.ReadOnlyConnectionString + strSource, LocatedAt.Server, strSource + "." + strMethod);
                 conDB.Open();
                 s_dictActiveConnections.Add(conDB, strSource);
             }
@@ -1102,7 +1107,7 @@ namespace Landevo.Platform
         /// Create an object of the object type
         /// </summary>
         /// <param name="bIsSystemCall">To create the user himself, this will be true</param>
-        public static Error Create(Command command, User userLoggedIn, DatabaseObject recordToCreate, bool bIsSystemCall, bool bOverwriteAuditInfo, bool bIsStandard = false)
+        public static Error Create(Command command, User userLoggedIn, DatabaseObject recordToCreate, bool bIsSystemCall, bool bOverwriteAuditInfo = false, bool bIsStandard = false)
         {
             Error error = Create(command, userLoggedIn, new DatabaseObject[] { recordToCreate }, bIsSystemCall, bOverwriteAuditInfo, bIsStandard);
 
@@ -3310,7 +3315,7 @@ namespace Landevo.Platform
         /// Retrieves data row identified by id
         /// </summary>
         /// <param name="strId">Identifier of the data row or entity object</param>
-        public static Error RetrieveById(Command cmdDB, User user, string strId, string strObjectName, DeletedOption deletedOption)
+        public static Error RetrieveById(Command cmdDB, User user, string strId, string strObjectName, DeletedOption deletedOption = DeletedOption.NonDeletedOnly)
         {
             if (string.IsNullOrWhiteSpace(strId))
             {

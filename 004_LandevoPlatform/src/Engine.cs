@@ -569,12 +569,12 @@ namespace Landevo.Platform
             return CallQueryFunction(typeof(Data), "Query", strSessionId, strQuery, deletedOption);
         }
 
-        public static Error Query(string strSessionId, string strQuery, int iPageSize, int iPage, DeletedOption deletedOption)
+        public static Error Query(string strSessionId, string strQuery, int iPageSize, int iPage, DeletedOption deletedOption = DeletedOption.NonDeletedOnly)
         {
           return CallQueryFunction(typeof(Data), "Query", strSessionId, strQuery, iPageSize, iPage, deletedOption);
         }
 
-        public static Error Search(string strSessionId, string strObjectName, string strDisplayFields, string strSearchFields, string strKeyword, int iPageSize, int iPage, DeletedOption deletedOption)
+        public static Error Search(string strSessionId, string strObjectName, string strDisplayFields, string strSearchFields, string strKeyword, int iPageSize, int iPage, DeletedOption deletedOption = DeletedOption.NonDeletedOnly)
         {
             return CallQueryFunction(typeof(Data), "Search", strSessionId, strObjectName, strDisplayFields, strSearchFields, strKeyword, iPageSize, iPage, deletedOption);
         }
@@ -616,7 +616,7 @@ namespace Landevo.Platform
           return CallQueryFunction(typeof(Data), "RetrieveSingleByField", strSessionId, strObjectName, strFieldName, objValue, deletedOption);
         }
 
-        public static Error RetrieveRecordsByField(string strSessionId, string strFields, string strObjectName, string strFieldName, object objValue, DeletedOption deletedOption)
+        public static Error RetrieveRecordsByField(string strSessionId, string strFields, string strObjectName, string strFieldName, object objValue, DeletedOption deletedOption = DeletedOption.NonDeletedOnly)
         {
             return CallQueryFunction(typeof(Data), "RetrieveRecordsByField", strSessionId, strFields, strObjectName, strFieldName, objValue, deletedOption);
         }
@@ -636,7 +636,7 @@ namespace Landevo.Platform
             return CallQueryFunction(typeof(Metadata), "GetObjectDef", strSessionId, strObjectName, deletedOption);
         }
 
-        public static Error GetObjectFields(string strSessionId, string strObjectName, DeletedOption deletedOption)
+        public static Error GetObjectFields(string strSessionId, string strObjectName, DeletedOption deletedOption = DeletedOption.NonDeletedOnly)
         {
             return CallQueryFunction(typeof(Metadata), "GetObjectFields", strSessionId, strObjectName, deletedOption);
         }

@@ -1143,7 +1143,7 @@ namespace Landevo.Platform
 				var field = new Field(eventHandlerScheduler.ScheduleOn, arrRecord[0].Id);
 				queryGenerator.AddField(field);
 
-				queryGenerator.AddWhereCriteria(new Criteria("Id", Operator.Equal, "'" + (arrRecord[0].Id ?? string.Empty).Replace("'", "''") + "'"));
+				queryGenerator.AddWhereCriteria(new Criteria("Id", Operator.Equals, "'" + (arrRecord[0].Id ?? string.Empty).Replace("'", "''") + "'"));
 				
 				var selectQuery = queryGenerator.GenerateSelectQuery();
 			

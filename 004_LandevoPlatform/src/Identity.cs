@@ -447,7 +447,7 @@ namespace Landevo.Platform
             return result;
         }
 
-        public static Error GetSession(string strSession, bool bIsTempOperation)
+        public static Error GetSession(string strSession, bool bIsTempOperation = false)
         {
             Session session = Cache.GetSession(strSession);
             if (session != null)

@@ -47,7 +47,7 @@ namespace Landevo.Platform
 				return error;
 			var contentTask = content.ReadAsStringAsync();
 			contentTask.Wait();
-			var mappingSettings = JsonObject.Deserialize((string)((JsonObject)error.Data)["Mappings"]);
+			var mappingSettings = (JsonObject)JsonObject.Deserialize((string)((JsonObject)error.Data)["Mappings"]);
 
 			// A lookup lets one column feed several fields; columns with no mapping are skipped
 			// when rows are read.

@@ -236,7 +236,7 @@ namespace Landevo.Platform
                 if ( outboundAttachments != null ) {
                     foreach ( var outboundAttachment in outboundAttachments ) {
                         MemoryStream stream = new MemoryStream( outboundAttachment.Body );
-                        mailMessage.Attachments.Add( new Attachment( stream, outboundAttachment.Name, outboundAttachment.MimeType ) );
+                        mailMessage.Attachments.Add( new System.Net.Mail.Attachment( stream, outboundAttachment.Name, outboundAttachment.MimeType ) );
                     }
                 }
                 SmtpClient.Send( mailMessage );

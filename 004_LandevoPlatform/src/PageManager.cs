@@ -13,7 +13,6 @@ using Landevo.Platform.Web.UI;
 using RazorEngine;
 using RazorEngine.Configuration;
 using RazorEngine.Templating;
-using Utils = Landevo.Platform.Objects.Utils;
 using Encoding = RazorEngine.Encoding;
 namespace Landevo.Platform
 {
@@ -199,7 +198,7 @@ namespace Landevo.Platform
                     // This fallback runs only when no Page record exists. It tries a built-in
                     // resource under the name without its extension, then a file on disk. Any
                     // other lookup failure is returned unchanged.
-                    sBodyContent        = Controls.ResourceManager.GetString(Path.GetFileNameWithoutExtension(strPageNameOrId));
+                    sBodyContent        = Landevo.Platform.Resources.Controls.ResourceManager.GetString(Path.GetFileNameWithoutExtension(strPageNameOrId));
                     if (sBodyContent == null)
                     {
                         string [] asLocation = { Engine.WebAppBase + "Controls/", Engine.WebAppBase + "Views/Platform/" };
@@ -209,9 +208,9 @@ namespace Landevo.Platform
                             // The containment check runs before File.Exists so that a name holding
                             // ".." or a rooted path cannot read a file outside the two folders. A
                             // name that escapes a folder is skipped for it, not reported.
-                            if (IsWithinFolder(sLocation, sLocation + strPageNameOrId) && File.Exists(sLocation + strPageNameOrId))
+                            if (IsWithinFolder(sLocation, sLocation + strPageNameOrId) && System.IO.File.Exists(sLocation + strPageNameOrId))
                             {
-                                sBodyContent = File.ReadAllText(sLocation + strPageNameOrId);
+                                sBodyContent = System.IO.File.ReadAllText(sLocation + strPageNameOrId);
                                 break;
                             }
                         }
@@ -532,7 +531,7 @@ namespace Landevo.Platform
                 HashSet<JsonObject> pickListFields     = new HashSet<JsonObject>();
                 // A stored layout keeps its JSON as a string. It is replaced below with the parsed
                 // object, and the cached array holds that parsed form.
-                JsonObject joLayout                    = JsonObject.Deserialize((string)layout["Layout"]);
+                JsonObject joLayout                    = (JsonObject)JsonObject.Deserialize((string)layout["Layout"]);
                 JsonObject[] sections                  = (JsonObject[])joLayout["sections"];
 
                 foreach (JsonObject section in sections)

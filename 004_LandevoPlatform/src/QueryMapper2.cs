@@ -46,7 +46,7 @@ namespace Landevo.Platform
 
 		private Command Command;
 
-		Dictionary<PermissionFeatureType, Dictionary<string, Permission>> DictPermissions = null;
+		Dictionary<PermissionFeatureType, Dictionary<string, Objects.Permission>> DictPermissions = null;
 
 		private string UserOwnerId;
 
@@ -232,18 +232,18 @@ namespace Landevo.Platform
 							Criteria leftCriteria = null;
 							if (fieldDef.DisplayType == FieldDisplayType.ReferenceById)
 							{
-								leftCriteria = new Criteria(strCurrentActualName + ".[Id]", Operator.Equal, parent + $"].[{fieldDef.Name}]");
+								leftCriteria = new Criteria(strCurrentActualName + ".[Id]", Operator.Equals, parent + $"].[{fieldDef.Name}]");
 							}
 							else if (fieldDef.DisplayType == FieldDisplayType.ReferenceByName)
 							{
-								leftCriteria = new Criteria(strCurrentActualName + ".[Name]", Operator.Equal, parent + $"].[{fieldDef.Name}]");
+								leftCriteria = new Criteria(strCurrentActualName + ".[Name]", Operator.Equals, parent + $"].[{fieldDef.Name}]");
 							}	
 							if (leftCriteria != null)
 							{
-								if (!User.SystemMode && User.Organization.SharingModel != SharingModel.NoSharing)
+								if (!User.SystemMode && User.Organization.SharingModel != SharingModel.None)
 								{
-									Criteria cr1 = new Criteria(strCurrentActualName + ".OwnerId", Operator.InQuery, "(Select Id From [Ownerships])");
-									Criteria cr2 = new Criteria(strCurrentActualName + ".Id", Operator.InQuery, "(Select RecordId From [Sharing] Where UserOrGroupId in (Select Id From [UsersOrGroups]))");
+									Criteria cr1 = new Criteria(strCurrentActualName + ".OwnerId", Operator.In, "(Select Id From [Ownerships])");
+									Criteria cr2 = new Criteria(strCurrentActualName + ".Id", Operator.In, "(Select RecordId From [Sharing] Where UserOrGroupId in (Select Id From [UsersOrGroups]))");
 									cr2 = new Criteria(cr1, Operator.Or, cr2);
 									leftCriteria.AddCriteria(Operator.And, cr2);
 								}
@@ -919,28 +919,28 @@ namespace Landevo.Platform
 					switch (binaryExpression.BinaryExpressionType)
 					{
 						case BinaryExpressionType.Add:
-							op = Operator.Addition;
+							op = Operator.Add;
 							break;
 						case BinaryExpressionType.Divide:
-							op = Operator.Division;
+							op = Operator.Divide;
 							break;
 						case BinaryExpressionType.Modulo:
 							op =  Operator.Modulo;
 							break;
 						case BinaryExpressionType.Multiply:
-							op = Operator.Multiplication;
+							op = Operator.Multiply;
 							break;
 						case BinaryExpressionType.Subtract:
-							op = Operator.Subtraction;
+							op = Operator.Subtract;
 							break;
 						case BinaryExpressionType.BitwiseXor:
-							op =  Operator.BitWiseExlusiveOr;
+							op =  Operator.BitwiseXor;
 							break;
 						case BinaryExpressionType.BitwiseOr:
-							op = Operator.BitWiseOr;
+							op = Operator.BitwiseOr;
 							break;
 						case BinaryExpressionType.BitwiseAnd:
-							op = Operator.BitWiseAnd;
+							op = Operator.BitwiseAnd;
 							break;
 						default:
 							return ParserError(expression, "ParserOperatorNotSupported");
@@ -964,16 +964,16 @@ namespace Landevo.Platform
 					switch(booleanExpression.ComparisonType)
 					{
 						case BooleanComparisonType.Equals:
-							op = Operator.Equal;
+							op = Operator.Equals;
 							break;
 						case BooleanComparisonType.NotEqualToBrackets:
 							op = Operator.NotEqual;
 							break;
 						case BooleanComparisonType.NotEqualToExclamation:
-							op = Operator.NotEqualExclamation;
+							op = Operator.NotEqualToExclamation;
 							break;
 						case BooleanComparisonType.GreaterThanOrEqualTo:
-							op = Operator.GreaterThanOrEqual;
+							op = Operator.GreaterThanOrEqualTo;
 							break;
 						case BooleanComparisonType.GreaterThan:
 							op = Operator.GreaterThan;
@@ -988,7 +988,7 @@ namespace Landevo.Platform
 							op = Operator.NotGreaterThan;
 							break;
 						case BooleanComparisonType.LessThanOrEqualTo:
-							op = Operator.LessThanOrEqual;
+							op = Operator.LessThanOrEqualTo;
 							break;
 						case BooleanComparisonType.LeftOuterJoin:
 							op = Operator.LeftOuterJoin;
@@ -1098,7 +1098,7 @@ namespace Landevo.Platform
 					}
 				}
 				var strQuery = "(" + string.Join(", ", values) + ")";
-				var op = inPredicate.NotDefined ? Operator.NotInQuery : Operator.InQuery;
+				var op = inPredicate.NotDefined ? Operator.NotIn : Operator.In;
 				error.Data = new Criteria((string)error.Data, op, strQuery);
 				return error;
 			}
@@ -1196,7 +1196,7 @@ namespace Landevo.Platform
 			return Error.Successful;
 		}
 
-		public Error PrepareQuery(Command command, User userLoggedIn, string strQuery, DeletedOption deletedOption, int iPageSize, int iPage, bool bRawQuery)
+		public Error PrepareQuery(Command command, User userLoggedIn, string strQuery, DeletedOption deletedOption, int iPageSize = -1, int iPage = -1, bool bRawQuery = false)
 		{
 			Query = strQuery;
 			TSql110Parser parser = new TSql110Parser(true);
@@ -1222,7 +1222,7 @@ namespace Landevo.Platform
 					{
 						return effectivePermssion;
 					}
-					DictPermissions = effectivePermssion.Data as Dictionary<PermissionFeatureType, Dictionary<string, Permission>>;
+					DictPermissions = effectivePermssion.Data as Dictionary<PermissionFeatureType, Dictionary<string, Objects.Permission>>;
 				}
 				TSqlBatch tSqlBatch = fragments.Batches[0];
 				if (tSqlBatch.Statements != null && tSqlBatch.Statements.Count == 1 && tSqlBatch.Statements[0].GetType() == typeof(SelectStatement))
@@ -1288,10 +1288,10 @@ namespace Landevo.Platform
 					switch (deletedOption)
 					{
 						case DeletedOption.DeletedOnly:
-							deletedCriteria = new Criteria("[Record].IsDeleted", Operator.Equal, "1");
+							deletedCriteria = new Criteria("[Record].IsDeleted", Operator.Equals, "1");
 							break;
 						case DeletedOption.NonDeletedOnly:
-							deletedCriteria = new Criteria("[Record].IsDeleted", Operator.Equal, "0");
+							deletedCriteria = new Criteria("[Record].IsDeleted", Operator.Equals, "0");
 							break;
 					}
 					Criteria finalCriteria = whereCriteria;
@@ -1312,7 +1312,7 @@ namespace Landevo.Platform
 					{
 						queryGenerator.AddWhereCriteria(finalCriteria);
 					}
-					if(userLoggedIn.SystemMode || userLoggedIn.Organization.SharingModel==SharingModel.NoSharing)
+					if(userLoggedIn.SystemMode || userLoggedIn.Organization.SharingModel==SharingModel.None)
 					{
 						Error result = new Error();
 						queryGenerator.AddField("A", "RecordAccess");
@@ -1361,7 +1361,7 @@ Where [SharedRecord].[OwnerId] not in (Select Id From [Ownerships])
 
 						queryGenerator.AddField("[Records].Access", "RecordAccess", true);
 						Error result = new Error();
-						queryGenerator.AddInnerJoin("Records", new Criteria("[Record].Id", Operator.Equal, "[Records].Id"));
+						queryGenerator.AddInnerJoin("Records", new Criteria("[Record].Id", Operator.Equals, "[Records].Id"));
 						result.Data = strQueryPrefix + queryGenerator.GenerateSelectQuery();
 						queryGenerator.ResetFields();
 						queryGenerator.ResetPaging();

@@ -452,7 +452,7 @@ Where [PermissionGroupMember].UserOrGroupId in (select Id From [UsersOrGroups]) 
                                             User userLoggedIn,
                                             PermissionAccessType permissionAccessType,
                                             string strObjectName,
-                                            Dictionary<PermissionFeatureType, Dictionary<string, Permission>> DictPermissions,
+                                            Dictionary<PermissionFeatureType, Dictionary<string, Permission>> DictPermissions = null,
                                             string strFieldName = ""
         )
         {

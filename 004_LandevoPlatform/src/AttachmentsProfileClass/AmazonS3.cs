@@ -10,20 +10,12 @@ using Landevo.Database;
 using System.IO;
 using System.Net;
 using Landevo.Utils;
-using Landevo.Platform.Objects.JsonResult;
 using System.Web.Mvc;
-using Landevo.Platform.Objects.JsonClasses.SalesForce;
-using Landevo.Platform.Objects.JsonClasses.CloudPlace;
-using Landevo.Platform.Objects.JsonClasses.S3;
 using Newtonsoft.Json;
-using Landevo.Platform.Providers.MVC;
 using System.Runtime;
 using System.Linq.Expressions;
-using Landevo.Platform.Debugger;
-using Landevo.Platform.Classes.Components;
 using log4net;
 
-using Landevo.Platform.Classes;
 using Landevo.Platform.Resources;
 
 using System.Web.Security;
@@ -31,9 +23,7 @@ using System.Security.AccessControl;
 using System.Security.Principal;
 using System.Net.Mail;
 using Microsoft.SqlServer.TransactSql.ScriptDom;
-using Landevo.Platform.Providers.WebAPI;
 using Landevo.Platform.AttachmentsProfileClass;
-using Landevo.Platform.Objects.JsonClasses.GoogleDrive;
 
 using Newtonsoft.Json.Linq;
 

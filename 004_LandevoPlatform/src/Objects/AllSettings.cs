@@ -10,7 +10,7 @@ namespace Landevo.Platform.Objects
     [DataContract]
     public class AllSettings : JsonObject
     {
-        public AllSettings(Database.Command command, User userLoggedIn, AttachmentSettings settings, StorageSettings storage)
+        public AllSettings(Landevo.Database.Command command, User userLoggedIn, AttachmentSettings settings, StorageSettings storage)
         {
             if (settings != null)
                 this.AttachmentSettings = settings;

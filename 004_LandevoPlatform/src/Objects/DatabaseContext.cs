@@ -14,7 +14,7 @@ namespace Landevo.Platform.Objects
         private User User;
         bool IsTestMethod;
 
-        public DatabaseContext(Command command, User user, bool bIsTestMethod)
+        public DatabaseContext(Command command, User user, bool bIsTestMethod = false)
         {
             this.Command = command;
             this.User = user;

@@ -95,7 +95,7 @@ namespace Landevo.Platform.Objects
             // The message text comes from resources keyed by the enum name.
             ErrorMessage = Landevo.Platform.Data.ResourceManager.GetString(errorCode.ToString());
         }
-        public Error(ErrorCode errorCode, String[] arrFields)
+        public Error(ErrorCode errorCode, params String[] arrFields)
             : this()
         {
             ErrorCode = errorCode;

@@ -469,22 +469,22 @@ namespace Landevo.Platform.Objects
 						throw new Exception(string.Format(Resources.Platform.ConversionNotAllowed, objectType, DBType, Name));
 					}
 				case FieldDatabaseType.date:
-					if (objValue is Utils.Date)
+					if (objValue is Date)
 					{
-						Utils.Date dtDBValue = (Utils.Date)objValue;
+						Date dtDBValue = (Date)objValue;
 						return dtDBValue.ToString();
 					}
 					else if (objValue is DateTime)
 					{
-						return new Utils.Date((DateTime)objValue).ToString();
+						return new Date((DateTime)objValue).ToString();
 					}
 					else if (objValue is DateTimeOffset)
 					{
-						return new Utils.Date((DateTimeOffset)objValue).ToString();
+						return new Date((DateTimeOffset)objValue).ToString();
 					}
 					else if (objValue is long)
 					{
-						return new Utils.Date(new DateTime((long)objValue)).ToString();
+						return new Date(new DateTime((long)objValue)).ToString();
 					}
 					else if (objValue is string)
 					{
@@ -674,17 +674,17 @@ namespace Landevo.Platform.Objects
 					}
 					return null;
 				case FieldSystemType.Date:
-					if (objValue is Utils.Date)
+					if (objValue is Date)
 					{
 						return objValue;
 					}
 					else if (objValue is DateTime)
 					{
-						return new Utils.Date((DateTime)objValue);
+						return new Date((DateTime)objValue);
 					}
 					else if (objValue is string)
 					{
-						return new Utils.Date((string)objValue);
+						return new Date((string)objValue);
 					}
 					return null;
 				case FieldSystemType.DateTimeOffset:

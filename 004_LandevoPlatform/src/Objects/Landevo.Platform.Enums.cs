@@ -259,7 +259,8 @@ namespace Landevo.Platform.Objects
 		ProcessedAlreadyMatchedOnce,
 
 		Success,
-		Failed
+		Failed,
+		Pending
 	}
 
 	[Serializable]
@@ -340,6 +341,7 @@ namespace Landevo.Platform.Objects
 		RollupNumeric,
 		RollupDate,
 		RollupDateTime,
+		Lookup,
 	}
 	[Serializable]
 	public enum FieldEncryption

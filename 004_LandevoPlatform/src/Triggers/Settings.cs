@@ -22,7 +22,7 @@ namespace Landevo.Platform.Triggers
             // The cache is cleared for the logged-in user's context regardless of which records
             // changed, and the outcome of clearing is not checked; the stage always reports
             // Successful.
-            Managers.SettingsManager.ClearCachedSettings(LoggedInUser);
+            Landevo.Platform.SettingsManager.ClearCachedSettings(LoggedInUser);
             return Objects.Error.Successful;
         }
 
@@ -33,7 +33,7 @@ namespace Landevo.Platform.Triggers
 
         public override Error OnAfterUpdate(DatabaseObject[] recordsNew, DatabaseObject[] recordsOld)
         {
-            Managers.SettingsManager.ClearCachedSettings(LoggedInUser);
+            Landevo.Platform.SettingsManager.ClearCachedSettings(LoggedInUser);
             return Objects.Error.Successful;
         }
 
@@ -44,7 +44,7 @@ namespace Landevo.Platform.Triggers
 
         public override Error OnAfterDelete(DatabaseObject[] records)
         {
-            Managers.SettingsManager.ClearCachedSettings(LoggedInUser);
+            Landevo.Platform.SettingsManager.ClearCachedSettings(LoggedInUser);
             return Objects.Error.Successful;
         }
 
@@ -57,7 +57,7 @@ namespace Landevo.Platform.Triggers
         {
             // A restored settings record must also invalidate the cache, or its values would stay
             // hidden until the cache is cleared another way.
-            Managers.SettingsManager.ClearCachedSettings(LoggedInUser);
+            Landevo.Platform.SettingsManager.ClearCachedSettings(LoggedInUser);
             return Objects.Error.Successful;
         }
 
@@ -70,7 +70,7 @@ namespace Landevo.Platform.Triggers
         {
             // Erase clears the cache just as delete does, so permanently removed settings are not
             // read back from the cache.
-            Managers.SettingsManager.ClearCachedSettings(LoggedInUser);
+            Landevo.Platform.SettingsManager.ClearCachedSettings(LoggedInUser);
             return Objects.Error.Successful;
         }
 

@@ -7,7 +7,7 @@ using Landevo.Platform.Objects;
 using HtmlAgilityPack;
 namespace Landevo.Platform.Web.Controllers {
     using Landevo.Platform;
-    public class ControlsController : Controller {
+    public class ControlsController : System.Web.Mvc.Controller {
         public ActionResult ListView( string fields, string objectName, string criteria ) {
             Error error = PlatformController.IsAuthenticated( Request, Response );
             if ( error.Success ) {
@@ -18,18 +18,18 @@ namespace Landevo.Platform.Web.Controllers {
                     selectStmt += " Where " + criteria;
                 }
                 String orderBy = " Order By [ModifiedOn] desc";
-                if ( !String.IsNullOrEmpty( prms[ "orderBy" ] ) ) {
+                if ( !String.IsNullOrEmpty( (string)prms[ "orderBy" ] ) ) {
                     orderBy = " Order by " + prms[ "orderBy" ];
                 }
                 int pageSize = -1;
                 try {
-                    pageSize = int.Parse( prms[ "pageSize" ] );
+                    pageSize = int.Parse( (string)prms[ "pageSize" ] );
                 }
                 catch( Exception ) {
                 }
                 int page = -1;
                 try {
-                    page = int.Parse( prms[ "page" ] );
+                    page = int.Parse( (string)prms[ "page" ] );
                 }
                 catch ( Exception ) {
                 }
@@ -48,11 +48,11 @@ namespace Landevo.Platform.Web.Controllers {
                 if ( String.IsNullOrEmpty( criteria ) ) {
                     criteria = String.Empty;
                 }
-                else if ( !String.IsNullOrEmpty( prms[ "searchkeyword" ] ) ) {
+                else if ( !String.IsNullOrEmpty( (string)prms[ "searchkeyword" ] ) ) {
                     criteria += " AND ";
                 }
                 string searchValue = String.Empty;
-                if ( !String.IsNullOrEmpty( prms[ "searchkeyword" ] ) ) {
+                if ( !String.IsNullOrEmpty( (string)prms[ "searchkeyword" ] ) ) {
                     searchValue = "'%" + ( (string)prms[ "searchkeyword" ] ).Replace( "'", "''" ) + "%'";
                 }
                 if ( !String.IsNullOrEmpty( searchValue ) ) {
@@ -78,18 +78,18 @@ namespace Landevo.Platform.Web.Controllers {
                     selectStmt += " Where " + criteria;
                 }
                 String orderBy = " Order By [ModifiedOn] desc";
-                if ( !String.IsNullOrEmpty( prms[ "orderBy" ] ) ) {
+                if ( !String.IsNullOrEmpty( (string)prms[ "orderBy" ] ) ) {
                     orderBy = " Order by " + prms[ "orderBy" ];
                 }
                 int pageSize = -1;
                 try {
-                    pageSize = int.Parse( prms[ "pageSize" ] );
+                    pageSize = int.Parse( (string)prms[ "pageSize" ] );
                 }
                 catch ( Exception ) {
                 }
                 int page = -1;
                 try {
-                    page = int.Parse( prms[ "page" ] );
+                    page = int.Parse( (string)prms[ "page" ] );
                 }
                 catch ( Exception ) {
                 }

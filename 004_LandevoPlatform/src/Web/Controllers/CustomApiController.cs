@@ -2,7 +2,6 @@ using System;
 using System.Net.Http;
 using System.Web;
 using System.Web.Http;
-using Landevo.Platform.Logic;
 using Landevo.Platform.Objects;
 
 namespace Landevo.Platform.Web.Controllers

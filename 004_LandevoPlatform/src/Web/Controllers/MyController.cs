@@ -12,7 +12,7 @@ using System.Web.Mvc;
 
 namespace Landevo.Platform.Web.Controllers
 {
-    public class MyController : Controller
+    public class MyController : System.Web.Mvc.Controller
     {
         Landevo.Platform.Web.UI.PlatformPageContext PageContext;
 

@@ -7,7 +7,6 @@ using System.Dynamic;
 using System.Web;
 using System.Web.UI;
 using Landevo.Utils;
-using Landevo.Platform.DB;
 using System.Web.Configuration;
 using System.Web.Security;
 using System.Web.Mvc;
@@ -19,7 +18,7 @@ using Landevo.Platform.Web.UI;
 
 namespace Landevo.Platform.Web.Controllers
 {
-    public class PlatformController : Controller
+    public class PlatformController : System.Web.Mvc.Controller
     {
         #region "UI"
 
@@ -279,7 +278,7 @@ namespace Landevo.Platform.Web.Controllers
         ///<summary>
         ///check if the user is authenticated or not
         ///</summary>
-        public static Error IsAuthenticated(HttpRequestBase Request, HttpResponseBase Response, bool bRedirectToLogin)
+        public static Error IsAuthenticated(HttpRequestBase Request, HttpResponseBase Response, bool bRedirectToLogin = true)
         {
 
             //check if the session exists

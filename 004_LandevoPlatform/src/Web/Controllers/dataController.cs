@@ -1,7 +1,6 @@
 using System;
 using System.Net.Http;
 using System.Web.Http;
-using Landevo.Platform.Logic;
 using Landevo.Platform.Objects;
 
 namespace Landevo.Platform.Web.Controllers

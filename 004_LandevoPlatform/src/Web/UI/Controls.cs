@@ -274,9 +274,9 @@ namespace Landevo.Platform.Web.UI
             result = Engine.QueryRaw(Session.Id, strfields, strObject, "", "");
             string strScript = null;
             foreach (string folder in new string[] { Engine.WebAppBase + "Controls/", Engine.WebAppBase + "Views/Platform/" })
-                if (File.Exists(folder + "ListView.cshtml"))
+                if (System.IO.File.Exists(folder + "ListView.cshtml"))
                 {
-                    strScript = File.ReadAllText(folder + "ListView.cshtml");
+                    strScript = System.IO.File.ReadAllText(folder + "ListView.cshtml");
                     break;
                 }
             var strOutput = string.Format(strScript, strName, strApplicationPath, strbHTML.ToString(), JsonObject.Serialize(result));
@@ -303,7 +303,7 @@ namespace Landevo.Platform.Web.UI
             {
                 if (Command.Connection != null)
                     Data.ReleaseConnection(Command.Connection);
-                Command.Dispose();
+                ((IDisposable)Command).Dispose();
             }
         }
 

@@ -8,6 +8,8 @@ namespace landevo.platform
 	using System.Resources;
 
 	using landevo.db;
+	using Generator = Landevo.Database.Generator;
+	using DatabaseQueryType = Landevo.Database.DatabaseQueryType;
 
 	public class Main
 	{
@@ -24,8 +26,8 @@ namespace landevo.platform
 			}
 		}
 
-		public	static	DBConType		DBConType = DBConType.Mssql;
-		public	static	DBQueryType		DBQueryType = DBQueryType.Simple;
+		public	static	DBConType		DBConType = DBConType.Sql;
+		public	static	DBQueryType		DBQueryType = DBQueryType.SQLServer;
 
 		private eObject	m_objLoggedInUser;
 
@@ -70,7 +72,7 @@ namespace landevo.platform
 			DBQueryType dbqtype	= DBQueryType; 
 
 			try {
-				conDB = new DBConnection(dbtype, dbqtype, DBConnectionString, LocatedAt.InProcess, strSource);
+				conDB = new DBConnection(dbtype, dbqtype, DBConnectionString, LocatedAt.Client, strSource);
 				conDB.Open();
 			} catch (Exception ex) {
 				throw new TemporarilyDownException(ResourceManager.GetString("DBConnectionFailure"), ex.Message);
@@ -214,7 +216,7 @@ namespace landevo.platform
 						arrErrors[iIndex] = ret;
 					} else {
 						ret.ErrorCode = ErrorCode.Success;
-						Generator genQuery = new Generator(conDB.QueryType);
+						Generator genQuery = new Generator((DatabaseQueryType)conDB.QueryType);
 						genQuery.AddTable(strTableName);
 						foreach (Column column in tbObject.Columns)	{
 							PropertyInfo propertyInfo = GetPropertyInfo(strTableName, column.ColumnName);
@@ -309,7 +311,7 @@ namespace landevo.platform
 					}
 
 					if (bCanDelete)	{
-						Generator genDelete = new Generator(conDB.QueryType);
+						Generator genDelete = new Generator((DatabaseQueryType)conDB.QueryType);
 						genDelete.AddTable(strTableName);
 						genDelete.AddWhereCriteria(new Criteria("ID", Operator.Equals, genDelete.GetStringValue(obj.ID)));
 						string strQuery = genDelete.GenerateDeleteQuery();
@@ -558,7 +560,7 @@ namespace landevo.platform
 						arrErrors[iIndex] = ret;
 					} else {
 						obj.ModifiedOn = DateTime.Now;
-						Generator genUpdate = new Generator(conDB.QueryType);
+						Generator genUpdate = new Generator((DatabaseQueryType)conDB.QueryType);
 						genUpdate.AddTable(strTableName);
 						foreach (Column column in tbObject.Columns)	{
 							PropertyInfo propertyInfo = GetPropertyInfo(strTableName, column.ColumnName);

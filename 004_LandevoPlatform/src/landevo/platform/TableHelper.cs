@@ -7,6 +7,10 @@ namespace landevo.platform
 
 	using landevo.db;
 	using landevo.utils;
+	using Generator = Landevo.Database.Generator;
+	using DatabaseQueryType = Landevo.Database.DatabaseQueryType;
+	using SqlFunction = Landevo.Database.SqlFunction;
+	using EnumSqlFunc = Landevo.Database.EnumSqlFunc;
 
 	public class TableHelper
 	{
@@ -20,7 +24,7 @@ namespace landevo.platform
 		public static bool DoesItExist(eObject obj, DBConnection conDB, Table tbObject)
 		{
 			bool	bReturn = false;
-			Generator genQuery = new Generator(conDB.QueryType);
+			Generator genQuery = new Generator((DatabaseQueryType)conDB.QueryType);
 
 			DBCommand command = conDB.CreateCommand();
 			command.CommandText = string.Format(tbObject.DoesItExistQuery, EscapeValue(obj.ID));
@@ -164,7 +168,7 @@ namespace landevo.platform
 			DBConnection conDB = Main.GetConnection("TableHelper.GetID");
 
 			try {
-				Generator genQuery = new Generator(conDB.QueryType);
+				Generator genQuery = new Generator((DatabaseQueryType)conDB.QueryType);
 				
 				genQuery.AddField("NextID");
 				genQuery.AddField("Prefix");
@@ -188,7 +192,7 @@ namespace landevo.platform
 				} else	{
 					reader.Close();
 					genQuery.Reset();
-					genQuery.AddFunction(new SqlFunction(EnumSqlFunc.Max, "PrefixIndex"));
+					genQuery.AddFunction(new SqlFunction(EnumSqlFunc.Max, new object[] {"PrefixIndex"}));
 					genQuery.AddTable("IDS");
 					command.CommandText = genQuery.GenerateSelectQuery();
 					reader	= command.ExecuteReader();
