@@ -19,7 +19,7 @@ if [ "$1" = "stop" ]; then stop; exit 0; fi
 
 # fastcgi-mono-server4 hosts the site roots; nginx passes every request to it.
 [ -f "$RUN/fastcgi.pid" ] && kill "$(cat "$RUN/fastcgi.pid")" 2>/dev/null || true
-APPS="/:$ROOT/003_landevo/web"
+APPS="/:$ROOT/003_landevo/web,/platform:$ROOT/004_LandevoPlatform/web"
 nohup fastcgi-mono-server4 /applications="$APPS" /socket=tcp:127.0.0.1:9000 \
   /logfile="$RUN/fastcgi.log" /loglevels=Standard,Error >"$RUN/site.log" 2>&1 &
 echo $! > "$RUN/fastcgi.pid"
@@ -51,4 +51,5 @@ CONF
 nginx -c "$RUN/nginx.conf"
 
 echo "Site:     http://127.0.0.1:$WEB_PORT/"
+echo "Platform: http://127.0.0.1:$WEB_PORT/platform/"
 echo "Logs:     $RUN/site.log (Application_Start), $RUN/fastcgi.log, $RUN/nginx-error.log"

@@ -12,7 +12,10 @@ namespace landevo.sforce.webapp
         protected void Application_Start(object sender, EventArgs e)
         {
             App_Start.WebApiConfig.Register(GlobalConfiguration.Configuration);
-            Console.WriteLine("{0:u} Application_Start: {1}", DateTime.Now, HttpRuntime.AppDomainAppPath);
+            // Assembly.CodeBase gives file:/... on Mono; the App_Data paths are built from this.
+            code.Global.ApplicationPath = HttpRuntime.AppDomainAppPath.TrimEnd('/', '\\') + System.IO.Path.DirectorySeparatorChar;
+            code.Global.WebRoot = VirtualPathUtility.AppendTrailingSlash(HttpRuntime.AppDomainAppVirtualPath);
+            Console.WriteLine("{0:u} Application_Start: {1}", DateTime.Now, code.Global.ApplicationPath);
         }
     }
 }

@@ -136,7 +136,16 @@ namespace Landevo.Platform
                     cmdDB.Transaction = conDB.BeginTransaction();
                     // This timeout is 7200 seconds, which is two hours.
                     cmdDB.CommandTimeout = 7200;
-                    error = DatabaseGenerator.GenerateDefaultPermissionSet(cmdDB, userAdmin);
+                    try
+                    {
+                        error = DatabaseGenerator.GenerateDefaultPermissionSet(cmdDB, userAdmin);
+                    }
+                    catch (Exception e)
+                    {
+                        // A permission step that throws fails like one that returns an error: it
+                        // is rolled back and setup continues.
+                        error = new Error(e);
+                    }
                     if (!error.Success)
                     {
                         cmdDB.Connection.Rollback();

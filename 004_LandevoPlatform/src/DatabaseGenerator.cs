@@ -31,6 +31,13 @@ namespace Landevo.Platform
         private const string CreateIndex = "Create NONCLUSTERED INDEX [{!Name}] on [{!ObjectName.Name}] ({!Fields});\n";
         private const string DropIndex = "DROP INDEX [{!Name}] on [{!ObjectName.Name}];\n";
 
+        /// <summary>
+        /// The ODBC connection reaches MariaDB (sql_mode MSSQL), which takes the [brackets] but not
+        /// SQL Server's storage clauses, filtered indexes or its datetimeoffset and (max) types: the
+        /// MySQL branches below emit its forms instead.
+        /// </summary>
+        private static bool MySqlDDL { get { return Data.DBConType == DatabaseType.Odbc; } }
+
         #region Public/Internal Methods
 
         /// <summary>
@@ -705,6 +712,17 @@ namespace Landevo.Platform
             // filtered unique index that ignores NULL and '', so any number of rows may leave the
             // field blank. The name is UQ_<Object>_<Field> in both cases.
             string strRetVal;
+            if ( MySqlDDL )
+            {
+                // One unique index whether the field is required or not: MariaDB has no filtered
+                // index, and its unique indexes already let any number of rows hold NULL.
+                bool bOldUnique = fieldOld != null && fieldOld.IsUnique == true;
+                if ( fieldNew.IsUnique == true && !bOldUnique )
+                    return Error.SuccessWithData( fieldNew.GetMergedString( "Create UNIQUE INDEX [UQ_{!ObjectName.Name}_{!Name}] on [{!ObjectName.Name}] ([{!Name}]);\n" ) );
+                if ( fieldNew.IsUnique != true && bOldUnique )
+                    return Error.SuccessWithData( fieldOld.GetMergedString( "DROP INDEX [UQ_{!ObjectName.Name}_{!Name}] on [{!ObjectName.Name}];\n" ) );
+                return Error.Successful;
+            }
             if ( fieldOld == null )
             {
                 if ( fieldNew.IsUnique == true )
@@ -893,6 +911,9 @@ namespace Landevo.Platform
                 if ( !Results.Success )
                     return Results;
             }
+            if ( MySqlDDL )
+                sbSchema.AppendFormat( "CONSTRAINT [PK_{0}] PRIMARY KEY ([Id]));\n", table.Name );
+            else
             sbSchema.Append( string.Format(
                 "CONSTRAINT [PK_{0}] PRIMARY KEY CLUSTERED ([Id] ASC) WITH (PAD_INDEX = OFF, STATISTICS_NORECOMPUTE = OFF, IGNORE_DUP_KEY = OFF, ALLOW_ROW_LOCKS = ON, ALLOW_PAGE_LOCKS = ON) ON [PRIMARY]) ON [PRIMARY];\n",
                  table.Name )
@@ -901,6 +922,8 @@ namespace Landevo.Platform
             // its columns.
             sbSchema.Append( sbConstraints );
             sbSchema.AppendFormat( "CREATE INDEX [IDX_{0}_OwnerId] ON [{0}] ([OwnerId]);", table.Name );
+            if ( MySqlDDL )
+                sbSchema.Append( "\n" );
             return Error.Successful;
         }
 
@@ -1832,6 +1855,8 @@ namespace Landevo.Platform
                 case FieldDatabaseType.date:
                     return string.Format( "[{0}]\tdate {2} NULL", field.Name, field.Length, field.IsRequired.Value ? "NOT" : "" );
                 case FieldDatabaseType.datetimeoffset:
+                    if ( MySqlDDL )
+                        return string.Format( "[{0}]\tdatetime(6) {1} NULL", field.Name, field.IsRequired.Value ? "NOT" : "" );
                     return string.Format( "[{0}]\tdatetimeoffset(7) {2} NULL", field.Name, field.Length,
                                           field.IsRequired.Value ? "NOT" : "" );
                 case FieldDatabaseType.@decimal:
@@ -1840,8 +1865,12 @@ namespace Landevo.Platform
                 case FieldDatabaseType.@int:
                     return string.Format( "[{0}]\tint {2} NULL", field.Name, field.Length, field.IsRequired.Value ? "NOT" : "" );
                 case FieldDatabaseType.ntext:
+                    if ( MySqlDDL )
+                        return string.Format( "[{0}]\tlongtext {1} NULL", field.Name, field.IsRequired.Value ? "NOT" : "" );
                     return string.Format( "[{0}]\tnvarchar(max) {2} NULL", field.Name, field.Length, field.IsRequired.Value ? "NOT" : "" );
                 case FieldDatabaseType.blob:
+                    if ( MySqlDDL )
+                        return string.Format( "[{0}]\tlongblob {1} NULL", field.Name, field.IsRequired.Value ? "NOT" : "" );
                     return string.Format( "[{0}]\tvarbinary(max) {2} NULL", field.Name, field.Length, field.IsRequired.Value ? "NOT" : "" );
                 default:
                     throw new Exception( string.Format( "[{0}] {1}", field.DBType, P.InvalidFieldType ) );

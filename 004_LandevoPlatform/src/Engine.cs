@@ -291,6 +291,7 @@ namespace Landevo.Platform
                     case "RESETMYPASSWORD":
                     case "RETRIEVESECURITYQUESTION":
                     case "INSTALLPACKAGE":
+                    case "RENDERORGPAGE":
                         loggedInUser = Identity.SystemUser;
                         break;
                     default:
@@ -695,7 +696,7 @@ namespace Landevo.Platform
 
         public static Error RenderOrgPage(string strOrgDomainOrId, string strIdOrName)
         {
-            return CallFunction(typeof(PageManager), "RenderOrgPage", strOrgDomainOrId, strIdOrName);
+            return CallSystemFunction(typeof(PageManager), "RenderOrgPage", null, strOrgDomainOrId, strIdOrName);
         }
 
         #endregion "Page methods"
@@ -826,7 +827,7 @@ namespace Landevo.Platform
         
         public static Error RetrieveSSOProvider(string strId = null)
         {
-            if (strId == null)
+            if (strId != null)
             {
                 return CallSystemFunction(typeof(Data), "RetrieveById", strId);
             }

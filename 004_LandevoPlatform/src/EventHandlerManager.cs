@@ -797,7 +797,7 @@ namespace Landevo.Platform
 
 					var error = Data.Query(command, 
                                            userLoggedIn,
-                                           string.Format("SELECT Id, Name, ObjectName, Action, IsActive, Condition FROM [{0}] WHERE ObjectName = '{1}' AND IsActive = 1 AND {2}",
+                                           string.Format("SELECT Id, Name, ObjectName, Action, IsActive, [Condition] FROM [{0}] WHERE ObjectName = '{1}' AND IsActive = 1 AND {2}",
                                                          "EventHandler", (strObjectName ?? string.Empty).Replace("'", "''"), sqlWhere), -1, -1, DeletedOption.NonDeletedOnly);
 
 					if (!error.Success)

@@ -193,7 +193,7 @@ namespace Landevo.Platform
 
 				var err = Data.QueryRaw(command,
 					userLoggedIn,
-					string.Format("Select Id, Name, ObjectName, Description, Condition, ErrorMessage, Field, IsActive From [{0}] Where ObjectName = '{1}'", "Validation", strObjectName.Replace("'", "''")),
+					string.Format("Select Id, Name, ObjectName, Description, [Condition], ErrorMessage, Field, IsActive From [{0}] Where ObjectName = '{1}'", "Validation", strObjectName.Replace("'", "''")),
 					"Validation");
 
 				if (err.Success == false)

@@ -48,16 +48,22 @@ namespace Landevo.Platform
             Command cmdId = command.Connection.CreateCommand();
             if (command.Transaction != null)
                 cmdId.Transaction = command.Transaction;
-            cmdId.CommandText = "Update [ObjectDef] Set [NextId] = COALESCE([NextId], @first) + 1 Where [Id] = @id";
+            cmdId.CommandText = "Update [ObjectDef] Set [NextId] = COALESCE([NextId], " + Param("@first") + ") + 1 Where [Id] = " + Param("@id");
             cmdId.AddParameter("@first", FirstRecordId - 1);
             cmdId.AddParameter("@id", objectDef.Id);
             cmdId.ExecuteNonQuery();
             cmdId.ClearParameters();
-            cmdId.CommandText = "Select [NextId] From [ObjectDef] Where [Id] = @id";
+            cmdId.CommandText = "Select [NextId] From [ObjectDef] Where [Id] = " + Param("@id");
             cmdId.AddParameter("@id", objectDef.Id);
             long nextId = Convert.ToInt64(cmdId.ExecuteScalar());
             objectDef.NextId = nextId;
             return GetStringId(objectDef.Prefix, (ulong)nextId);
+        }
+
+        /// <summary>ODBC binds parameters by position, to "?" markers; SqlClient by name.</summary>
+        private static string Param(string strName)
+        {
+            return Data.DBConType == DatabaseType.Odbc ? "?" : strName;
         }
 
         private static string ToBase36(ulong value, int iLength)

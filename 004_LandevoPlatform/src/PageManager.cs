@@ -308,6 +308,21 @@ namespace Landevo.Platform
             }
         }
 
+        /// <summary>
+        /// Renders a page of the organization named by its domain or Id, with no session: the page
+        /// that Engine.RenderOrgPage asks for as the system user.
+        /// </summary>
+        public static Error RenderOrgPage(Command command, User user, string strOrgDomainOrId, string strPageNameOrId)
+        {
+            Organization org = user.Organization;
+            if (org == null || !(string.Equals(org.Id, strOrgDomainOrId, StringComparison.InvariantCultureIgnoreCase) ||
+                                 string.Equals(org.Domain, strOrgDomainOrId, StringComparison.InvariantCultureIgnoreCase)))
+            {
+                return new Error(ErrorCode.DoesNotExist, strOrgDomainOrId);
+            }
+            return Render(command, user, null, strPageNameOrId);
+        }
+
         public static Error Render(Command command, User user, Session session, string strPageNameOrId)
         {
             try

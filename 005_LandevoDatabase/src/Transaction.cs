@@ -107,10 +107,12 @@ namespace Landevo.Database
 
 			switch (this.DatabaseType)
 			{
-				case DatabaseType.OleDB:
 				case DatabaseType.Odbc:
-					// Only SqlTransaction supports named savepoints; OLE DB and ODBC callers get
-					// an exception here after the attempt has already been logged.
+					using (OdbcCommand cmd = new OdbcCommand("SAVEPOINT `" + name + "`", this.Odbc.Connection, this.Odbc)) cmd.ExecuteNonQuery();
+					break;
+				case DatabaseType.OleDB:
+					// SqlTransaction and ODBC (MariaDB's SAVEPOINT) support named savepoints; OLE DB
+					// callers get an exception here after the attempt has already been logged.
 					throw new Exception("This method is not supported.");
 				case DatabaseType.Sql:
 					this.Sql.Save(name);
@@ -129,8 +131,10 @@ namespace Landevo.Database
 
 			switch (this.DatabaseType)
 			{
-				case DatabaseType.OleDB:
 				case DatabaseType.Odbc:
+					using (OdbcCommand cmd = new OdbcCommand("ROLLBACK TO SAVEPOINT `" + name + "`", this.Odbc.Connection, this.Odbc)) cmd.ExecuteNonQuery();
+					break;
+				case DatabaseType.OleDB:
 					throw new Exception("This method is not supported.");
 				case DatabaseType.Sql:
 					this.Sql.Rollback(name);

@@ -1,7 +1,6 @@
 // Stand-in for LumenWorks.Framework.IO.Csv.CsvReader (not served): the members that
 // Landevo.Platform's FileManager and Importer call, handing on to CsvHelper's parser.
 using System;
-using System.Globalization;
 using System.IO;
 using CsvHelper;
 
@@ -15,9 +14,9 @@ namespace LumenWorks.Framework.IO.Csv
 
         public CsvReader(TextReader reader, bool hasHeaders)
         {
-            _parser = new CsvParser(reader, CultureInfo.InvariantCulture);
-            if (hasHeaders && _parser.Read())
-                _headers = _parser.Record;
+            _parser = new CsvParser(reader);
+            if (hasHeaders)
+                _headers = _parser.Read();
         }
 
         /// <summary>Fields per record: the header's count, else the current record's.</summary>
@@ -33,13 +32,8 @@ namespace LumenWorks.Framework.IO.Csv
 
         public bool ReadNextRecord()
         {
-            if (!_parser.Read())
-            {
-                _record = null;
-                return false;
-            }
-            _record = _parser.Record;
-            return true;
+            _record = _parser.Read();
+            return _record != null;
         }
 
         public string this[int field]

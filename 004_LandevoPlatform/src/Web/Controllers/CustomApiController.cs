@@ -117,7 +117,7 @@ namespace Landevo.Platform.Web.Controllers
         public static JsonObject GetRequestParams()
         {
             JsonObject Params = new JsonObject();
-            foreach (string p in HttpContext.Current.Request.Params)
+            foreach (string p in HttpContext.Current.Request.Params.AllKeys)
             {
                 Params[p] = HttpContext.Current.Request.Params[p];
             }

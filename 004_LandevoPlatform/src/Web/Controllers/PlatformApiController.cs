@@ -64,7 +64,7 @@ namespace Landevo.Platform.Web.Controllers
         {
             JsonObject result = new JsonObject();
             // Request.Params merges query string, form, cookies and server variables into one set.
-            foreach (string skey in HttpContext.Current.Request.Params)
+            foreach (string skey in HttpContext.Current.Request.Params.AllKeys)
             {
                 result[skey] = HttpContext.Current.Request.Params[skey];
             }

@@ -43,10 +43,11 @@ namespace Landevo.Platform.Web.Controllers
         public static Error Authenticate(HttpRequestMessage RequestMessage)
         {
             // Copies every request parameter, which covers query string, form, cookies and server
-            // variables, so it can be returned to the caller.
+            // variables, so it can be returned to the caller. The keys are taken as an array first:
+            // Mono fills the merged collection while it is read.
             var @params = new JsonObject();
             
-            foreach (string key in HttpContext.Current.Request.Params)
+            foreach (string key in HttpContext.Current.Request.Params.AllKeys)
             {
                 @params[key] = HttpContext.Current.Request.Params[key];
             }

@@ -1,6 +1,4 @@
 using System;
-using Telerik.Web.UI;
-using Telerik.Web.UI.Upload;
 using System.Collections;
 using System.Collections.Generic;
 using landevo.net.storage;

@@ -22,7 +22,7 @@ namespace landevo.sforce.webapp.code
         /// <returns></returns>
         public ServerProfile[] GetFTPServers(string strID)
         {
-            FTPAttachmentsSettings settings = (FTPAttachmentsSettings)business.Business.GetSettingsByID(strID, typeof(FTPAttachmentsSettings));
+            FTPAttachmentsSettings settings = (FTPAttachmentsSettings)Business.GetSettingsByID(strID, typeof(FTPAttachmentsSettings));
             return settings.FTPServers;
         }
 
@@ -34,7 +34,7 @@ namespace landevo.sforce.webapp.code
         /// <returns></returns>
         public ServerProfile GetFTPProfile(string strID, string strProfileName)
         {
-            FTPAttachmentsSettings settings = (FTPAttachmentsSettings)business.Business.GetSettingsByID(strID, typeof(FTPAttachmentsSettings));
+            FTPAttachmentsSettings settings = (FTPAttachmentsSettings)Business.GetSettingsByID(strID, typeof(FTPAttachmentsSettings));
             // Looks up the profile by name through the settings indexer. The settings result is
             // not checked for null before use.
             return settings[strProfileName];

@@ -28,7 +28,10 @@ namespace landevo.sforce.webapp.code
             BarclayEPDQCPI,
             AuthorizeNet,
 
-            MultipleServers
+            MultipleServers,
+
+            // No feature to check (Attach.aspx passes it for attachments of other fields).
+            Nothing
         }
 
         public enum eProduct

@@ -2,6 +2,7 @@
 ///This class contains utility fields or variables.
 using System;
 using System.IO;
+using File = System.IO.File;
 using System.Text;
 using System.Web;
 using System.Web.Security;
@@ -18,7 +19,7 @@ using System.Web.Configuration;
 using landevo.sforce.webapps;
 using landevo.sforce.webapp.code.sforce;
 using landevo.sforce.webapp.code.business;
-using landevo.sforce.webapp.License;
+using Licensing = landevo.sforce.webapp.License.Licensing;
 
 using landevo.db;
 using landevo.utils;
@@ -88,11 +89,17 @@ namespace landevo.sforce.webapp.code
         #endregion
 		static Global()
 		{
-            Platform.Main.Application = "landevo.sforce.webapps";
+            landevo.platform.Main.Application = "landevo.sforce.webapps";
+            // Main connects the way GetConnection does (set before the connection string, which Main opens at once): provider Microsoft.Data.Odbc means ODBC (MariaDB here).
+            if (WebConfigurationManager.ConnectionStrings["default"] != null && String.Compare(WebConfigurationManager.ConnectionStrings["default"].ProviderName, "Microsoft.Data.Odbc", true) == 0)
+            {
+                landevo.platform.Main.DBConType = DBConType.Odbc;
+                landevo.platform.Main.DBQueryType = DBQueryType.MySQL;
+            }
             if (WebConfigurationManager.ConnectionStrings["default"] != null)
-                Platform.Main.DBConnectionString = WebConfigurationManager.ConnectionStrings["default"].ConnectionString;
+                landevo.platform.Main.DBConnectionString = WebConfigurationManager.ConnectionStrings["default"].ConnectionString;
             else
-                Platform.Main.DBConnectionString = "";
+                landevo.platform.Main.DBConnectionString = "";
 		}
 
         public static System.Globalization.CultureInfo Culture
@@ -648,19 +655,19 @@ namespace landevo.sforce.webapp.code
         /// <returns></returns>
         public static DBConnection GetConnection(string strSource)
         {
-            DBConType conType = DBConType.OLEDB;
-            DBQueryType queryType = DBQueryType.OLEDB;
+            DBConType conType = DBConType.OleDB;
+            DBQueryType queryType = DBQueryType.SQLServer;
 
             switch (WebConfigurationManager.ConnectionStrings["Default"].ProviderName.ToLower())
             {
                 case "microsoft.data.odbc":
                     {
-                        conType = DBConType.ODBC;
-                        queryType = DBQueryType.ODBC;
+                        conType = DBConType.Odbc;
+                        queryType = DBQueryType.MySQL;
                         break;
                     }
             }
-            DBConnection conDB = new DBConnection(conType, queryType, WebConfigurationManager.ConnectionStrings["Default"].ConnectionString, LocatedAt.Web, strSource);
+            DBConnection conDB = new DBConnection(conType, queryType, WebConfigurationManager.ConnectionStrings["Default"].ConnectionString, LocatedAt.Client, strSource);
             conDB.Open();
             return conDB;
         }
@@ -681,10 +688,10 @@ namespace landevo.sforce.webapp.code
 
 
         #region Local Cache
-        public static LocalCache LocalFileCache;
-        public static LocalCache ProgressCache;
-        public static LocalCache ThreadCache;
-        public static LocalCache ProfileCache;
+        public static LocalCache LocalFileCache = new LocalCache("LocalFileCache");
+        public static LocalCache ProgressCache = new LocalCache("ProgressCache");
+        public static LocalCache ThreadCache = new LocalCache("ThreadCache");
+        public static LocalCache ProfileCache = new LocalCache("ProfileCache");
         #endregion
 
 

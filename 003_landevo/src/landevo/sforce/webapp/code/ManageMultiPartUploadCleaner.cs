@@ -1,7 +1,5 @@
 using System;
 using System.IO;
-using Telerik.Web.UI;
-using Telerik.Web.UI.Upload;
 using landevo.net.storage;
 using landevo.sforce.webapp;
 using landevo.sforce.webapp.code;

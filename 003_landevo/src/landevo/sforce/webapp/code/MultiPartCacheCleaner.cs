@@ -1,5 +1,3 @@
-using Telerik.Web.UI;
-using Telerik.Web.UI.Upload;
 using System.Threading;
 using landevo.net.storage;
 using landevo.sforce.webapp;

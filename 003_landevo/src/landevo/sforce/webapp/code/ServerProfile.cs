@@ -2,6 +2,7 @@ using System;
 using System.Security.Cryptography;
 using System.IO;
 using landevo.utils;
+using landevo.net.storage;
 
 namespace landevo.sforce.webapp.code
 {

@@ -2,6 +2,8 @@ using System;
 using System.Runtime.Serialization;
 using System.Web;
 
+using EnumAction = Landevo.Platform.Objects.EnumAction;
+
 namespace landevo.sforce.webapp.code.business
 {
     [Serializable]

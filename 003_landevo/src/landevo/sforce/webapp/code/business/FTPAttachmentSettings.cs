@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using landevo.sforce.webapp.code.business;
 using System.Collections;
+using StorageType = landevo.net.storage.StorageType;
 namespace landevo.sforce.webapp.code.business
 {
     /// <summary>

@@ -411,10 +411,10 @@ namespace landevo.sforce.webapp.code.sforce {
                 else
                     service = new SFService(sforceService);
 
-                var subs = landevo.sforce.webapp.code.business.Business.GetSubscription(Global.User(strOrgID), 2);
+                var subs = landevo.sforce.webapp.code.Business.GetSubscription(Global.User(strOrgID), 2);
                 if (subs != null)
                 {
-                    var settings = (FTPAttachmentsSettings)landevo.sforce.webapp.code.business.Business.GetSettings(subs, typeof(FTPAttachmentsSettings));
+                    var settings = (FTPAttachmentsSettings)landevo.sforce.webapp.code.Business.GetSettings(subs, typeof(FTPAttachmentsSettings));
                     if (settings != null)
                         service.Package = settings.Package;
                 }

@@ -8,15 +8,9 @@ using System.Web.UI.WebControls;
 using landevo.platform;
 using landevo.sforce.webapp.code;
 using landevo.sforce.webapp.code.business;
-using landevo.sforce.webapp.code.ecmdocuments;
-using landevo.sforce.webapp.AWSStorage;
 using Salesforce.StreamingAPI;
 using Newtonsoft.Json;
 using System.IO;
-using landevo.sforce.webapp.code.advancedsearch.attachments;
-using landevo.sforce.webapp.code.adminManagement;
-using AWSStorage;
-using landevo.sforce.webapp.code.Archival;
 
 namespace landevo.sforce.webapp.tools.FTPAttachments
 {

@@ -5,11 +5,9 @@ using landevo.utils;
 using Resources;
 using System.Xml.Serialization;
 using landevo.sforce.webapp.code.sforce;
-using landevo.sforce.webapp.code.cache;
+using landevo.cache;
 using landevo.sforce.webapps;
-using landevo.Exceptions;
 using landevo.net.storage;
-using ConfigurationSettings = landevo.sforce.webapp.code.business.ConfigurationSettings;
 
 namespace landevo.sforce.webapp.code.business.ChunkUploader
 {

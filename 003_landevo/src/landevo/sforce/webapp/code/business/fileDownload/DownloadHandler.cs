@@ -5,7 +5,7 @@ using landevo.sforce.webapp.code.business.ChunkUploader;
 using landevo.sforce.webapp.code.sforce;
 using landevo.sforce.webapps;
 using Resources;
-using landevo.sforce.webapp.code.cache;
+using landevo.cache;
 using landevo.utils;
 using System.IO.Compression;
 using System.Collections.Specialized;

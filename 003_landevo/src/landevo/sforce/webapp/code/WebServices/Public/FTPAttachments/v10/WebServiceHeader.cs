@@ -1,5 +1,4 @@
 using System.Web.Services.Protocols;
-using landevo.sforce.webapp.inp;
 
 namespace landevo.sforce.webapp.code.WebServices.Public.FTPAttachments.v10
 {

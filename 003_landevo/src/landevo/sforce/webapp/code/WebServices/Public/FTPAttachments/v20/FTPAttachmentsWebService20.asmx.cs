@@ -17,12 +17,11 @@ using InitPartUploadResult = landevo.net.storage.Model.InitPartUploadResult;
 using UploadPartResult = landevo.net.storage.Model.UploadPartResult;
 
 using landevo.sforce.webapp.Sforce;
-using Res = landevo.sforce.webapp.Resources;
+using Res = Resources;
 using System;
 using landevo.objects;
 using System.Collections.Generic;
 using landevo.sforce.webapp.code.business;
-using landevo.business;
 using landevo.net.storage;
 using landevo.cache;
 
@@ -402,24 +401,24 @@ namespace landevo.sforce.webapp.code.WebServices.Public.FTPAttachments.v20
         /// </summary>
         /// <param name="storageType"></param>
         /// <returns></returns>
-        private StorageType CloneStorageType(code.StorageType storageType)
+        private StorageType CloneStorageType(landevo.net.storage.StorageType storageType)
         {
             StorageType objClonedStorageType = StorageType.Local;
             switch (storageType)
             {
-                case code.StorageType.Local:
+                case landevo.net.storage.StorageType.Local:
                     objClonedStorageType = StorageType.Local;
                     break;
-                case code.StorageType.FTP:
+                case landevo.net.storage.StorageType.FTP:
                     objClonedStorageType = StorageType.FTP;
                     break;
-                case code.StorageType.FTPS:
+                case landevo.net.storage.StorageType.FTPS:
                     objClonedStorageType = StorageType.FTPS;
                     break;
-                case code.StorageType.AmazonS3:
+                case landevo.net.storage.StorageType.AmazonS3:
                     objClonedStorageType = StorageType.AmazonS3;
                     break;
-                case code.StorageType.SFTP:
+                case landevo.net.storage.StorageType.SFTP:
                     objClonedStorageType = StorageType.SFTP;
                     break;
             }

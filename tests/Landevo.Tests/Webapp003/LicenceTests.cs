@@ -1,0 +1,44 @@
+using System;
+using System.IO;
+using System.Reflection;
+using System.Web;
+using System.Web.UI.WebControls;
+using landevo.sforce.webapp.code;
+using landevo.sforce.webapp.code.business;
+using landevo.sforce.webapps;
+using Xunit;
+
+namespace Landevo.Tests.Webapp003
+{
+	[Collection(Site.Collection)]
+	public class LicenceTests
+	{
+		// A page request of the hosted site with the organisation's ID, as Salesforce opens the pages.
+		static HttpContext Request(string strOrgID)
+		{
+			return new HttpContext(new HttpRequest("Attach.aspx", "http://localhost/ftp/Attach.aspx", "OrgID=" + strOrgID), new HttpResponse(new StringWriter()));
+		}
+
+		[Fact]
+		public void CheckLicensedUsersRefusesAnExpiredSubscriptionAndPassesACurrentOne()
+		{
+			// The site's start: its paths, and the App_GlobalResources assembly that the Resources
+			// classes load (ASP.NET compiles it from web/App_GlobalResources; the site assembly
+			// embeds the same .resx files).
+			Global.ApplicationPath = Path.Combine(Path.GetTempPath(), "webapp003") + Path.DirectorySeparatorChar;
+			AppDomain.CurrentDomain.AssemblyResolve += (s, e) => new AssemblyName(e.Name).Name == "App_GlobalResources" ? typeof(Global).Assembly : null;
+			Customer customer;
+			Subscription subscription = Site.AddCustomer(out customer, DateTime.Today.AddDays(-1));
+
+			Label lbError = new Label();
+			Assert.False(Global.CheckLicensedUsers(Request(customer.OrgID), Products.FTPAppCodes, lbError, Features.Feature.Nothing));
+			Assert.Contains("renew", lbError.Text);
+
+			subscription.ExpiresOn = DateTime.Today.AddYears(1);
+			Site.Assert(Business.Update(subscription, customer));
+			lbError = new Label();
+			Assert.True(Global.CheckLicensedUsers(Request(customer.OrgID), Products.FTPAppCodes, lbError, Features.Feature.Nothing));
+			Assert.Equal("", lbError.Text);
+		}
+	}
+}
