@@ -50,6 +50,12 @@ CONF
 [ -f "$RUN/nginx.pid" ] && kill "$(cat "$RUN/nginx.pid")" 2>/dev/null && sleep 1 || true
 nginx -c "$RUN/nginx.conf"
 
+# Wait until the host answers (its first request runs Application_Start).
+for i in $(seq 120); do
+  code=$(curl -s -o /dev/null -w '%{http_code}' -m 120 "http://127.0.0.1:$WEB_PORT/errors/Error.aspx" || true)
+  [ "$code" != "000" ] && [ "$code" != "502" ] && break
+  sleep 1
+done
 echo "Site:     http://127.0.0.1:$WEB_PORT/"
 echo "Platform: http://127.0.0.1:$WEB_PORT/platform/"
 echo "Logs:     $RUN/site.log (Application_Start), $RUN/fastcgi.log, $RUN/nginx-error.log"

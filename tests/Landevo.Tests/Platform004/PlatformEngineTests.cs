@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Configuration;
 using System.Linq;
 using Landevo.Platform;
 using Landevo.Platform.Objects;
@@ -12,30 +11,11 @@ namespace Landevo.Tests.Platform004
 	// The Landevo.Platform engine's schema cache, query rewriting and secret handling.
 	public class PlatformEngineTests
 	{
-		static readonly object s_lock = new object();
-		static bool s_loaded;
-
-		// Data's static constructor reads the "Master"/"ReadOnly" connection strings; the standard
+		// Data's static constructor reads the "Master"/"ReadOnly" connection strings (App.config); the standard
 		// objects come from 006's StandardObjects, parsed and completed with the default fields
 		// as DatabaseGenerator.InitializeDB does, then handed to the cache as the DB load would.
 		static User NewUser(SharingModel sharing)
 		{
-			lock (s_lock)
-			{
-				if (!s_loaded)
-				{
-					var map = new ExeConfigurationFileMap { ExeConfigFilename = AppDomain.CurrentDomain.SetupInformation.ConfigurationFile };
-					var cfg = ConfigurationManager.OpenMappedExeConfiguration(map, ConfigurationUserLevel.None);
-					foreach (var name in new[] { "Master", "ReadOnly" })
-					{
-						cfg.ConnectionStrings.ConnectionStrings.Remove(name);
-						cfg.ConnectionStrings.ConnectionStrings.Add(new ConnectionStringSettings(name, "Driver={MariaDB Unicode};Server=127.0.0.1", "Microsoft.Data.Odbc"));
-					}
-					cfg.Save(ConfigurationSaveMode.Modified);
-					ConfigurationManager.RefreshSection("connectionStrings");
-					s_loaded = true;
-				}
-			}
 			var org = new Organization { Id = Guid.NewGuid().ToString("N").Substring(0, 18), SharingModel = sharing, OwnershipField = "Id" };
 			var user = new User { Id = "aaaaaaaaaaaaaaaaab", Organization = org };
 			var objects = new List<ObjectDef>();
