@@ -132,3 +132,32 @@ CREATE TABLE IF NOT EXISTS `Order` (
   OrderType__c         VARCHAR(50) NULL,
   KEY IX_Order_Customer (Customer)
 );
+
+-- Customer and public screens (issue 10): the products that customers subscribe to
+-- (landevo.sforce.webapps.Product; Business.GetProductByCode/GetProductById/SearchProduct), with the
+-- plainest rows the sign-up, trial and subscribe pages need (codes as code.business.Products names them).
+CREATE TABLE IF NOT EXISTS Product (
+  ID                   VARCHAR(20) NOT NULL PRIMARY KEY,
+  Name                 VARCHAR(255) NULL,
+  CreatedOn            DATETIME NULL,
+  CreatedBy            VARCHAR(255) NULL,
+  ModifiedOn           DATETIME NULL,
+  ModifiedBy           VARCHAR(255) NULL,
+  Code                 INT NOT NULL,
+  Unit                 VARCHAR(50) NULL,
+  Price                DECIMAL(18,2) NOT NULL DEFAULT 0,
+  CurrencyCode         VARCHAR(3) NULL,
+  EvalDays             INT NOT NULL DEFAULT 0,
+  LicensedUsers        INT NOT NULL DEFAULT 0,
+  MaxServers           INT NOT NULL DEFAULT 0,
+  MaxRecords           INT NOT NULL DEFAULT 0,
+  InstructionEmail     VARCHAR(255) NULL,
+  SettingPage          VARCHAR(255) NULL,
+  HelpLink             VARCHAR(255) NULL,
+  IsActive             BIT NOT NULL DEFAULT 1,
+  KEY IX_Product_Code (Code)
+);
+INSERT IGNORE INTO Product (ID, Name, Code, Unit, Price, CurrencyCode, EvalDays, LicensedUsers, MaxServers, MaxRecords, InstructionEmail, SettingPage, HelpLink, IsActive) VALUES
+  ('zzpaaaaaaaaaaaaaaaab', 'Basic', 1, 'PerUserPerYear', 10.00, 'USD', 30, 5, 1, 0, 'Welcome', '/ftp/settings/FilenameSettings.aspx', 'http://127.0.0.1:8080/Subscriptions.aspx', 1),
+  ('zzpaaaaaaaaaaaaaaaac', 'Pro', 2, 'PerUserPerYear', 20.00, 'USD', 30, 5, 2, 0, 'Welcome', '/ftp/settings/FTPServers.aspx', 'http://127.0.0.1:8080/Subscriptions.aspx', 1),
+  ('zzpaaaaaaaaaaaaaaaaj', 'Migrator', 9, 'OneTime', 50.00, 'USD', 30, 1, 1, 100, 'Welcome', '/ftp/settings/MigratorSettings.aspx', 'http://127.0.0.1:8080/Subscriptions.aspx', 1);

@@ -22,6 +22,8 @@ db_start() {
     (mysqld_safe --bind-address=127.0.0.1 --port=$DB_PORT >"$RUN/mariadb.log" 2>&1 &)
     for i in $(seq 60); do mysqladmin --protocol=socket ping >/dev/null 2>&1 && break; sleep 1; done
   fi
+  # DB_RESET=1 (the build-and-test command) starts both databases empty.
+  [ -n "$DB_RESET" ] && mysql --protocol=socket -e "DROP DATABASE IF EXISTS $DB_NAME; DROP DATABASE IF EXISTS platform;"
   mysql --protocol=socket -e "CREATE DATABASE IF NOT EXISTS $DB_NAME CHARACTER SET utf8mb4;
     CREATE DATABASE IF NOT EXISTS platform CHARACTER SET utf8mb4;
     CREATE USER IF NOT EXISTS '$DB_USER'@'localhost' IDENTIFIED BY '$DB_PASS';

@@ -8,12 +8,9 @@ using System.Web.UI.WebControls;
 using System.Web.UI.WebControls.WebParts;
 using System.Web.UI.HtmlControls;
 using landevo.platform;
-using landevo.net.pgw;
-using landevo.sforce.api;
 using landevo.sforce.webapp.code;
 using landevo.sforce.webapp.code.business;
 using landevo.sforce.webapps;
-using landevo.sforce.webapp.code.provider;
 
 public partial class AdminOrderHistory : System.Web.UI.Page
 {

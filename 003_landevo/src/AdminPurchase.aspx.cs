@@ -9,6 +9,7 @@ using landevo.platform;
 using landevo.utils;
 using landevo.sforce.webapp.code;
 using landevo.sforce.webapp.code.business;
+using Licensing = landevo.sforce.webapp.License.Licensing;
 using System.Text;
 
 public partial class AdminPurchase : System.Web.UI.Page
@@ -504,6 +505,11 @@ public partial class AdminPurchase : System.Web.UI.Page
     private static string EscapeSql(string value)
     {
         return value == null ? null : value.Replace("'", "''");
+    }
+
+    private static string EscapeSql(int value)
+    {
+        return value.ToString();
     }
 
     /// <summary>
@@ -1122,8 +1128,8 @@ public partial class AdminPurchase : System.Web.UI.Page
                                     }
                                     break;
                                 case "purchase awaiting payment":
-                                    Order PaOrder = Business.GetOrderByID(lOrder.ParentOrder);
-                                    switch (PaOrder.StageName.ToLower())
+                                    Order PaOrder2 = Business.GetOrderByID(lOrder.ParentOrder);
+                                    switch (PaOrder2.StageName.ToLower())
                                     {
                                         case "invoiced":
                                             if (dictSubToOrderType.TryGetValue("purchase awaiting payment", out subscriptionTypes))

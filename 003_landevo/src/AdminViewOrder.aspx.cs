@@ -6,12 +6,9 @@ using System.Web.UI.WebControls;
 using System.Web.UI.WebControls.WebParts;
 
 using landevo.platform;
-using landevo.platform.Span;
-using landevo.platform.ASP;
 using landevo.sforce.webapp.code;
 using landevo.sforce.webapps;
 using landevo.sforce.webapp.code.business;
-using landevo.utils.StringUtilities;
 
 public partial class AdminViewOrder : System.Web.UI.Page
 {

@@ -12,13 +12,11 @@ using System.Reflection;
 using landevo.web.binding;
 using landevo.web.controls;
 
-using landevo.server.business;
 
 using landevo.sforce.webapp.code;
-using landevo.sforce.webapp.code.Features;
 using landevo.sforce.webapp.code.sforce;
-using landevo.sforce.webapp.code.web;
 using landevo.sforce.webapp.code.business;
+using static landevo.sforce.webapp.code.Features;
 using landevo.sforce.webapps;
 
 public partial class AllDownload : System.Web.UI.Page

@@ -13,23 +13,15 @@ using landevo.cache;
 using Resources;
 
 using landevo.utils;
-using landevo.common;
-using landevo.utils.type;
 using landevo.sforce.webapp.code;
 using landevo.sforce.webapp.Sforce;
 using landevo.platform;
 using landevo.sforce.webapp.code.business;
 using landevo.sforce.webapp.code.sforce;
 using landevo.sforce.webapps;
-using landevo.sforce.webapp.Services;
 using Package = landevo.sforce.webapp.code.business.Package;
-using landevo.sforce.webapp.code.cache;
-using landevo.sforce.webapp.code.services.attachments.ftp.cache;
-using landevo.sforce.webapp.code.services.attachments.ftp.exception;
-using landevo.sforce.webapp.code.services.attachments.ftp.Jobs;
+using Features = landevo.sforce.webapp.code.Features;
 
-using landevo.sforce.webapp.code.services.common.response;
-using landevo.sforce.webapp.code.services.common.util;
 
 
 

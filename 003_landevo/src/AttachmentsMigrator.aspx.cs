@@ -111,7 +111,7 @@ public class tools_AttachmentsMigrator : System.Web.UI.Page
                 landevo.sforce.webapps.Customer cust = Global.User(this.Context);
                 if (cust != null)
                 {
-                    landevo.sforce.webapps.Subscription subProduct = Business.GetSubscription(cust, (int)landevo.sforce.webapps.Product.Migrator);
+                    landevo.sforce.webapps.Subscription subProduct = Business.GetSubscription(cust, (int)Products.FTPAttachmentsMigrator);
                     if (subProduct != null)
                     {
                         FTPAttachmentsSettings settings = (FTPAttachmentsSettings)Business.GetSettingsByID(subProduct.ID, typeof(FTPAttachmentsSettings));
@@ -191,7 +191,7 @@ public class tools_AttachmentsMigrator : System.Web.UI.Page
         landevo.sforce.webapps.Customer cust = Global.User(this.Context);
         landevo.sforce.webapps.Subscription subProduct = null;
         if (cust != null)
-            subProduct = Business.GetSubscription(cust.ID, (int)landevo.sforce.webapps.Product.Migrator);
+            subProduct = Business.GetSubscription(cust.ID, (int)Products.FTPAttachmentsMigrator);
 
         if (subProduct == null)
         {
@@ -237,7 +237,7 @@ public class tools_AttachmentsMigrator : System.Web.UI.Page
             }
 
             // now check if the user has pro license
-            landevo.sforce.webapps.Subscription subProServer = Business.GetSubscription(cust.ID, (int)landevo.sforce.webapps.Product.Server);
+            landevo.sforce.webapps.Subscription subProServer = Business.GetSubscription(cust.ID, (int)Products.FTPAttachmentsServer);
             if (subProServer == null || subProServer.ExpiresOn < DateTime.Today)
             {
                 if (lbPurcahseToUse.Text.Length > 0)
@@ -264,7 +264,7 @@ public class tools_AttachmentsMigrator : System.Web.UI.Page
         }
         else if (cust.OrgID == (string)Session["OrgID"])
         {
-            landevo.sforce.webapps.Subscription subProduct = Business.GetSubscription(cust.ID, (int)landevo.sforce.webapps.Product.Migrator);
+            landevo.sforce.webapps.Subscription subProduct = Business.GetSubscription(cust.ID, (int)Products.FTPAttachmentsMigrator);
             if (subProduct != null)
             {
                 if (subProduct.IsEval)
@@ -388,7 +388,7 @@ public class tools_AttachmentsMigrator : System.Web.UI.Page
     protected void cmbLinkedObjects_SelectedIndexChanged(object sender, EventArgs e)
     {
         criteriaParent.RefreshControl(m_service, cmbLinkedObjects.SelectedValue);
-        landevo.sforce.webapps.Subscription sub = Business.GetSubscription(Global.User(this.Context), (int)landevo.sforce.webapps.Product.Migrator);
+        landevo.sforce.webapps.Subscription sub = Business.GetSubscription(Global.User(this.Context), (int)Products.FTPAttachmentsMigrator);
         MergeFieldHelper1.Object = cmbLinkedObjects.SelectedValue;
         ObjectMigrationDefaults def = MigratorSettings.GetObjectDefaults(sub.ID, cmbLinkedObjects.SelectedValue);
         if (def != null)
@@ -399,6 +399,26 @@ public class tools_AttachmentsMigrator : System.Web.UI.Page
         }
         else
             edFolder.Text = "";
+    }
+
+    // The Start and Cancel buttons and the progress bars call these with the page's migrator ID
+    // (hdnMigratorID): the Retrieve step has left the attachments found on that job (SFAttachment.GetSFAttachments).
+    [System.Web.Services.WebMethod(EnableSession = true)]
+    public static string StartMigration(string strMigratorID)
+    {
+        return MigratorData.StartMigration(strMigratorID).ErrorMessage;
+    }
+
+    [System.Web.Services.WebMethod(EnableSession = true)]
+    public static string CancelMigration(string strMigratorID)
+    {
+        return MigratorData.CancelMigration(strMigratorID).ErrorMessage;
+    }
+
+    [System.Web.Services.WebMethod(EnableSession = true)]
+    public static MigrationProgress GetMigrationProgress(string strMigratorID)
+    {
+        return MigratorData.GetMigrationProgress(strMigratorID);
     }
 
     protected void ScriptManager_AsyncPostBackError(object sender, AsyncPostBackErrorEventArgs e)

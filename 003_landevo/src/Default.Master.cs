@@ -8,7 +8,7 @@ using System.Web.Security;
 using landevo.sforce.webapp.code;
 using landevo.sforce.webapps;
 using System.IO;
-using landevo.platform.controls;
+using landevo.platform;
 
 public partial class DefaultMasterPage : System.Web.UI.MasterPage
 {

@@ -9,7 +9,6 @@ using landevo.sforce.webapp.code;
 using landevo.sforce.webapps;
 using landevo.platform;
 using landevo.web.controls;
-using landevo.db.ADOUtil;
 using System.Data.SqlClient;
 using landevo.db;
 using System.Globalization;
@@ -143,7 +142,7 @@ public partial class EditOrder : System.Web.UI.Page {
         order.Zip = edZip.Text;
         order.Country = edCountry.Text;
         order.Product = edProduct.Text;
-        order.Months = long.Parse(edSubscribedMonths.Text);
+        order.Months = int.Parse(edSubscribedMonths.Text);
         order.PrevExpiresOn = Convert.ToDateTime(edExpiresOn.Text, CultureInfo.InvariantCulture);
         order.PrevHostingExpiresOn = Convert.ToDateTime(edHostingExpiresOn.Text, CultureInfo.InvariantCulture);
         order.UpgradePrice = decimal.Parse(edUpgradePrice.Text.Remove(0,1));

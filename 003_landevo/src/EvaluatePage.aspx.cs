@@ -6,7 +6,6 @@ using System.Web.UI.HtmlControls;
 using System.Web.UI.WebControls;
 using System.Web.UI.WebControls.WebParts;
 
-using landevo.sforce.webapp.Master;
 using landevo.sforce.webapp.code;
 using landevo.sforce.webapp.code.sforce;
 using landevo.sforce.webapp.Sforce;

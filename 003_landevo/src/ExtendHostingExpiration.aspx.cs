@@ -7,11 +7,9 @@ using System.Web.UI.WebControls.WebParts;
 
 using System.Globalization;
 
-using landevo.utils.StringUtilities;
 
 using landevo.sforce.webapps;
 using landevo.sforce.webapp.code;
-using landevo.platform.Span;
 
 using landevo.platform;
 

@@ -9,8 +9,6 @@ using System.Web.UI.HtmlControls;
 using landevo.platform;
 using landevo.sforce.webapps;
 using landevo.sforce.webapp.code;
-using landevo.net.http;
-using landevo.sforce.api;
 using System.Globalization;
 
 public partial class ExtendSubscription : System.Web.UI.Page

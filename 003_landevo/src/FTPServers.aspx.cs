@@ -13,6 +13,7 @@ using System.Web.Script.Serialization;
 using landevo.platform;
 using landevo.sforce.webapp.code.DocumentServer;
 using landevo.controls.web;
+using StorageType = landevo.net.storage.StorageType;
 
 /// <summary>
 /// Code-behind for the storage server profile page. Every postback reloads the subscription from
@@ -602,7 +603,7 @@ public class FTPServers : System.Web.UI.Page
     {
         DropDownList ddlStorageType = (DropDownList)detailsViewProfile.FindControl("cmbStorageType");
         // In the hosted application the Local storage type is removed from the choices.
-        if (ddlStorageType != null && Global.ApplicationType == landevo.sforce.webapp.code.ApplicationType.Hosted)
+        if (ddlStorageType != null && Global.ApplicationType == ApplicationType.Hosted)
         {
             ddlStorageType.Items.Remove(ddlStorageType.Items.FindByValue("Local"));
         }

@@ -4,7 +4,6 @@ using System.Web.UI;
 using System.Web.UI.WebControls;
 using landevo.utils;
 using landevo.platform;
-using landevo.sforce.webapps.AdminView;
 using landevo.sforce.webapps;
 using landevo.sforce.webapp;
 using landevo.sforce.webapp.code;

@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using File = System.IO.File;
 using System.Web;
 using System.Web.UI;
 using System.Web.UI.WebControls;
@@ -284,7 +285,7 @@ using landevo.utils;
                                 {
                                    if (cust.Subscription != null)
                                    {
-                                       Subscription sub = Business.GetSubscription(cust, (int)ePackage.FTP);
+                                       Subscription sub = Business.GetSubscription(cust, (int)SubscriptionTypes.FTPAttachment);
                                        if (sub != null) o = Business.GetSettings(sub, typeof(ServerProfile));
                                        
                                        ServerProfile sp = (ServerProfile)o;

@@ -8,8 +8,6 @@ using System.Web.UI.WebControls.WebParts;
 using System.Web.UI.HtmlControls;
 using landevo.sforce.webapp.code;
 using landevo.sforce.webapps;
-using landevo.net.http;
-using landevo.sforce.api;
 using landevo.platform;
 
 public partial class ImportData : System.Web.UI.Page
@@ -22,7 +20,7 @@ public partial class ImportData : System.Web.UI.Page
     {
         string Source, Map;
         string TempFolder = System.IO.Path.GetTempPath();
-        if (System.Web.Configuration.WebConfigurationManager.AppSettings["TempFolder"] != null)
+        if (!string.IsNullOrEmpty(System.Web.Configuration.WebConfigurationManager.AppSettings["TempFolder"]))
             TempFolder = System.Web.Configuration.WebConfigurationManager.AppSettings["TempFolder"];
         if (!System.IO.Directory.Exists(TempFolder))
             System.IO.Directory.CreateDirectory(TempFolder);

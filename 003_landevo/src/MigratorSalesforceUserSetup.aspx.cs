@@ -7,6 +7,7 @@ using landevo.sforce.webapp.code.business;
 using landevo.sforce.webapps;
 using landevo.sforce.webapp.code;
 using landevo.sforce.webapp.code.sforce;
+using landevo.platform;
 
 /// <summary>
 /// Page that sets the Salesforce login used for data migration. Only the subscription owner or an

@@ -19,7 +19,7 @@ public partial class MigratorSettingsMaster : System.Web.UI.MasterPage
             Subscription s = Business.GetSubscriptionByID(Request.Params["ID"]);
             if (s != null)
             {
-                if (s.Code != Codes.Migrator)
+                if (s.Code != Products.FTPAttachmentsMigrator)
                 {
                     Response.Redirect("~/errors/Error.aspx?error=" + Messages.NotMigratorSubscription);
                 }
@@ -32,7 +32,7 @@ public partial class MigratorSettingsMaster : System.Web.UI.MasterPage
                     }
                     else
                     {
-                        s = Business.GetSubscription(Business.GetCustomerByID(s.Customer), Codes.Pro);
+                        s = Business.GetSubscription(Business.GetCustomerByID(s.Customer), Products.FTPAttachmentsPro);
                         if (s != null) hdnProID.Value = s.ID;
                         else Response.Redirect("~/errors/Error.aspx?error=" + Messages.MigratorRequiresPro);
                     }

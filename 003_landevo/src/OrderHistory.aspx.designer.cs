@@ -15,6 +15,4 @@ public partial class OrderHistory
     protected global::System.Web.UI.WebControls.Button btnSearch;
 
     protected global::System.Web.UI.WebControls.TextBox edSearch;
-
-    protected global::System.Web.UI.WebControls.TextBox edSearch;
 }

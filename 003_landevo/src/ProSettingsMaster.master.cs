@@ -17,7 +17,7 @@ public partial class ProSettingsMaster : System.Web.UI.MasterPage
         Subscription s = Business.GetSubscriptionByID(Request.Params["ID"]);
         if (s != null)
         {
-            if (s.Code != Codes.Pro)
+            if (s.Code != Products.FTPAttachmentsPro)
             {
                 Response.Redirect("~/errors/Error.aspx?error=" + Messages.NotProSubscription);
             }

@@ -6,7 +6,6 @@ using System.Web.UI.WebControls;
 using System.Web.UI.WebControls.WebParts;
 using System.Web.UI.HtmlControls;
 
-using landevo.sforce.api;
 using landevo.sforce.webapp.code;
 using landevo.sforce.webapps;
 using landevo.platform;

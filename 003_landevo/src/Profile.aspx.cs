@@ -9,7 +9,6 @@ using System.ServiceModel;
 
 using landevo.sforce.webapp;
 using landevo.sforce.webapp.code;
-using landevo.sforce.controls;
 using landevo.sforce.webapps;
 using landevo.platform;
 

@@ -11,6 +11,7 @@ using landevo.sforce.webapp.code.business;
 using landevo.platform;
 using landevo.sforce.webapps;
 using landevo.sforce.webapp;
+using Sforce = landevo.sforce.webapp.Sforce;
 
 public partial class SalesforceActivation : System.Web.UI.Page
 {

@@ -79,7 +79,7 @@ public partial class SalesforceUserSetup : System.Web.UI.Page
             }
             else
             {
-                lbSelfUserErrormsg.Text = Status.OnlyLinkedAccountAllowed;
+                lbSelfUserErrormsg.Text = Resources.Status.OnlyLinkedAccountAllowed;
                 toastError.Attributes.Add("style", "display:inline-block");
             }
         }

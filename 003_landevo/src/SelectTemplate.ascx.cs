@@ -22,9 +22,7 @@ using landevo.controls.web;
 using landevo.controls.ajax;
 using System.Web.Services;
 
-using landevo.sforce.webapp.Master;
 
-using landevo.io;
 
 
 

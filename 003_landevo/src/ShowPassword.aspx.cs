@@ -8,7 +8,6 @@ using landevo.sforce.webapp.code.business;
 using landevo.sforce.webapps;
 
 using landevo.utils;
-using landevo.utils.StringUtilities;
 
 public partial class ShowPassword : System.Web.UI.Page
 {

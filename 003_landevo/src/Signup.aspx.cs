@@ -6,8 +6,6 @@ using landevo.platform;
 using landevo.sforce.webapps;
 using landevo.sforce.webapp.code;
 using System.Web.Security;
-using landevo.sforce.controls;
-using landevo.sforce.webapps.AdminView;
 using System.Net.Http;
 using landevo.sforce.webapp.code.sforce;
 using Newtonsoft.Json;

@@ -5,7 +5,6 @@ using System.Web.UI.WebControls;
 using landevo.platform;
 using landevo.sforce.webapps;
 using landevo.sforce.webapp.code;
-using landevo.sforce.webapps.AdminView;
 using System.Threading;
 using landevo.sforce.webapp;
 using landevo.sforce.webapp.code.business;

@@ -5,11 +5,9 @@ using System.Web.UI.HtmlControls;
 using System.Web.UI.WebControls;
 using System.Web.UI.WebControls.WebParts;
 
-using landevo.utils.StringUtilities;
 
 using landevo.sforce.webapps;
 using landevo.sforce.webapp.code;
-using landevo.platform.Span;
 
 using landevo.platform;
 using landevo.sforce.webapp.code.business;

@@ -17,7 +17,7 @@ public partial class errors_ViewLog : System.Web.UI.Page
     {
       Customer customer = Global.User(this.Context);
 
-      if (customer != null && customer.IsAdmin != true && Global.ApplicationType == landevo.sforce.webapp.code.ApplicationType.Hosted)
+      if (customer != null && customer.IsAdmin != true && Global.ApplicationType == ApplicationType.Hosted)
       {
         UI.RedirectToErrorPage(Request, Response, Resources.Errors.InsufficientRights);
         return;

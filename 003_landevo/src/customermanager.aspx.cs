@@ -10,7 +10,6 @@ using landevo.sforce.webapp.code;
 using landevo.sforce.webapps;
 using landevo.web.controls;
 using landevo.platform;
-using landevo.db.ADOUtil;
 using System.Data.SqlClient;
 using landevo.db;
 using landevo.utils;

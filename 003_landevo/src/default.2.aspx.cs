@@ -10,7 +10,6 @@ using landevo.sforce.webapp.code.business;
 using landevo.sforce.webapp.code.sforce;
 using landevo.sforce.webapps;
 using landevo.platform;
-using landevo.sforce.webapps.AdminView;
 
 public partial class SetupDefault : System.Web.UI.Page
 {
@@ -88,7 +87,7 @@ public partial class SetupDefault : System.Web.UI.Page
             {
                 if (!String.IsNullOrEmpty(sReturnUrl) && sReturnUrl.Length > 0)
                     sReturnUrl = "&ReturnUrl=" + HttpUtility.UrlEncode(sReturnUrl);
-                if (Global.ApplicationType == landevo.sforce.webapp.code.ApplicationType.Standalone)
+                if (Global.ApplicationType == landevo.platform.ApplicationType.Standalone)
                 {
                     sUrl = Request.ApplicationPath + "/setup/Login.aspx?OrgID=" + sOrgID + "&AppGroup=" + Request.Params["AppGroup"] + "&Package=" + package + sReturnUrl;
                 }

@@ -11,11 +11,9 @@ using landevo.sforce.webapps;
 using landevo.sforce.webapp.code.business;
 using landevo.sforce.webapp.code;
 
-using landevo.platform.Span;
 
 using System.Globalization;
 using System.Web.Script.Serialization;
-using landevo.utils.StringUtilities;
 using Resources;
 
 public partial class ftp_Attachments : System.Web.UI.UserControl

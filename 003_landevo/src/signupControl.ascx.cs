@@ -37,7 +37,7 @@ public partial class SignupControl : System.Web.UI.UserControl
 
       string strUserSalt = landevo.utils.Random.String(8);
       string strPasswordSalt = landevo.utils.Random.String(8);
-      cust.TempPassword = strPasswordSalt;
+      cust.TempPassword = EncryptDecrypt.GenerateSHA256Hash(strPasswordSalt);
       cust.Password = EncryptDecrypt.GenerateSHA256Hash(strUserSalt);
       if (orgID != null && orgID.Length >= 15)
       {

@@ -22,6 +22,8 @@ let db;
 function load() {
   if (!fs.existsSync(DATA)) { fs.mkdirSync(path.dirname(DATA), { recursive: true }); fs.copyFileSync(SEED, DATA); }
   db = JSON.parse(fs.readFileSync(DATA, 'utf8'));
+  // the objects' fields come from the seed, so that kept records meet a newer schema
+  Object.assign(db.objects, JSON.parse(fs.readFileSync(SEED, 'utf8')).objects);
   db.records = db.records || {};
   db.counter = db.counter || 1000;
   for (const t of Object.keys(db.objects)) db.records[t] = db.records[t] || [];
@@ -642,7 +644,7 @@ function send(res, code, type, body) {
 }
 function handle(req, res, body) {
   if (req.headers.host) BASE = 'https://' + req.headers.host.replace(/:443$/, '');
-  const url = new URL(req.url, BASE);
+  const url = new URL(req.url.replace(/^\/+/, '/'), BASE);
   try {
     if (/^\/services\/Soap\/[uc]\//i.test(url.pathname)) {
       let out;

@@ -2,7 +2,7 @@
 <%@ Register TagPrefix="uc" TagName="MergeFieldHelper" Src="~/controls/MergeFieldHelper.ascx" %>
 <%@ Register TagPrefix="uc" TagName="controls_SearchCriteria" Src="~/controls/SearchCriteria.ascx" %>
 <asp:Content ID="Content1" ContentPlaceHolderID="PageContent" runat="server">
-<asp:ScriptManager ID="ScriptManager" runat="server" OnAsyncPostBackError="ScriptManager_AsyncPostBackError" />
+<asp:ScriptManager ID="ScriptManager" runat="server" EnablePageMethods="true" OnAsyncPostBackError="ScriptManager_AsyncPostBackError" />
 <asp:UpdatePanel ID="panelPurchase" runat="server"><ContentTemplate>
     <asp:Label ID="lbPurcahseToUse" runat="server" /></ContentTemplate></asp:UpdatePanel>
 <div id="toaststatus" runat="server" style="display:none">
@@ -21,8 +21,8 @@
     <uc:controls_SearchCriteria ID="criteriaAttachment" runat="server" />
     <uc:controls_SearchCriteria ID="criteriaParent" runat="server" />
     <asp:Button ID="buttonRetreive" runat="server" OnClick="btnRetreive_Click" Text="Retrieve" />
-    <asp:Button ID="buttonStart" runat="server" Text="Start" />
-    <asp:Button ID="buttonCancel" runat="server" Text="Cancel" />
+    <asp:Button ID="buttonStart" runat="server" Text="Start" OnClientClick="PageMethods.StartMigration(migratorID(), showMigration); pollMigration(); return false;" />
+    <asp:Button ID="buttonCancel" runat="server" Text="Cancel" OnClientClick="PageMethods.CancelMigration(migratorID(), showMigration); return false;" />
     <lw:ProgressBar ID="progressOverview" runat="server" />
     <lw:ProgressBar ID="progressDetails" runat="server" />
     <asp:Label ID="lbResult" runat="server" />
@@ -38,4 +38,16 @@
 <asp:HiddenField ID="hdnSFBaseUrl" runat="server" />
 <asp:HiddenField ID="hdCriteria" runat="server" />
 <asp:HiddenField ID="hdObjectType" runat="server" />
+<script type="text/javascript">
+function migratorID() { return document.getElementById('<%= hdnMigratorID.ClientID %>').value; }
+function showMigration(r) { document.getElementById('<%= lbResult.ClientID %>').innerHTML = r; }
+function setBar(id, pct, text) { document.getElementById(id + '_bar').style.width = pct + '%'; document.getElementById(id + '_status').innerHTML = text; }
+function pollMigration() {
+    PageMethods.GetMigrationProgress(migratorID(), function (p) {
+        setBar('<%= progressOverview.ClientID %>', p.TotalRecords ? 100 * p.RecordsProcessed / p.TotalRecords : 0, p.OverallStatus);
+        setBar('<%= progressDetails.ClientID %>', p.CurrentRecordProgress.Progress, p.CurrentRecordProgress.ProgressStatus);
+        if (p.InProgress) setTimeout(pollMigration, 1000);
+    });
+}
+</script>
 </asp:Content>

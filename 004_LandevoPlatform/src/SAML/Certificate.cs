@@ -12,14 +12,12 @@ namespace Landevo.Platform.SAML
         public void LoadCertificate(string certificate)
         {
             // Each call replaces any certificate loaded before.
-            cert = new X509Certificate2();
-            cert.Import(StringToByteArray(certificate));
+            cert = new X509Certificate2(StringToByteArray(certificate));
         }
 
         public void LoadCertificate(byte[] certificate)
         {
-            cert = new X509Certificate2();
-            cert.Import(certificate);
+            cert = new X509Certificate2(certificate);
         }
 
         /// <summary>

@@ -1,6 +1,5 @@
 using System;
 using System.IO;
-using System.Reflection;
 using System.Web;
 using System.Web.UI.WebControls;
 using landevo.sforce.webapp.code;
@@ -22,11 +21,8 @@ namespace Landevo.Tests.Webapp003
 		[Fact]
 		public void CheckLicensedUsersRefusesAnExpiredSubscriptionAndPassesACurrentOne()
 		{
-			// The site's start: its paths, and the App_GlobalResources assembly that the Resources
-			// classes load (ASP.NET compiles it from web/App_GlobalResources; the site assembly
-			// embeds the same .resx files).
+			// The site's start sets its path (the log file goes there).
 			Global.ApplicationPath = Path.Combine(Path.GetTempPath(), "webapp003") + Path.DirectorySeparatorChar;
-			AppDomain.CurrentDomain.AssemblyResolve += (s, e) => new AssemblyName(e.Name).Name == "App_GlobalResources" ? typeof(Global).Assembly : null;
 			Customer customer;
 			Subscription subscription = Site.AddCustomer(out customer, DateTime.Today.AddDays(-1));
 
@@ -37,7 +33,7 @@ namespace Landevo.Tests.Webapp003
 			subscription.ExpiresOn = DateTime.Today.AddYears(1);
 			Site.Assert(Business.Update(subscription, customer));
 			lbError = new Label();
-			Assert.True(Global.CheckLicensedUsers(Request(customer.OrgID), Products.FTPAppCodes, lbError, Features.Feature.Nothing));
+			Assert.True(Global.CheckLicensedUsers(Request(customer.OrgID), Products.FTPAppCodes, lbError, Features.Feature.Nothing), lbError.Text);
 			Assert.Equal("", lbError.Text);
 		}
 	}

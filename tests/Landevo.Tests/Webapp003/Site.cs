@@ -19,25 +19,33 @@ namespace Landevo.Tests.Webapp003
 		public const string Collection = "Webapp003 landevo.platform.Main";
 
 		// The user that the site's own jobs save as (Global.SystemUser).
+		static bool s_bResources;
+
 		public static readonly Customer SystemUser = new Customer { Name = "System" };
 
 		// Global's static constructor (on its first use) sets Main from web.config, which tests
-		// lack: this runs after it.
+		// lack: this runs it first. The Resources classes load the App_GlobalResources assembly
+		// (ASP.NET compiles it from web/App_GlobalResources; the site assembly embeds the same .resx).
 		public static void Start()
 		{
+			System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(Global).TypeHandle);
+			if (!s_bResources)
+				AppDomain.CurrentDomain.AssemblyResolve += (s, e) => new System.Reflection.AssemblyName(e.Name).Name == "App_GlobalResources" ? typeof(Global).Assembly : null;
+			s_bResources = true;
 			Main.Application = "landevo.sforce.webapps";
 			Main.DBConType = DBConType.Odbc;
 			Main.DBQueryType = DBQueryType.MySQL;
 			Main.DBConnectionString = Environment.GetEnvironmentVariable("DB_ODBC") ?? "Driver={MariaDB Unicode};Server=127.0.0.1;Port=3306;Database=landevo;Uid=landevo;Pwd=landevo;Option=3;INITSTMT=SET SESSION sql_mode='MSSQL,ANSI_QUOTES'";
 		}
 
-		// A customer of a new organisation with one FTP Attachments Pro subscription.
+		// A customer of a new organisation with one FTP Attachments Pro subscription (its hosting paid
+		// for a year, which the hosted site checks too).
 		public static Subscription AddCustomer(out Customer customer, DateTime dtExpiresOn)
 		{
 			Start();
 			customer = new Customer { Name = "Test user", OrgID = "00D" + Guid.NewGuid().ToString("N").Substring(0, 12), OrgName = "Test org", Email = "user@org.example" };
 			Assert(Business.Add(customer, SystemUser));
-			Subscription subscription = new Subscription { Name = "FTP Attachments Pro", Customer = customer.ID, Code = (int)ProductType.ManageAttachments, ExpiresOn = dtExpiresOn, LicensedUsers = 5, ActiveUsers = 3, LastLicenseCheck = DateTime.Today };
+			Subscription subscription = new Subscription { Name = "FTP Attachments Pro", Customer = customer.ID, Code = (int)ProductType.ManageAttachments, ExpiresOn = dtExpiresOn, HostingExpiresOn = DateTime.Today.AddYears(1), LicensedUsers = 5, ActiveUsers = 3, LastLicenseCheck = DateTime.Today };
 			Assert(Business.Add(subscription, SystemUser));
 			return subscription;
 		}

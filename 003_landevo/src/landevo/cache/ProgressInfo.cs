@@ -14,6 +14,7 @@ namespace landevo.cache
 		public DateTime	StartTime { get; set; }
 		public DateTime	EndTime { get; set; }
 		public string	FileName { get; set; }
+		public bool HasError { get; set; }
 
 		protected static LocalCache s_cache = new LocalCache("Progress");
 
@@ -42,6 +43,7 @@ namespace landevo.cache
 	public class UploadInfo : ProgressInfo
 	{
 		public bool HasClient2AppCompleted { get; set; }
+		public bool HasCompleted { get; set; }
 
 		public static UploadInfo GetCurrent(string strUploadID)
 		{

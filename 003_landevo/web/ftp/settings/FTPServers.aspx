@@ -20,6 +20,6 @@
     <asp:Label ID="lblErrorMsg" runat="server" /></div>
 <div id="toaststatus" runat="server" style="display:none">
     <asp:Label ID="lblstatus" runat="server" /></div>
-<asp:ObjectDataSource ID="ServerProfiles" runat="server" TypeName="landevo.sforce.webapp.code.ServerProfile" SelectMethod="GetServerProfiles"><SelectParameters><asp:ControlParameter Name="strID" ControlID="hdnID" PropertyName="Value" Type="String" /></SelectParameters></asp:ObjectDataSource>
-<asp:ObjectDataSource ID="ServerProfile" runat="server" TypeName="landevo.sforce.webapp.code.ServerProfile" SelectMethod="GetServerProfile"><SelectParameters><asp:ControlParameter Name="strID" ControlID="hdnID" PropertyName="Value" Type="String" /><asp:ControlParameter Name="strName" ControlID="gridServerProfiles" PropertyName="SelectedValue" Type="String" /></SelectParameters></asp:ObjectDataSource>
+<asp:ObjectDataSource ID="ServerProfiles" runat="server" TypeName="landevo.sforce.webapp.code.FTP" SelectMethod="GetFTPServers"><SelectParameters><asp:ControlParameter Name="strID" ControlID="hdnID" PropertyName="Value" Type="String" /></SelectParameters></asp:ObjectDataSource>
+<asp:ObjectDataSource ID="ServerProfile" runat="server" TypeName="landevo.sforce.webapp.code.FTP" SelectMethod="GetFTPProfile"><SelectParameters><asp:ControlParameter Name="strID" ControlID="hdnID" PropertyName="Value" Type="String" /><asp:ControlParameter Name="strProfileName" ControlID="gridServerProfiles" PropertyName="SelectedValue" Type="String" /></SelectParameters></asp:ObjectDataSource>
 </asp:Content>

@@ -1,4 +1,4 @@
-<%@ Page Language="C#" AutoEventWireup="true" Inherits="settings_MigratorSettings" MasterPageFile="~/Default.Master" Title="MigratorSettings" %>
+<%@ Page Language="C#" AutoEventWireup="true" Inherits="settings_MigratorSettings" MasterPageFile="~/ftp/settings/MigratorSettings.master" Title="MigratorSettings" %>
 <%@ Register TagPrefix="uc" TagName="MergeFieldHelper" Src="~/controls/MergeFieldHelper.ascx" %>
 <asp:Content ID="Content1" ContentPlaceHolderID="PageContent" runat="server">
 <uc:MergeFieldHelper ID="mergeFieldHelper" runat="server" />

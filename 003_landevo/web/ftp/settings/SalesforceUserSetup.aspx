@@ -1,4 +1,4 @@
-<%@ Page Language="C#" AutoEventWireup="true" Inherits="SalesforceUserSetup" MasterPageFile="~/Default.Master" Title="SalesforceUserSetup" %>
+<%@ Page Language="C#" AutoEventWireup="true" Inherits="SalesforceUserSetup" MasterPageFile="~/ftp/settings/ProSettings.master" Title="SalesforceUserSetup" %>
 <asp:Content ID="Content1" ContentPlaceHolderID="PageContent" runat="server">
 <asp:HiddenField ID="hdnID" runat="server" />
 <div id="toastError" runat="server" style="display:none">

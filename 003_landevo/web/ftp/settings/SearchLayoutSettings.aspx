@@ -1,4 +1,4 @@
-<%@ Page Language="C#" AutoEventWireup="true" Inherits="settings_SearchLayoutSettings" MasterPageFile="~/Default.Master" Title="SearchLayoutSettings" %>
+<%@ Page Language="C#" AutoEventWireup="true" Inherits="settings_SearchLayoutSettings" MasterPageFile="~/ftp/settings/ProSettings.master" Title="SearchLayoutSettings" %>
 <asp:Content ID="Content1" ContentPlaceHolderID="PageContent" runat="server">
 <asp:Label ID="lbError" runat="server" />
 <asp:HiddenField ID="hdnID" runat="server" />

@@ -1,5 +1,6 @@
 <%@ Page Language="C#" AutoEventWireup="true" Inherits="help_FTPAttachments_CreateCustomLink" MasterPageFile="~/Default.Master" Title="CreateCustomLink" %>
 <%@ Register TagPrefix="uc" TagName="controls_SalesforceLogin" Src="~/controls/SalesforceLogin.ascx" %>
+<%@ Register TagPrefix="uc" TagName="MergeFieldHelper" Src="~/controls/MergeFieldHelper.ascx" %>
 <asp:Content ID="Content1" ContentPlaceHolderID="PageContent" runat="server">
 <asp:ScriptManager ID="ScriptManager" runat="server" />
 <asp:UpdatePanel ID="panelPage" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>

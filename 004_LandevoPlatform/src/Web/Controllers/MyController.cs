@@ -257,12 +257,10 @@ namespace Landevo.Platform.Web.Controllers
 
             var sess = (Session)successful.Data;
             HttpCookie cook = new HttpCookie("sid", sess.Id);
-            cook.Shareable = false;
             cook.Path = "/";
             Response.Cookies.Add(cook);
 
             HttpCookie cook2 = new HttpCookie("uid", sess.LoggedInUser.Id);
-            cook2.Shareable = false;
             cook2.Path = "/";
             Response.Cookies.Add(cook2);
 

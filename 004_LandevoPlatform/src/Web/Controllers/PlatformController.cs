@@ -266,7 +266,7 @@ namespace Landevo.Platform.Web.Controllers
         {
             JsonObject o = new JsonObject();
 
-            foreach (string param in Request.Params)
+            foreach (string param in Request.Params.AllKeys)
             {
                 o[param] = Request.Params[param];
             }
@@ -373,12 +373,10 @@ namespace Landevo.Platform.Web.Controllers
 
             //Authentication successful, so create the cookie
             var sidCookie = new HttpCookie("sid", session.Id);
-            sidCookie.Shareable = false;
             sidCookie.Path = "/";
             Response.Cookies.Add(sidCookie);
 
             var uidCookie = new HttpCookie("uid", session.LoggedInUser.Id);
-            uidCookie.Shareable = false;
             uidCookie.Path = "/";
             Response.Cookies.Add(uidCookie);
 

@@ -46,6 +46,9 @@ namespace landevo.utils
 		/// <summary>The platform stores passwords as "md5:" followed by this.</summary>
 		public static string MD5(string strData)
 		{
+			// No text (the password of a single sign-on) has no hash.
+			if (strData == null)
+				return null;
 			using (System.Security.Cryptography.MD5 md5 = System.Security.Cryptography.MD5.Create())
 				return ToHex(md5.ComputeHash(Encoding.UTF8.GetBytes(strData)));
 		}

@@ -436,6 +436,8 @@ namespace landevo.sforce.webapp.SFWebServiceFTPAttachment {
 
         private string emailField;
 
+        private string faxField;
+
         private string firstNameField;
 
         private string lastNameField;
@@ -452,7 +454,11 @@ namespace landevo.sforce.webapp.SFWebServiceFTPAttachment {
 
         private string nameField;
 
+        private string otherPhoneField;
+
         private string phoneField;
+
+        private string portal_Id__cField;
 
         private string titleField;
         
@@ -467,7 +473,7 @@ namespace landevo.sforce.webapp.SFWebServiceFTPAttachment {
                 this.RaisePropertyChanged("AccountId");
             }
         }
-
+        
         /// <remarks/>
         [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=1)]
         public string Email {
@@ -479,9 +485,21 @@ namespace landevo.sforce.webapp.SFWebServiceFTPAttachment {
                 this.RaisePropertyChanged("Email");
             }
         }
-
+        
         /// <remarks/>
         [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=2)]
+        public string Fax {
+            get {
+                return this.faxField;
+            }
+            set {
+                this.faxField = value;
+                this.RaisePropertyChanged("Fax");
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=3)]
         public string FirstName {
             get {
                 return this.firstNameField;
@@ -491,9 +509,9 @@ namespace landevo.sforce.webapp.SFWebServiceFTPAttachment {
                 this.RaisePropertyChanged("FirstName");
             }
         }
-
+        
         /// <remarks/>
-        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=3)]
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=4)]
         public string LastName {
             get {
                 return this.lastNameField;
@@ -503,9 +521,9 @@ namespace landevo.sforce.webapp.SFWebServiceFTPAttachment {
                 this.RaisePropertyChanged("LastName");
             }
         }
-
+        
         /// <remarks/>
-        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=4)]
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=5)]
         public string MailingCity {
             get {
                 return this.mailingCityField;
@@ -515,9 +533,9 @@ namespace landevo.sforce.webapp.SFWebServiceFTPAttachment {
                 this.RaisePropertyChanged("MailingCity");
             }
         }
-
+        
         /// <remarks/>
-        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=5)]
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=6)]
         public string MailingCountry {
             get {
                 return this.mailingCountryField;
@@ -527,9 +545,9 @@ namespace landevo.sforce.webapp.SFWebServiceFTPAttachment {
                 this.RaisePropertyChanged("MailingCountry");
             }
         }
-
+        
         /// <remarks/>
-        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=6)]
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=7)]
         public string MailingPostalCode {
             get {
                 return this.mailingPostalCodeField;
@@ -539,9 +557,9 @@ namespace landevo.sforce.webapp.SFWebServiceFTPAttachment {
                 this.RaisePropertyChanged("MailingPostalCode");
             }
         }
-
+        
         /// <remarks/>
-        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=7)]
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=8)]
         public string MailingState {
             get {
                 return this.mailingStateField;
@@ -551,9 +569,9 @@ namespace landevo.sforce.webapp.SFWebServiceFTPAttachment {
                 this.RaisePropertyChanged("MailingState");
             }
         }
-
+        
         /// <remarks/>
-        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=8)]
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=9)]
         public string MailingStreet {
             get {
                 return this.mailingStreetField;
@@ -563,9 +581,9 @@ namespace landevo.sforce.webapp.SFWebServiceFTPAttachment {
                 this.RaisePropertyChanged("MailingStreet");
             }
         }
-
+        
         /// <remarks/>
-        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=9)]
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=10)]
         public string Name {
             get {
                 return this.nameField;
@@ -575,9 +593,21 @@ namespace landevo.sforce.webapp.SFWebServiceFTPAttachment {
                 this.RaisePropertyChanged("Name");
             }
         }
-
+        
         /// <remarks/>
-        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=10)]
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=11)]
+        public string OtherPhone {
+            get {
+                return this.otherPhoneField;
+            }
+            set {
+                this.otherPhoneField = value;
+                this.RaisePropertyChanged("OtherPhone");
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=12)]
         public string Phone {
             get {
                 return this.phoneField;
@@ -587,9 +617,21 @@ namespace landevo.sforce.webapp.SFWebServiceFTPAttachment {
                 this.RaisePropertyChanged("Phone");
             }
         }
-
+        
         /// <remarks/>
-        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=11)]
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=13)]
+        public string Portal_Id__c {
+            get {
+                return this.portal_Id__cField;
+            }
+            set {
+                this.portal_Id__cField = value;
+                this.RaisePropertyChanged("Portal_Id__c");
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=14)]
         public string Title {
             get {
                 return this.titleField;
@@ -979,20 +1021,120 @@ namespace landevo.sforce.webapp.SFWebServiceFTPAttachment {
         private string accountIdField;
 
         private System.Nullable<double> amountField;
+
         
         private bool amountFieldSpecified;
 
+        private System.Nullable<double> appCode__cField;
+
+        
+        private bool appCode__cFieldSpecified;
+
+        private System.Nullable<bool> approved__cField;
+
+        
+        private bool approved__cFieldSpecified;
+
         private System.Nullable<System.DateTime> closeDateField;
+
         
         private bool closeDateFieldSpecified;
 
+        private string currencyIsoCodeField;
+
         private string descriptionField;
+
+        private System.Nullable<System.DateTime> expiresOn__cField;
+
+        
+        private bool expiresOn__cFieldSpecified;
+
+        private System.Nullable<System.DateTime> hostingExpiresOn__cField;
+
+        
+        private bool hostingExpiresOn__cFieldSpecified;
+
+        private string invoice__cField;
+
+        private System.Nullable<System.DateTime> invoiceDate__cField;
+
+        
+        private bool invoiceDate__cFieldSpecified;
+
+        private System.Nullable<bool> isStandalone__cField;
+
+        
+        private bool isStandalone__cFieldSpecified;
+
+        private System.Nullable<double> licensedUsers__cField;
+
+        
+        private bool licensedUsers__cFieldSpecified;
+
+        private System.Nullable<double> maxBandwidth__cField;
+
+        
+        private bool maxBandwidth__cFieldSpecified;
+
+        private System.Nullable<double> maxRecords__cField;
+
+        
+        private bool maxRecords__cFieldSpecified;
+
+        private System.Nullable<double> maxServers__cField;
+
+        
+        private bool maxServers__cFieldSpecified;
 
         private string nameField;
 
+        private string orderId__cField;
+
+        private string orderType__cField;
+
+        private string orgID__cField;
+
+        private string paymentReference__cField;
+
+        private System.Nullable<System.DateTime> prevExpiresOn__cField;
+
+        
+        private bool prevExpiresOn__cFieldSpecified;
+
+        private System.Nullable<System.DateTime> prevHostingExpiresOn__cField;
+
+        
+        private bool prevHostingExpiresOn__cFieldSpecified;
+
+        private System.Nullable<double> prevLicensedUsers__cField;
+
+        
+        private bool prevLicensedUsers__cFieldSpecified;
+
+        private System.Nullable<double> price__cField;
+
+        
+        private bool price__cFieldSpecified;
+
+        private string proposal_Type__cField;
+
+        private string sales_Support_Comment__cField;
+
         private string stageNameField;
 
+        private System.Nullable<double> subscriptionMonths__cField;
+
+        
+        private bool subscriptionMonths__cFieldSpecified;
+
+        private string subscriptionUnit__cField;
+
         private string typeField;
+
+        private System.Nullable<double> upgradePrice__cField;
+
+        
+        private bool upgradePrice__cFieldSpecified;
         
         /// <remarks/>
         [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=0)]
@@ -1005,7 +1147,7 @@ namespace landevo.sforce.webapp.SFWebServiceFTPAttachment {
                 this.RaisePropertyChanged("AccountId");
             }
         }
-
+        
         /// <remarks/>
         [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=1)]
         public System.Nullable<double> Amount {
@@ -1017,7 +1159,7 @@ namespace landevo.sforce.webapp.SFWebServiceFTPAttachment {
                 this.RaisePropertyChanged("Amount");
             }
         }
-
+        
         /// <remarks/>
         [System.Xml.Serialization.XmlIgnoreAttribute()]
         public bool AmountSpecified {
@@ -1029,9 +1171,57 @@ namespace landevo.sforce.webapp.SFWebServiceFTPAttachment {
                 this.RaisePropertyChanged("AmountSpecified");
             }
         }
-
+        
         /// <remarks/>
         [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=2)]
+        public System.Nullable<double> AppCode__c {
+            get {
+                return this.appCode__cField;
+            }
+            set {
+                this.appCode__cField = value;
+                this.RaisePropertyChanged("AppCode__c");
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool AppCode__cSpecified {
+            get {
+                return this.appCode__cFieldSpecified;
+            }
+            set {
+                this.appCode__cFieldSpecified = value;
+                this.RaisePropertyChanged("AppCode__cSpecified");
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=3)]
+        public System.Nullable<bool> Approved__c {
+            get {
+                return this.approved__cField;
+            }
+            set {
+                this.approved__cField = value;
+                this.RaisePropertyChanged("Approved__c");
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool Approved__cSpecified {
+            get {
+                return this.approved__cFieldSpecified;
+            }
+            set {
+                this.approved__cFieldSpecified = value;
+                this.RaisePropertyChanged("Approved__cSpecified");
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=4)]
         public System.Nullable<System.DateTime> CloseDate {
             get {
                 return this.closeDateField;
@@ -1041,7 +1231,7 @@ namespace landevo.sforce.webapp.SFWebServiceFTPAttachment {
                 this.RaisePropertyChanged("CloseDate");
             }
         }
-
+        
         /// <remarks/>
         [System.Xml.Serialization.XmlIgnoreAttribute()]
         public bool CloseDateSpecified {
@@ -1053,9 +1243,21 @@ namespace landevo.sforce.webapp.SFWebServiceFTPAttachment {
                 this.RaisePropertyChanged("CloseDateSpecified");
             }
         }
-
+        
         /// <remarks/>
-        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=3)]
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=5)]
+        public string CurrencyIsoCode {
+            get {
+                return this.currencyIsoCodeField;
+            }
+            set {
+                this.currencyIsoCodeField = value;
+                this.RaisePropertyChanged("CurrencyIsoCode");
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=6)]
         public string Description {
             get {
                 return this.descriptionField;
@@ -1065,9 +1267,213 @@ namespace landevo.sforce.webapp.SFWebServiceFTPAttachment {
                 this.RaisePropertyChanged("Description");
             }
         }
-
+        
         /// <remarks/>
-        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=4)]
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=7)]
+        public System.Nullable<System.DateTime> ExpiresOn__c {
+            get {
+                return this.expiresOn__cField;
+            }
+            set {
+                this.expiresOn__cField = value;
+                this.RaisePropertyChanged("ExpiresOn__c");
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool ExpiresOn__cSpecified {
+            get {
+                return this.expiresOn__cFieldSpecified;
+            }
+            set {
+                this.expiresOn__cFieldSpecified = value;
+                this.RaisePropertyChanged("ExpiresOn__cSpecified");
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=8)]
+        public System.Nullable<System.DateTime> HostingExpiresOn__c {
+            get {
+                return this.hostingExpiresOn__cField;
+            }
+            set {
+                this.hostingExpiresOn__cField = value;
+                this.RaisePropertyChanged("HostingExpiresOn__c");
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool HostingExpiresOn__cSpecified {
+            get {
+                return this.hostingExpiresOn__cFieldSpecified;
+            }
+            set {
+                this.hostingExpiresOn__cFieldSpecified = value;
+                this.RaisePropertyChanged("HostingExpiresOn__cSpecified");
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=9)]
+        public string Invoice__c {
+            get {
+                return this.invoice__cField;
+            }
+            set {
+                this.invoice__cField = value;
+                this.RaisePropertyChanged("Invoice__c");
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=10)]
+        public System.Nullable<System.DateTime> InvoiceDate__c {
+            get {
+                return this.invoiceDate__cField;
+            }
+            set {
+                this.invoiceDate__cField = value;
+                this.RaisePropertyChanged("InvoiceDate__c");
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool InvoiceDate__cSpecified {
+            get {
+                return this.invoiceDate__cFieldSpecified;
+            }
+            set {
+                this.invoiceDate__cFieldSpecified = value;
+                this.RaisePropertyChanged("InvoiceDate__cSpecified");
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=11)]
+        public System.Nullable<bool> IsStandalone__c {
+            get {
+                return this.isStandalone__cField;
+            }
+            set {
+                this.isStandalone__cField = value;
+                this.RaisePropertyChanged("IsStandalone__c");
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool IsStandalone__cSpecified {
+            get {
+                return this.isStandalone__cFieldSpecified;
+            }
+            set {
+                this.isStandalone__cFieldSpecified = value;
+                this.RaisePropertyChanged("IsStandalone__cSpecified");
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=12)]
+        public System.Nullable<double> LicensedUsers__c {
+            get {
+                return this.licensedUsers__cField;
+            }
+            set {
+                this.licensedUsers__cField = value;
+                this.RaisePropertyChanged("LicensedUsers__c");
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool LicensedUsers__cSpecified {
+            get {
+                return this.licensedUsers__cFieldSpecified;
+            }
+            set {
+                this.licensedUsers__cFieldSpecified = value;
+                this.RaisePropertyChanged("LicensedUsers__cSpecified");
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=13)]
+        public System.Nullable<double> MaxBandwidth__c {
+            get {
+                return this.maxBandwidth__cField;
+            }
+            set {
+                this.maxBandwidth__cField = value;
+                this.RaisePropertyChanged("MaxBandwidth__c");
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool MaxBandwidth__cSpecified {
+            get {
+                return this.maxBandwidth__cFieldSpecified;
+            }
+            set {
+                this.maxBandwidth__cFieldSpecified = value;
+                this.RaisePropertyChanged("MaxBandwidth__cSpecified");
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=14)]
+        public System.Nullable<double> MaxRecords__c {
+            get {
+                return this.maxRecords__cField;
+            }
+            set {
+                this.maxRecords__cField = value;
+                this.RaisePropertyChanged("MaxRecords__c");
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool MaxRecords__cSpecified {
+            get {
+                return this.maxRecords__cFieldSpecified;
+            }
+            set {
+                this.maxRecords__cFieldSpecified = value;
+                this.RaisePropertyChanged("MaxRecords__cSpecified");
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=15)]
+        public System.Nullable<double> MaxServers__c {
+            get {
+                return this.maxServers__cField;
+            }
+            set {
+                this.maxServers__cField = value;
+                this.RaisePropertyChanged("MaxServers__c");
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool MaxServers__cSpecified {
+            get {
+                return this.maxServers__cFieldSpecified;
+            }
+            set {
+                this.maxServers__cFieldSpecified = value;
+                this.RaisePropertyChanged("MaxServers__cSpecified");
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=16)]
         public string Name {
             get {
                 return this.nameField;
@@ -1077,9 +1483,177 @@ namespace landevo.sforce.webapp.SFWebServiceFTPAttachment {
                 this.RaisePropertyChanged("Name");
             }
         }
-
+        
         /// <remarks/>
-        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=5)]
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=17)]
+        public string OrderId__c {
+            get {
+                return this.orderId__cField;
+            }
+            set {
+                this.orderId__cField = value;
+                this.RaisePropertyChanged("OrderId__c");
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=18)]
+        public string OrderType__c {
+            get {
+                return this.orderType__cField;
+            }
+            set {
+                this.orderType__cField = value;
+                this.RaisePropertyChanged("OrderType__c");
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=19)]
+        public string OrgID__c {
+            get {
+                return this.orgID__cField;
+            }
+            set {
+                this.orgID__cField = value;
+                this.RaisePropertyChanged("OrgID__c");
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=20)]
+        public string PaymentReference__c {
+            get {
+                return this.paymentReference__cField;
+            }
+            set {
+                this.paymentReference__cField = value;
+                this.RaisePropertyChanged("PaymentReference__c");
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=21)]
+        public System.Nullable<System.DateTime> PrevExpiresOn__c {
+            get {
+                return this.prevExpiresOn__cField;
+            }
+            set {
+                this.prevExpiresOn__cField = value;
+                this.RaisePropertyChanged("PrevExpiresOn__c");
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool PrevExpiresOn__cSpecified {
+            get {
+                return this.prevExpiresOn__cFieldSpecified;
+            }
+            set {
+                this.prevExpiresOn__cFieldSpecified = value;
+                this.RaisePropertyChanged("PrevExpiresOn__cSpecified");
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=22)]
+        public System.Nullable<System.DateTime> PrevHostingExpiresOn__c {
+            get {
+                return this.prevHostingExpiresOn__cField;
+            }
+            set {
+                this.prevHostingExpiresOn__cField = value;
+                this.RaisePropertyChanged("PrevHostingExpiresOn__c");
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool PrevHostingExpiresOn__cSpecified {
+            get {
+                return this.prevHostingExpiresOn__cFieldSpecified;
+            }
+            set {
+                this.prevHostingExpiresOn__cFieldSpecified = value;
+                this.RaisePropertyChanged("PrevHostingExpiresOn__cSpecified");
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=23)]
+        public System.Nullable<double> PrevLicensedUsers__c {
+            get {
+                return this.prevLicensedUsers__cField;
+            }
+            set {
+                this.prevLicensedUsers__cField = value;
+                this.RaisePropertyChanged("PrevLicensedUsers__c");
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool PrevLicensedUsers__cSpecified {
+            get {
+                return this.prevLicensedUsers__cFieldSpecified;
+            }
+            set {
+                this.prevLicensedUsers__cFieldSpecified = value;
+                this.RaisePropertyChanged("PrevLicensedUsers__cSpecified");
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=24)]
+        public System.Nullable<double> Price__c {
+            get {
+                return this.price__cField;
+            }
+            set {
+                this.price__cField = value;
+                this.RaisePropertyChanged("Price__c");
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool Price__cSpecified {
+            get {
+                return this.price__cFieldSpecified;
+            }
+            set {
+                this.price__cFieldSpecified = value;
+                this.RaisePropertyChanged("Price__cSpecified");
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=25)]
+        public string Proposal_Type__c {
+            get {
+                return this.proposal_Type__cField;
+            }
+            set {
+                this.proposal_Type__cField = value;
+                this.RaisePropertyChanged("Proposal_Type__c");
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=26)]
+        public string Sales_Support_Comment__c {
+            get {
+                return this.sales_Support_Comment__cField;
+            }
+            set {
+                this.sales_Support_Comment__cField = value;
+                this.RaisePropertyChanged("Sales_Support_Comment__c");
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=27)]
         public string StageName {
             get {
                 return this.stageNameField;
@@ -1089,9 +1663,45 @@ namespace landevo.sforce.webapp.SFWebServiceFTPAttachment {
                 this.RaisePropertyChanged("StageName");
             }
         }
-
+        
         /// <remarks/>
-        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=6)]
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=28)]
+        public System.Nullable<double> SubscriptionMonths__c {
+            get {
+                return this.subscriptionMonths__cField;
+            }
+            set {
+                this.subscriptionMonths__cField = value;
+                this.RaisePropertyChanged("SubscriptionMonths__c");
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool SubscriptionMonths__cSpecified {
+            get {
+                return this.subscriptionMonths__cFieldSpecified;
+            }
+            set {
+                this.subscriptionMonths__cFieldSpecified = value;
+                this.RaisePropertyChanged("SubscriptionMonths__cSpecified");
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=29)]
+        public string SubscriptionUnit__c {
+            get {
+                return this.subscriptionUnit__cField;
+            }
+            set {
+                this.subscriptionUnit__cField = value;
+                this.RaisePropertyChanged("SubscriptionUnit__c");
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=30)]
         public string Type {
             get {
                 return this.typeField;
@@ -1099,6 +1709,30 @@ namespace landevo.sforce.webapp.SFWebServiceFTPAttachment {
             set {
                 this.typeField = value;
                 this.RaisePropertyChanged("Type");
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=31)]
+        public System.Nullable<double> UpgradePrice__c {
+            get {
+                return this.upgradePrice__cField;
+            }
+            set {
+                this.upgradePrice__cField = value;
+                this.RaisePropertyChanged("UpgradePrice__c");
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool UpgradePrice__cSpecified {
+            get {
+                return this.upgradePrice__cFieldSpecified;
+            }
+            set {
+                this.upgradePrice__cFieldSpecified = value;
+                this.RaisePropertyChanged("UpgradePrice__cSpecified");
             }
         }
     }

@@ -9,6 +9,7 @@ using landevo.sforce.webapp.code;
 using landevo.sforce.webapp.code.sforce;
 using landevo.sforce.webapp.code.business;
 using System.Configuration;
+using landevo.platform;
 
 namespace landevo.sforce.webapp.api
 {

@@ -58,6 +58,9 @@ namespace landevo.sforce.webapp.code
 
 		public static Customer GetCustomerByOrgID(string strOrgID)
 		{
+			// Customers are kept under the 15-character org id (Global.User); requests carry 18.
+			if (strOrgID != null && strOrgID.Length == 18)
+				strOrgID = strOrgID.Substring(0, 15);
 			return LoadCustomer("OrgID", strOrgID);
 		}
 

@@ -33,7 +33,7 @@ namespace landevo.sforce.webapp.ftp
                 string[] userdata = strDecryptValue.Split('~');
                 if (userdata.Length != 3)
                 {
-                    lbError.Text = landevo.sforce.webapp.Resources.Errors.AccessDenied + "with incorrect URL.";
+                    lbError.Text = global::Resources.Errors.AccessDenied + "with incorrect URL.";
                     Table1.Visible = false;
                     return;
                 }
@@ -44,7 +44,7 @@ namespace landevo.sforce.webapp.ftp
                 Double days = (DateTime.Now - date).TotalDays;
                 if (days > 7)
                 {
-                    lbError.Text = landevo.sforce.webapp.Resources.Errors.AccessDenied;
+                    lbError.Text = global::Resources.Errors.AccessDenied;
                     Table1.Visible = false;
                     return;
                 }
@@ -145,7 +145,7 @@ namespace landevo.sforce.webapp.ftp
                 string[] linkData = GetLinkData();
                 if (linkData == null)
                 {
-                    lbError.Text = landevo.sforce.webapp.Resources.Errors.AccessDenied;
+                    lbError.Text = global::Resources.Errors.AccessDenied;
                     return;
                 }
                 // Only the button with ID btnReject rejects. Any other sender is handled as an
@@ -263,7 +263,7 @@ namespace landevo.sforce.webapp.ftp
                                         UpdateSubscriptionLink.Add("{!updateSubscriptionLink}", "Please perform Get Live profile to see the updated changes at your Subscription.");
                                     Global.SendMail(customer, "OrderProcessedTrail", WebConfigurationManager.AppSettings["OrderProcessedToSupport"], WebConfigurationManager.AppSettings["OrderApprovalToAccount"], UpdateSubscriptionLink, objects, null);
                                     lbError.ForeColor = System.Drawing.Color.Green;
-                                    lbError.Text = landevo.sforce.webapp.Resources.Errors.SuccessAppliedToSubscription;
+                                    lbError.Text = global::Resources.Errors.SuccessAppliedToSubscription;
                                     break;
                                 case "upgrade purchased":
                                 case "purchase":
@@ -297,7 +297,7 @@ namespace landevo.sforce.webapp.ftp
                                         UpdateSubscriptionLink.Add("{!updateSubscriptionLink}", "");
                                     Global.SendMail(customer, "OrderProcessedPurchased", WebConfigurationManager.AppSettings["OrderProcessedToSupport"], WebConfigurationManager.AppSettings["OrderApprovalToAccount"], UpdateSubscriptionLink, objects, null);
                                     lbError.ForeColor = System.Drawing.Color.Green;
-                                    lbError.Text = landevo.sforce.webapp.Resources.Errors.SuccessAppliedToSubscription;
+                                    lbError.Text = global::Resources.Errors.SuccessAppliedToSubscription;
                                     break;
                                 // The expiry is pushed out from the current date only when the
                                 // last applied order was awaiting payment or extend trial, or when
@@ -354,7 +354,7 @@ namespace landevo.sforce.webapp.ftp
                                         UpdateSubscriptionLink.Add("{!updateSubscriptionLink}", "Please perform Get Live profile to see the updated changes at your Subscription.");
                                     Global.SendMail(customer, "OrderProcessedPaymentAwait", WebConfigurationManager.AppSettings["OrderProcessedToSupport"], WebConfigurationManager.AppSettings["OrderApprovalToAccount"], UpdateSubscriptionLink, objects, null);
                                     lbError.ForeColor = System.Drawing.Color.Green;
-                                    lbError.Text = landevo.sforce.webapp.Resources.Errors.SuccessAppliedToSubscription;
+                                    lbError.Text = global::Resources.Errors.SuccessAppliedToSubscription;
 
                                     // Once the subscription is applied, invoiced trial extensions
                                     // for the same customer and code are closed as lost and
@@ -396,11 +396,11 @@ namespace landevo.sforce.webapp.ftp
                             lbError.Text = error.ErrorMessage;
                     }
                     else
-                        lbError.Text = landevo.sforce.webapp.Resources.Errors.NoSuchSubscription;
+                        lbError.Text = global::Resources.Errors.NoSuchSubscription;
                 }
             }
             else
-                lbError.Text = landevo.sforce.webapp.Resources.Errors.NoRecordsFound;
+                lbError.Text = global::Resources.Errors.NoRecordsFound;
         }
 	}
 }

@@ -16,7 +16,6 @@ using landevo.utils;
 using landevo.sforce.webapp.code;
 using landevo.sforce.webapp.Sforce;
 using landevo.sforce.webapp.code.business;
-using landevo.sforce.webapp.code.utility;
 using landevo.sforce.webapp.code.sforce;
 using System.Text;
 using System.Security.Cryptography;

@@ -76,7 +76,8 @@ namespace landevo.sforce.webapp.code.business
 	public enum AttachmentList
 	{
 		None,
-		Public
+		Public,
+		All
 	}
 
 	/// <summary>What happens when an attachment names a server profile that no longer exists.</summary>

@@ -909,6 +909,7 @@ namespace landevo.sforce.webapp.code.WebServices.Public.FTPAttachments.v20
 
             code.business.FTPAttachment objAttachment = CloneFTPAttachment(Attachment);
             code.business.TokenInfo objTokenInfo = new code.business.TokenInfo(objAttachment);
+            objTokenInfo.OrgID = service.OrgID;
             if (service.Service != null)
             {
                 objTokenInfo.SFAPIUrl = service.Service.Url;

@@ -1,0 +1,12 @@
+<%@ Page Language="C#" Inherits="System.Web.Mvc.ViewPage" %>
+<%-- A record's view, edit, create and delete screen (PlatformController.StandardView). Model: PlatformPageContext, Data = { Action, Record }. --%>
+<% var data = (Landevo.Platform.Objects.JsonObject)((Landevo.Platform.Web.UI.PlatformPageContext)Model).Data;
+   var record = (Landevo.Platform.Objects.DatabaseObject)data["Record"]; %>
+<!DOCTYPE html>
+<html><head><title><%: record.ObjType %></title></head>
+<body>
+<h1 class="record" data-action="<%: data["Action"] %>"><%: record.ObjType %></h1>
+<table class="fields">
+<% foreach (var field in record) { %>  <tr><th><%: field.Key %></th><td><%: Convert.ToString(field.Value) %></td></tr>
+<% } %></table>
+</body></html>

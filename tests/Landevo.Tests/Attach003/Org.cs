@@ -1,0 +1,53 @@
+using System;
+using System.Net.Http;
+using System.Text;
+using System.Text.RegularExpressions;
+using landevo.sforce.webapp.code;
+using landevo.sforce.webapp.code.business;
+using landevo.sforce.webapps;
+using Landevo.Tests.Webapp003;
+
+namespace Landevo.Tests.Attach003
+{
+	// A session of the seed admin on the Salesforce stand-in, the query string that Salesforce opens
+	// the pages with, and a customer of the site with an FTP Attachments Pro subscription. The
+	// customer has an organisation ID of its own (others' tests keep one for the seed organisation)
+	// and no settings: FTPAttachmentsSettings can't be made while Global.arrKey is the placeholder.
+	public sealed class Org : IDisposable
+	{
+		public const string OrgID = "00D000000000001EAA";
+		const string ApiUrl = "https://test.my.salesforce.com/services/Soap/u/51.0/";
+		static readonly HttpClient s_http = new HttpClient();
+		public readonly string SessionID;
+		public Customer Customer;
+		public Subscription Subscription;
+
+		public Org()
+		{
+			var content = new StringContent("<?xml version=\"1.0\" encoding=\"utf-8\"?><soapenv:Envelope xmlns:soapenv=\"http://schemas.xmlsoap.org/soap/envelope/\" xmlns:urn=\"urn:partner.soap.sforce.com\"><soapenv:Body><urn:login><urn:username>admin@landevo.test</urn:username><urn:password>Admin#2024</urn:password></urn:login></soapenv:Body></soapenv:Envelope>", Encoding.UTF8, "text/xml");
+			content.Headers.Add("SOAPAction", "login");
+			SessionID = Regex.Match(s_http.PostAsync(ApiUrl, content).Result.Content.ReadAsStringAsync().Result, "<sessionId>([^<]+)").Groups[1].Value;
+		}
+
+		public string Query { get { return "SFUrl=" + Uri.EscapeDataString(ApiUrl + OrgID) + "&SFSessionID=" + Uri.EscapeDataString(SessionID) + "&OrgID=" + OrgID; } }
+
+		public Subscription AddCustomer(DateTime dtExpiresOn, int iLicensedUsers)
+		{
+			Site.Start();
+			Customer = new Customer { Name = "Attach003", OrgID = "00D" + Guid.NewGuid().ToString("N").Substring(0, 12), OrgName = "Landevo Test Org", Email = "admin@landevo.test" };
+			Site.Assert(Business.Add(Customer, Site.SystemUser));
+			Subscription = new Subscription { Name = "FTP Attachments Pro", Customer = Customer.ID, Code = Products.FTPAttachmentsPro, ExpiresOn = dtExpiresOn,
+				HostingExpiresOn = DateTime.Today.AddYears(1), LicensedUsers = iLicensedUsers, LastLicenseCheck = DateTime.Today.AddDays(-1) };
+			Site.Assert(Business.Add(Subscription, Customer));
+			return Subscription;
+		}
+
+		public void Dispose()
+		{
+			if (Subscription != null)
+				Business.Delete(new landevo.platform.eObject[] { Subscription }, Customer);
+			if (Customer != null)
+				Business.Delete(new landevo.platform.eObject[] { Customer }, Site.SystemUser);
+		}
+	}
+}

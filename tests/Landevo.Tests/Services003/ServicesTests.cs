@@ -1,0 +1,74 @@
+using System;
+using System.Net;
+using System.Net.Http;
+using Xunit;
+
+namespace Landevo.Tests.Services003
+{
+	// 003's web services as their callers call them on the served site: the v10 and v20 .asmx over
+	// SOAP with the SFUrl/SFSessionID header, Service20 over REST/JSON, Validators, and the Web API.
+	// What reads the org's storage settings stops at the placeholder DES key (README): these tests
+	// cover the steps before it.
+	[Collection(Webapp003.Site.Collection)]
+	public class ServicesTests
+	{
+		const string NsV10 = "http://www.landevo.com/sforce/webservices/Public/FTPAttachments/10";
+		const string NsV20 = "https://www.vendor.example/sforce/webservices/Public/FTPAttachments/20";
+
+		static string Attachment(string strID)
+		{
+			return "<FileName>a.txt</FileName><Comment>c</Comment><AttachmentID>" + strID + "</AttachmentID><Body>aGVsbG8=</Body><Version>0</Version>"
+				+ "<Parents><FTPAttachmentParent><ID>" + Services.AccountId + "</ID><FieldName>IXROVIK__Account__c</FieldName></FTPAttachmentParent></Parents>";
+		}
+
+		[Fact]
+		public void V10AttachWithBadSessionIsRefused()
+		{
+			string strAttach = Services.Soap(Services.V10, NsV10, "Attach", Services.Header("00D000000000001!bad"), "<arrFtpAttachments><FTPAttachments>" + Attachment("") + "</FTPAttachments></arrFtpAttachments>");
+			Assert.Equal("Exception", Services.Value(strAttach, "ErrorCode"));
+			Assert.Contains("INVALID_SESSION_ID", strAttach);
+		}
+
+		[Fact]
+		public void V20TokenFromCredentialsOpensDeletePage()
+		{
+			string strToken = Services.Value(Services.Soap(Services.V20, NsV20, "GenerateTokenUsingSfCredentials", null,
+				"<strLogin>admin@landevo.test</strLogin><strPassword>Admin#2024</strPassword><Attachment>" + Attachment("a04000000000001AAA") + "</Attachment>"), "Guid");
+			var client = new Landevo.Tests.Site003.SiteClient();
+			string strPage = client.Get("ftp/Delete.aspx?token=" + strToken);
+			Assert.DoesNotContain("Invalid Token", strPage);
+			Assert.DoesNotContain("Missing parameters", strPage);
+			Assert.Contains("Invalid Token", client.Get("ftp/Delete.aspx?token=" + Guid.NewGuid()));
+
+			Assert.Contains("INVALID_LOGIN", Services.Soap(Services.V20, NsV20, "GenerateTokenUsingSfCredentials", null,
+				"<strLogin>admin@landevo.test</strLogin><strPassword>wrong</strPassword><Attachment>" + Attachment("") + "</Attachment>"));
+		}
+
+		[Fact]
+		public void Service20ValidatesAndRefusesMissingHeader()
+		{
+			Assert.Contains("\"Success\":true", Services.Send(HttpMethod.Get, Services.Svc + "ValidateService").Content.ReadAsStringAsync().Result);
+			string strResult = Services.Json(Services.Svc + "CheckDuplicate", "{\"FileName\":\"a.txt\"}", false);
+			Assert.Contains("\"Success\":false", strResult);
+			Assert.Contains("header", strResult);
+		}
+
+		[Fact]
+		public void ValidatorsFlagsUnknownTokens()
+		{
+			Assert.Equal("", Services.Value(Services.Soap("webservices/Validators.asmx", "http://tempuri.org/", "ValidateAdvancedOptions", null, "<strAdvancedOptions>(1 AND 2) OR 3</strAdvancedOptions>"), "ValidateAdvancedOptionsResult") ?? "");
+			Assert.Contains("[x]", Services.Soap("webservices/Validators.asmx", "http://tempuri.org/", "ValidateAdvancedOptions", null, "<strAdvancedOptions>(1 AND 2) OR x</strAdvancedOptions>"));
+		}
+
+		[Fact]
+		public void WebApiCustomUrlAndUserDeleteChecks()
+		{
+			landevo.sforce.webapps.Customer customer = Services.EnsureCustomer();
+			string strCustom = Services.Send(HttpMethod.Get, "api/custom?OrgID=" + Services.OrgID).Content.ReadAsStringAsync().Result;
+			Assert.Equal(customer.StandaloneBaseURL == null ? "null" : "\"" + customer.StandaloneBaseURL + "\"", strCustom);
+
+			Assert.Contains("Missing parameters: ID, SFUrl, SFSessionID", Services.Send(HttpMethod.Delete, "api/user?OrgID=" + Services.OrgID).Content.ReadAsStringAsync().Result);
+			Assert.Contains("Malformed URL", Services.Send(HttpMethod.Delete, "api/user?ID=a04000000000001AAA&OrgID=" + Services.OrgID + "&SFUrl=https://example.com/x&SFSessionID=" + Services.SessionId).Content.ReadAsStringAsync().Result);
+		}
+	}
+}
