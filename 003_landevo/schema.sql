@@ -43,6 +43,7 @@ CREATE TABLE IF NOT EXISTS Customer (
   StandaloneBaseURL    VARCHAR(255) NULL,
   Contact_SFID__c      VARCHAR(18) NULL,
   Account_SFID__c      VARCHAR(18) NULL,
+  BuildVersionNo       VARCHAR(20) NULL,
   KEY IX_Customer_OrgID (OrgID),
   KEY IX_Customer_UserName (UserName)
 );
@@ -78,6 +79,7 @@ CREATE TABLE IF NOT EXISTS Subscription (
   StandaloneCode       VARCHAR(40) NULL,
   Subscription_SFID__c VARCHAR(18) NULL,
   SubscriptionType__c  VARCHAR(50) NULL,
+  PrevSubscription     TEXT NULL,
   KEY IX_Subscription_Customer (Customer, Code)
 );
 
@@ -130,6 +132,7 @@ CREATE TABLE IF NOT EXISTS `Order` (
   Country              VARCHAR(100) NULL,
   Opportunity_SFID__c  VARCHAR(18) NULL,
   OrderType__c         VARCHAR(50) NULL,
+  AccountComment       TEXT NULL,
   KEY IX_Order_Customer (Customer)
 );
 

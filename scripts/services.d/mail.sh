@@ -15,7 +15,8 @@ const { SMTPServer } = require('smtp-server');
 const dir = process.argv[2], port = +process.argv[3];
 let n = 0;
 new SMTPServer({
-  authOptional: true, disabledCommands: ['STARTTLS'],
+  authOptional: true, allowInsecureAuth: true, disabledCommands: ['STARTTLS'],
+  onAuth(auth, session, cb) { cb(null, { user: auth.username }); }, // a sink: any login is taken
   onData(stream, session, done) {
     const file = path.join(dir, `${Date.now()}-${++n}.eml`);
     stream.pipe(fs.createWriteStream(file)).on('finish', () => done());

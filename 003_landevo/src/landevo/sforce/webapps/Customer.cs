@@ -5,7 +5,7 @@ namespace landevo.sforce.webapps
 
 	/// <summary>
 	/// A customer (a Salesforce organisation or a hosted/standalone login); table Customer.
-	/// Subscription is filled by Business from the Subscription table and is no column.
+	/// Subscription and Order are filled by Business from their tables and are no columns.
 	/// </summary>
 	[Serializable()]
 	public class Customer : eObject
@@ -37,5 +37,7 @@ namespace landevo.sforce.webapps
 		public string	Account_SFID__c { get; set; }
 
 		public Subscription[]	Subscription { get; set; }
+		public Order[]	Order { get; set; }
+		public string	BuildVersionNo { get; set; }
 	}
 }

@@ -52,5 +52,6 @@ namespace landevo.sforce.webapps
 		public string	Country { get; set; }
 		public string	Opportunity_SFID__c { get; set; }
 		public string	OrderType__c { get; set; }
+		public string	AccountComment { get; set; }
 	}
 }

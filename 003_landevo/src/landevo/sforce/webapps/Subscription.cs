@@ -34,5 +34,6 @@ namespace landevo.sforce.webapps
 		public string	StandaloneCode { get; set; }
 		public string	Subscription_SFID__c { get; set; }
 		public string	SubscriptionType__c { get; set; }
+		public string	PrevSubscription { get; set; }
 	}
 }

@@ -11,8 +11,8 @@ using landevo.sforce.webapps;
 namespace landevo.sforce.webapp.code
 {
 	/// <summary>
-	/// Business: what the admin pages read and write (customer manager, order history, edit order,
-	/// expiring accounts).
+	/// Business: what the admin pages read and write (customer manager, order history, edit and
+	/// approve orders, admin purchase, expiring accounts).
 	/// </summary>
 	public partial class Business
 	{
