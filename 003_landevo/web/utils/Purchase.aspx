@@ -14,4 +14,13 @@
 <table><tr id="rowSubmit" runat="server"><td>
     <asp:Button ID="btnCalculate" runat="server" OnClick="btnCalculate_Click" Text="Calculate" />
     <asp:Button ID="btnPayment" runat="server" OnClick="btnPayment_Click" Text="Pay with PayPal" /></td></tr></table>
+<script type="text/javascript">
+// Posts the payment to PayPal (web.config PaypalUrl, PaypalAccount); PayPal returns to the success or the failure URL.
+function MakePayment(amount, successUrl, failureUrl) {
+    var f = document.createElement('form'); f.method = 'post'; f.action = '<%= System.Web.Configuration.WebConfigurationManager.AppSettings["PaypalUrl"] %>';
+    var v = { cmd: '_xclick', business: '<%= System.Web.Configuration.WebConfigurationManager.AppSettings["PaypalAccount"] %>', amount: amount, currency_code: 'USD', 'return': successUrl, cancel_return: failureUrl };
+    for (var k in v) { var i = document.createElement('input'); i.type = 'hidden'; i.name = k; i.value = v[k]; f.appendChild(i); }
+    document.body.appendChild(f); f.submit();
+}
+</script>
 </asp:Content>

@@ -77,6 +77,11 @@ namespace Landevo.Tests.Customer003
 			Assert.Contains("does not exist", Label(web.Post("ForgotPassword.aspx", html, new Dictionary<string, string> { { P + "edLogin", "nobody@landevo.test" }, { P + "btnRetreive", "x" } }), "lbError"));
 			web.Post("ForgotPassword.aspx", html, new Dictionary<string, string> { { P + "edLogin", customer.UserName }, { P + "btnRetreive", "x" } });
 			Assert.False(string.IsNullOrEmpty(Business.GetCustomerByID(customer.ID).TempPassword));
+			// the mail with the link reached the sink (run/mail)
+			string root = AppDomain.CurrentDomain.BaseDirectory;
+			while (!System.IO.Directory.Exists(System.IO.Path.Combine(root, "run", "mail")))
+				root = System.IO.Path.GetDirectoryName(root.TrimEnd('/'));
+			Assert.Contains(System.IO.Directory.GetFiles(System.IO.Path.Combine(root, "run", "mail")), f => System.IO.File.ReadAllText(f).Contains("To: " + customer.Email) && System.IO.File.ReadAllText(f).Contains("ResetPassword.aspx?cid=" + customer.ID));
 
 			// the link as Global.SendMail signs it, for a temporary password the test sets
 			customer = Business.GetCustomerByID(customer.ID);
@@ -205,6 +210,31 @@ namespace Landevo.Tests.Customer003
 			Assert.Equal(customer.OrgID, Business.GetCustomerByID(customer.ID).OrgID);
 			// the standalone activation code is refused on a hosted site
 			Assert.Contains("Standalone", Label(web.Post("utils/Activate.aspx", web.Get("utils/Activate.aspx"), new Dictionary<string, string> { { P + "edActivationCode", "abc" }, { P + "btnActivate", "x" } }), "lbError"));
+		}
+			[Fact]
+		public void DashboardListsAndAdminDeletes()
+		{
+			Customer customer = NewCustomer(), admin = NewCustomer();
+			admin.IsAdmin = true;
+			Site.Assert(Business.Update(admin, admin));
+			Site.Assert(Business.Subscribe(customer, Business.GetProductById(ProID)));
+			Subscription subscription = Business.GetSubscription(customer.ID, 2);
+			var web = new SiteClient();
+			LogIn(web, customer.UserName, Password);
+			Assert.Contains(subscription.ID, web.Get("Subscriptions.aspx"));
+			// a customer gets no actions, and sees only his own subscriptions
+			Assert.DoesNotContain("value=\"Delete\"", web.Get("Subscriptions.aspx"));
+			var web2 = new SiteClient();
+			LogIn(web2, NewCustomer().UserName, Password);
+			Assert.DoesNotContain(subscription.ID, web2.Get("Subscriptions.aspx?CustomerID=" + customer.ID));
+
+			var webAdmin = new SiteClient();
+			LogIn(webAdmin, admin.UserName, Password);
+			string url = "Subscriptions.aspx?CustomerID=" + customer.ID, html = webAdmin.Get(url);
+			string row = Regex.Match(html, "name=\"([^\"]*)cmbAction\"").Groups[1].Value;
+			html = webAdmin.Post(url, html, new Dictionary<string, string> { { row + "cmbAction", "Delete" }, { row + "btnAction", "Go" } });
+			webAdmin.Post(url, html, new Dictionary<string, string> { { "DeleteID", subscription.ID }, { P + "btnYes", "Yes" } });
+			Assert.Null(Business.GetSubscriptionByID(subscription.ID));
 		}
 	}
 }
