@@ -199,14 +199,21 @@ namespace Landevo.Tests.Customer003
 		[Fact]
 		public void ActivationsRefuseWhatTheyMust()
 		{
-			Customer customer = NewCustomer();
+			Customer customer = NewCustomer(), owner = NewCustomer("00D000000000001");
 			var web = new SiteClient();
 			LogIn(web, customer.UserName, Password);
 			// the stand-in's org has its customer already; a wrong password gets no org
 			string html = web.Get("SalesforceActivation.aspx");
 			Func<string, string> activate = p => Label(web.Post("SalesforceActivation.aspx", html, new Dictionary<string, string> { { P + "edLogin", "jane@landevo.test" }, { P + "edPassword", p }, { P + "btnLogin", "x" } }), "lbError");
-			Assert.NotEqual("", activate("wrong"));
-			Assert.Contains("already been used", activate("Jane#2024"));
+			try
+			{
+				Assert.NotEqual("", activate("wrong"));
+				Assert.Contains("already been used", activate("Jane#2024"));
+			}
+			finally
+			{
+				Business.Delete(new landevo.platform.eObject[] { owner }, Site.SystemUser);
+			}
 			Assert.Equal(customer.OrgID, Business.GetCustomerByID(customer.ID).OrgID);
 			// the standalone activation code is refused on a hosted site
 			Assert.Contains("Standalone", Label(web.Post("utils/Activate.aspx", web.Get("utils/Activate.aspx"), new Dictionary<string, string> { { P + "edActivationCode", "abc" }, { P + "btnActivate", "x" } }), "lbError"));
