@@ -28,7 +28,7 @@ namespace Landevo.Tests.Salesforce003
 			Customer customer;
 			Subscription subscription = Webapp003.Site.AddCustomer(out customer, DateTime.Today.AddYears(1));
 			Order order = new Order { Customer = customer.ID, Subscription = subscription.ID, OrgID = customer.OrgID, OrderNumber = DateTime.Now.Ticks % 1000000000, Code = 2, Product = "Pro",
-				LicensedUsers = 10, PrevLicensedUsers = 5, Months = 12, Unit = "Year", Total = 120, Date = DateTime.Today, ExpiresOn = new DateTime(2030, 6, 30), StageName = "Invoiced", IsApproved = true };
+				LicensedUsers = 10, PrevLicensedUsers = 5, Months = 12, Unit = "Year", Total = 120, Date = DateTime.Today, ExpiresOn = new DateTime(2030, 6, 30), StageName = "Invoiced", IsApproved = true, CurrencyCode = "USD" };
 			Webapp003.Site.Assert(Business.Add(order, Webapp003.Site.SystemUser));
 			Webapp003.Site.Assert(Business.WebCreateSFOpportunity(customer, customer, order));
 
