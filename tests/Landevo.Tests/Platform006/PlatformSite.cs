@@ -1,7 +1,5 @@
 using System;
 using System.Data.Odbc;
-using System.Diagnostics;
-using System.IO;
 using System.Net.Http;
 using System.Text;
 using Newtonsoft.Json.Linq;
@@ -16,27 +14,10 @@ namespace Landevo.Tests.Platform006
 		public static readonly string Url = Environment.GetEnvironmentVariable("PLATFORM_URL") ?? "http://127.0.0.1:8080/platform/";
 		public const string AdminUser = "admin@example.com", AdminPassword = "Admin#2026"; // App_Data/License.dat
 		static readonly HttpClient s_http = new HttpClient { Timeout = TimeSpan.FromMinutes(5) };
-		static readonly object s_lock = new object();
-		static bool s_bUp;
-
+		// The same host serves both sites: it is started as the 003 site's tests start it.
 		static void EnsureStarted()
 		{
-			lock (s_lock)
-			{
-				if (s_bUp)
-					return;
-				try { s_http.GetAsync(Url + "api/session?userid=x&sid=x").Result.Dispose(); }
-				catch (AggregateException)
-				{
-					string root = AppDomain.CurrentDomain.BaseDirectory;
-					while (!File.Exists(Path.Combine(root, "scripts", "start.sh")))
-						root = Path.GetDirectoryName(root.TrimEnd('/'));
-					var psi = new ProcessStartInfo("bash", Path.Combine(root, "scripts", "start.sh")) { UseShellExecute = false };
-					psi.EnvironmentVariables["NO_BUILD"] = "1";
-					Process.Start(psi).WaitForExit();
-				}
-				s_bUp = true;
-			}
+			Site003.SiteClient.EnsureStarted();
 		}
 
 		public static JObject Get(string path)

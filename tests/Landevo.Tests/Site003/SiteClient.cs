@@ -24,7 +24,7 @@ namespace Landevo.Tests.Site003
 			m_http = new HttpClient(new HttpClientHandler { CookieContainer = new CookieContainer(), AllowAutoRedirect = true }) { Timeout = TimeSpan.FromMinutes(5) };
 		}
 
-		static void EnsureStarted()
+		internal static void EnsureStarted()
 		{
 			lock (s_lock)
 			{

@@ -59,8 +59,6 @@ namespace landevo.sforce.webapp.code
 			return View2Object(obj.GetType(), values, obj);
 		}
 
-		/// <summary>Sets the record's properties named by the keys; a value converts to the property's type.</summary>
-
 		#endregion
 
 		#region Products
