@@ -691,7 +691,7 @@ namespace Landevo.Platform
 
         public static Error RenderPage(string strSessionId, string strIdOrName)
         {
-            return CallFunction(typeof(PageManager), "Render", strSessionId, strIdOrName);
+            return CallFunction(typeof(PageManager), "Render", strSessionId, Identity.GetSession(strSessionId).Data, strIdOrName);
         }
 
         public static Error RenderOrgPage(string strOrgDomainOrId, string strIdOrName)

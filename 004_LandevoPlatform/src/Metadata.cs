@@ -16,13 +16,15 @@ namespace Landevo.Platform
         /// <summary>Ids of ordinary records start here; seed records take 1, 2, 3 ... from NextStandardId.</summary>
         public const long FirstRecordId = 100000;
 
-        private const string IdDigits = "0123456789abcdefghijklmnopqrstuvwxyz";
+        // 'a' is the zero digit, as in the system user's Id "aaaaaaaaaaaaaaaaaa" (Data.LoadLicense), so an
+        // Id starts with a letter and can name the org's namespace (ClassManager.GetOrgPackageName).
+        private const string IdDigits = "abcdefghijklmnopqrstuvwxyz0123456789";
         private const int PrefixLength = 4;
         private const int IdLength = 18;
 
         #region Ids and prefixes
 
-        /// <summary>Four lower-case base-36 characters: 0 gives "0000", 37 gives "0011".</summary>
+        /// <summary>Four lower-case base-36 characters: 0 gives "aaaa", 37 gives "aabb".</summary>
         public static string GetPrefix(int iPrefixNumber)
         {
             return ToBase36((ulong)iPrefixNumber, PrefixLength);
@@ -74,7 +76,7 @@ namespace Landevo.Platform
                 sb.Insert(0, IdDigits[(int)(value % 36)]);
                 value /= 36;
             } while (value > 0);
-            return sb.ToString().PadLeft(iLength, '0');
+            return sb.ToString().PadLeft(iLength, IdDigits[0]);
         }
 
         #endregion

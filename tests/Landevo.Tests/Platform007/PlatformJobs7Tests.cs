@@ -96,7 +96,7 @@ namespace Landevo.Tests.Platform007
 		}
 
 		// Record screens that stop short of reading a record (those run the permission query):
-		// Account's list view (prefix 0002), its create screen and a named record.
+		// Account's list view (prefix aaac), its create screen and a named record.
 		[Fact]
 		public void RecordScreensRenderTheListCreateAndNamedRecordViews()
 		{
@@ -108,10 +108,37 @@ namespace Landevo.Tests.Platform007
 				request.Headers.Add("Cookie", "sid=" + sid + "; uid=" + uid);
 				return Body(s_http.SendAsync(request).Result);
 			};
-			Assert.Contains("<th>Name</th>", get("r/0002/v"));
-			Assert.Contains("data-action=\"Create\">Account</h1>", get("r/0002/c"));
+			Assert.Contains("<th>Name</th>", get("r/aaac/v"));
+			Assert.Contains("data-action=\"Create\">Account</h1>", get("r/aaac/c"));
 			Assert.Contains("data-object=\"Account\">Acme " + s_tag + "</h1>", get("r/n/Account/Acme%20" + s_tag));
 			Assert.Contains("<h1 class=\"error-code\">NoSuchObject</h1>", get("r/zzzz/v"));
+		}
+
+		// ClassManager compiles the org's classes into Org.<org id>.Business and runs a controller's
+		// test model in its own AppDomain before the class is stored (the store runs the permission
+		// query, so the model answers here with an error of its own).
+		[Fact]
+		public void ClassSaveCompilesAnOrgControllerAndRunsItsTestModel()
+		{
+			string sid = Site.Sid(Site.SignIn());
+			const string members = "\n public override Error TestGetModel() { return GetModel(); }\n public override Error GetSampleModel() { return GetModel(); }";
+			JToken broken = Site.Post("class", "Save", sid, new { ObjType = "Class", Name = "Broken" + s_tag, Type = "Controller", SourceCode = "public override Error GetModel() { return null }" + members });
+			Assert.Equal("Complilation", (string)broken["Code"]);
+			Assert.Contains("Broken" + s_tag + " : Line 1 :", (string)broken["ErrorMessage"]);
+			JToken answered = Site.Post("class", "Save", sid, new { ObjType = "Class", Name = "Hello" + s_tag, Type = "Controller", SourceCode = "public override Error GetModel() { return new Error(ErrorCode.Exception, \"Model of \" + Constants.OrgId); }" + members });
+			Assert.Equal("Model of aaabaaaaaaaaaaaaab", (string)answered["ErrorMessage"]);
+			Assert.True((bool)JObject.Parse(Body(Send(HttpMethod.Get, "api/class", sid)))["Success"]);
+		}
+
+		// api/page lists the org's pages and previews one through RazorEngine.
+		[Fact]
+		public void PageListsThePagesAndPreviewsOneThroughRazor()
+		{
+			string sid = Site.Sid(Site.SignIn()), name = "page" + s_tag;
+			Execute("Insert Into Page (Id, Name, SourceCode, CreatedBy, ModifiedBy, CreatedOn, ModifiedOn, IsDeleted, OwnerId) " +
+				"Values (?, ?, ?, 'aaaaaaaaaaaaaaaaaa', 'aaaaaaaaaaaaaaaaaa', now(), now(), 0, 'aaaaaaaaaaaaaaaaaa')", ("aaa0" + s_tag).PadRight(18, 'a'), name, "<p>@(6 * 7)</p>");
+			Assert.Contains("\"" + name + "\"", Body(Send(HttpMethod.Get, "api/page", sid)));
+			Assert.Equal("<p>42</p>", (string)JObject.Parse(Body(Send(HttpMethod.Get, "api/page?preview=1&id=" + name, sid)))["Data"]);
 		}
 
 		[Fact]
@@ -138,12 +165,12 @@ namespace Landevo.Tests.Platform007
 					("sso" + s_tag).PadRight(18, '0'), "IdP " + s_tag, issuer, pem, issuer + "login");
 
 				XmlDocument doc = SignedResponse(issuer, Site.AdminUser, rsa);
-				HttpResponseMessage accepted = Send(HttpMethod.Post, "assert?orgid=000100000000000001", null, Form("SAMLResponse", Convert.ToBase64String(Encoding.UTF8.GetBytes(doc.OuterXml))));
+				HttpResponseMessage accepted = Send(HttpMethod.Post, "assert?orgid=aaabaaaaaaaaaaaaab", null, Form("SAMLResponse", Convert.ToBase64String(Encoding.UTF8.GetBytes(doc.OuterXml))));
 				Assert.True(accepted.StatusCode == HttpStatusCode.Found, Body(accepted));
 				Assert.True(Site.SessionValid("saml" + s_tag, SidCookie(accepted)));
 
 				doc.GetElementsByTagName("NameID", "urn:oasis:names:tc:SAML:2.0:assertion")[0].InnerText = "ann" + s_tag + "@org.example";
-				string refused = Body(Send(HttpMethod.Post, "assert?orgid=000100000000000001", null, Form("SAMLResponse", Convert.ToBase64String(Encoding.UTF8.GetBytes(doc.OuterXml)))));
+				string refused = Body(Send(HttpMethod.Post, "assert?orgid=aaabaaaaaaaaaaaaab", null, Form("SAMLResponse", Convert.ToBase64String(Encoding.UTF8.GetBytes(doc.OuterXml)))));
 				Assert.Contains("<h1 class=\"error-code\">InvalidCredentials</h1>", refused);
 			}
 		}

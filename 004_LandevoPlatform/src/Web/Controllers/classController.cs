@@ -38,7 +38,7 @@ namespace Landevo.Platform.Web.Controllers
 
             // With no type filter, the query is made without a deleted option, unlike the filtered
             // branch.
-            return Engine.QueryRaw(Session.Id, "Id, Name, Type", nameof(Class));
+            return Engine.QueryRaw(Session.Id, "Id, Name, Type", nameof(Class), "");
         }
 
         protected override Error _Post()

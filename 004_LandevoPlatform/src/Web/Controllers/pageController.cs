@@ -35,12 +35,12 @@ namespace Landevo.Platform.Web.Controllers
 				if (!err.Success)
 		            return err;
 
-				// Returns the non-deleted Class records whose Class field equals the given name.
-				return Engine.QueryRaw(sess.Id, "Id, Name, Class", "Class", "Class", (string)parms["class"], DeletedOption.NonDeletedOnly);
+				// Returns the non-deleted pages whose Class field equals the given class.
+				return Engine.QueryRaw(sess.Id, "Id, Name, Class", "Page", "Class", (string)parms["class"], DeletedOption.NonDeletedOnly);
 			}
 
-			// otherwise get all classes
-			return Engine.QueryRaw(sess.Id, "Id, Name, Class", "Class");
+			// otherwise get all pages
+			return Engine.QueryRaw(sess.Id, "Id, Name, Class", "Page", "");
         }
 
 		// Example Post Data:
