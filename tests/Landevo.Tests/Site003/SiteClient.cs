@@ -24,6 +24,18 @@ namespace Landevo.Tests.Site003
 			m_http = new HttpClient(new HttpClientHandler { CookieContainer = new CookieContainer(), AllowAutoRedirect = true }) { Timeout = TimeSpan.FromMinutes(5) };
 		}
 
+		// The checkout's root: the folder above the test output that holds scripts/start.sh.
+		internal static string Root
+		{
+			get
+			{
+				string root = AppDomain.CurrentDomain.BaseDirectory;
+				while (!File.Exists(Path.Combine(root, "scripts", "start.sh")))
+					root = Path.GetDirectoryName(root.TrimEnd('/'));
+				return root;
+			}
+		}
+
 		internal static void EnsureStarted()
 		{
 			lock (s_lock)
@@ -33,10 +45,7 @@ namespace Landevo.Tests.Site003
 				try { new HttpClient().GetAsync(Url + "errors/Error.aspx").Result.Dispose(); }
 				catch (AggregateException)
 				{
-					string root = AppDomain.CurrentDomain.BaseDirectory;
-					while (!File.Exists(Path.Combine(root, "scripts", "start.sh")))
-						root = Path.GetDirectoryName(root.TrimEnd('/'));
-					var psi = new ProcessStartInfo("bash", Path.Combine(root, "scripts", "start.sh")) { UseShellExecute = false };
+					var psi = new ProcessStartInfo("bash", Path.Combine(Root, "scripts", "start.sh")) { UseShellExecute = false };
 					psi.EnvironmentVariables["NO_BUILD"] = "1";
 					Process.Start(psi).WaitForExit();
 				}

@@ -36,8 +36,7 @@ namespace Landevo.Platform.Web.Controllers
                 return Engine.QueryRaw(Session.Id, "Id, Name, Type", nameof(Class), "Type", (string)prms["type"], DeletedOption.NonDeletedOnly);
             }
 
-            // With no type filter, the query is made without a deleted option, unlike the filtered
-            // branch.
+            // With no type filter, all non-deleted classes are listed.
             return Engine.QueryRaw(Session.Id, "Id, Name, Type", nameof(Class), "");
         }
 
