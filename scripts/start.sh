@@ -14,13 +14,13 @@ stop() {
 
 if [ "$1" = "stop" ]; then stop; exit 0; fi
 
-"$ROOT/scripts/services.sh" start
+[ -n "$NO_SERVICES" ] || "$ROOT/scripts/services.sh" start
 [ -n "$NO_BUILD" ] || (cd "$ROOT" && dotnet build landevo.sln -nologo -v q)
 
 # fastcgi-mono-server4 hosts the site roots; nginx passes every request to it.
 [ -f "$RUN/fastcgi.pid" ] && kill "$(cat "$RUN/fastcgi.pid")" 2>/dev/null || true
 APPS="/:$ROOT/003_landevo/web,/platform:$ROOT/004_LandevoPlatform/web"
-nohup fastcgi-mono-server4 /applications="$APPS" /socket=tcp:127.0.0.1:9000 \
+nohup fastcgi-mono-server4 /applications="$APPS" /socket=tcp:127.0.0.1:$FCGI_PORT \
   /logfile="$RUN/fastcgi.log" /loglevels=Standard,Error >"$RUN/site.log" 2>&1 &
 echo $! > "$RUN/fastcgi.pid"
 
@@ -42,7 +42,7 @@ http {
       include /etc/nginx/fastcgi_params;
       fastcgi_param PATH_INFO "";
       fastcgi_param SCRIPT_FILENAME \$document_root\$fastcgi_script_name;
-      fastcgi_pass 127.0.0.1:9000;
+      fastcgi_pass 127.0.0.1:$FCGI_PORT;
     }
   }
 }

@@ -22,7 +22,7 @@ namespace Landevo.Tests.Platform004Legacy
 
 			string aes = Landevo.Utils.EncryptDecrypt.AESEncrypt(text, aesKey, aesIV);
 			Assert.Equal(text, EncryptDecrypt.AESDecrypt(aes, aesKey, aesIV));
-			// Text that does not decrypt gives null, so that callers can fall back to the DES key.
+			// Text that does not decrypt gives null, so that callers can fall back to the 8-byte key.
 			Assert.Null(EncryptDecrypt.AESDecrypt(des, aesKey, aesIV));
 			Assert.Null(EncryptDecrypt.Decrypt("not base64!", desKey, desIV));
 

@@ -11,17 +11,17 @@ namespace landevo.utils
 	/// </summary>
 	public class EncryptDecrypt
 	{
-		/// <summary>DES (CBC) with an 8-byte key and IV.</summary>
+		/// <summary>RC2 (CBC) with an 8-byte key, taken as a 64-bit key, and an 8-byte IV.</summary>
 		public static string Encrypt(string strData, byte[] arrKey, byte[] arrIV)
 		{
-			using (DES des = new DESCryptoServiceProvider())
-				return Transform(des.CreateEncryptor(arrKey, arrIV), strData);
+			using (RC2 rc2 = new RC2CryptoServiceProvider())
+				return Transform(rc2.CreateEncryptor(arrKey, arrIV), strData);
 		}
 
 		public static string Decrypt(string strData, byte[] arrKey, byte[] arrIV)
 		{
-			using (DES des = new DESCryptoServiceProvider())
-				return Untransform(des, arrKey, arrIV, strData);
+			using (RC2 rc2 = new RC2CryptoServiceProvider())
+				return Untransform(rc2, arrKey, arrIV, strData);
 		}
 
 		/// <summary>AES (CBC) with a 16, 24 or 32-byte key and a 16-byte IV.</summary>
