@@ -345,8 +345,8 @@ const isNil = (el) => Object.entries(el.attrs).some(([k, v]) => /(^|:)nil$/.test
 const txt = (el) => el ? (isNil(el) ? null : el.text) : undefined;
 function fmt(v) { return typeof v === 'boolean' ? String(v) : String(v); }
 // Partner sObject XML body (inside <records>/<result>/<record> ...).
-function sobjXml(type, rec, proj) {
-  let x = `<sf:type>${esc(type)}</sf:type>` + (rec && rec.Id && proj.some(p => p[0] === 'Id') ? `<sf:Id>${rec.Id}</sf:Id>` : '<sf:Id xsi:nil="true"/>');
+function sobjXml(type, rec, proj, bId) { // bId: retrieve() gives the Id whether or not fieldList names it
+  let x = `<sf:type>${esc(type)}</sf:type>` + (rec && rec.Id && (bId || proj.some(p => p[0] === 'Id')) ? `<sf:Id>${rec.Id}</sf:Id>` : '<sf:Id xsi:nil="true"/>');
   for (const [n, v] of proj) {
     if (v && v.sub === true) x += v.nil ? `<sf:${n} xsi:nil="true"/>` : `<sf:${n} xsi:type="sf:sObject">${sobjXml(v.type, null, v.fields)}</sf:${n}>`;
     else x += v === null || v === undefined ? `<sf:${n} xsi:nil="true"/>` : `<sf:${n}>${esc(fmt(v))}</sf:${n}>`;
@@ -446,8 +446,8 @@ function partner(env) {
     case 'retrieve': {
       const type = typeName(txt(kid(call, 'sObjectType')));
       if (!type) throw new SfError('INVALID_TYPE', `sObject type '${txt(kid(call, 'sObjectType'))}' is not supported.`);
-      const res = { type, q: { fields: txt(kid(call, 'fieldList')).split(',').map(s => ({ name: s.trim() })), alias: null } };
-      return { result: kids(call, 'ids').map(el => { const r = db.records[type].find(x => same(x.Id, txt(el))); return r ? { __raw: sobjXml(type, r, project(res, r)), attr: ' xsi:type="sf:sObject"' } : null; }) };
+      const res = { type, q: { fields: txt(kid(call, 'fieldList')).split(',').map(s => ({ name: s.trim() })), alias: type } }; // fields may be qualified with the object's name, as in SOQL
+      return { result: kids(call, 'ids').map(el => { const r = db.records[type].find(x => same(x.Id, txt(el))); return r ? { __raw: sobjXml(type, r, project(res, r), true), attr: ' xsi:type="sf:sObject"' } : null; }) };
     }
     case 'describeGlobal': {
       const names = Object.keys(db.objects);

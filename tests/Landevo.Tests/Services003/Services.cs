@@ -6,12 +6,13 @@ using System.Text.RegularExpressions;
 using landevo.sforce.webapp.code;
 using landevo.sforce.webapp.code.business;
 using landevo.sforce.webapp.code.sforce;
+using landevo.net.storage;
 using landevo.sforce.webapps;
 using Landevo.Tests.Webapp003;
 
 namespace Landevo.Tests.Services003
 {
-	// The stand-in org's customer, its FTP Attachments subscription and Local storage settings (made
+	// The stand-in org's customer, its FTP Attachments subscription and storage settings (made
 	// here when missing), a session of the Salesforce stand-in, and SOAP/JSON calls to the served site.
 	static class Services
 	{
@@ -54,15 +55,74 @@ namespace Landevo.Tests.Services003
 				subscription = new Subscription { Name = "FTP Attachments Pro", Customer = customer.ID, Code = Products.FTPAttachmentsPro, ExpiresOn = DateTime.Today.AddYears(1), HostingExpiresOn = DateTime.Today.AddYears(1), LicensedUsers = 50, ActiveUsers = 1, LastLicenseCheck = DateTime.Today, MaxServers = 5 };
 				Site.Assert(Business.Add(subscription, Site.SystemUser));
 			}
-			// Reading stored settings back runs FTPAttachmentsSettings(), which stops at the placeholder DES key.
 			if (string.IsNullOrEmpty(subscription.Data))
-			{
-				string strFolder = Path.Combine(Path.GetTempPath(), "landevo-services003") + "/";
-				Directory.CreateDirectory(strFolder);
-				FTPAttachmentsSettings settings = new FTPAttachmentsSettings(new ServerProfile("Default") { StorageType = landevo.net.storage.StorageType.Local, DefaultFolder = strFolder });
-				Site.Assert(settings.SaveSettings(subscription, customer));
-			}
+				SaveProfiles(subscription, customer, StorageType.Local);
 			return customer;
+		}
+
+		public const string Ftp = "svc003 ftp", Sftp = "svc003 sftp", S3 = "svc003 s3", Local = "svc003 local";
+		public static readonly string LocalFolder = Path.Combine(Path.GetTempPath(), "landevo-services003") + "/";
+
+		// One profile of each local storage server, as the FTPServers page adds it.
+		public static ServerProfile Profile(StorageType eType, string strName)
+		{
+			ServerProfile profile = new ServerProfile(strName) { StorageType = eType, Server = "127.0.0.1", Login = "landevostore", Password = "landevostore", Passive = true, DefaultFolder = "svc003/" };
+			if (eType == StorageType.SFTP)
+				profile.Port = 2222;
+			else if (eType == StorageType.FTP)
+				profile.Port = 2121;
+			else if (eType == StorageType.AmazonS3)
+			{
+				profile.Port = 4568;
+				profile.Login = profile.Password = "S3RVER";
+				profile.DefaultFolder = "landevo";
+			}
+			else
+				profile.DefaultFolder = LocalFolder;
+			return profile;
+		}
+
+		// The org's saved settings as the FTPServers page saves them (Business.GetSettings, the
+		// profiles added or updated, SaveSettings): one named profile per storage server and a
+		// Default profile of the given type (Service20 uses only Default).
+		public static void SaveProfiles(StorageType eDefault)
+		{
+			Customer customer = EnsureCustomer();
+			SaveProfiles(Products.GetSubsription(customer, Products.FTPAppCodes), customer, eDefault);
+		}
+
+		static void SaveProfiles(Subscription subscription, Customer customer, StorageType eDefault)
+		{
+			Directory.CreateDirectory(LocalFolder);
+			FTPAttachmentsSettings settings = (FTPAttachmentsSettings)Business.GetSettings(subscription, typeof(FTPAttachmentsSettings)) ?? new FTPAttachmentsSettings();
+			settings.FTPProfile = Profile(eDefault, "Default");
+			foreach (var p in new[] { Tuple.Create(StorageType.Local, Local), Tuple.Create(StorageType.FTP, Ftp), Tuple.Create(StorageType.SFTP, Sftp), Tuple.Create(StorageType.AmazonS3, S3) })
+				settings[p.Item2] = Profile(p.Item1, p.Item2);
+			Site.Assert(settings.SaveSettings(subscription, customer));
+		}
+
+		// The bytes of the file of a saved profile's server that matches strPattern ("{ID18}~{version}~*")
+		// in strFolder under the profile's folder, read through 002's storage; null when none does.
+		public static byte[] Stored(StorageType eType, string strFolder, string strPattern)
+		{
+			IProfile profile = FTPAttachment.GetProfile(Profile(eType, "check"));
+			IStorage storage = IStorage.CreateInstance(profile);
+			Xunit.Assert.True(storage.Connect());
+			try
+			{
+				bool bS3 = eType == StorageType.AmazonS3;
+				string[] arrFound = storage.FindFiles(bS3 ? profile.DefaultFolder : profile.DefaultFolder + strFolder, (bS3 ? strFolder : "") + strPattern, true);
+				if (arrFound.Length == 0)
+					return null;
+				if (bS3)
+					return new System.Net.WebClient().DownloadData(storage.Download(arrFound[0]));
+				if (eType == StorageType.Local)
+					return File.ReadAllBytes(profile.DefaultFolder + strFolder + arrFound[0]);
+				string strLocal = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
+				Xunit.Assert.True(storage.Download(strLocal, arrFound[0], false));
+				return File.ReadAllBytes(strLocal);
+			}
+			finally { storage.Disconnect(); }
 		}
 
 		public static string Header(string strSessionId)

@@ -1,6 +1,8 @@
 using System;
 using System.Net;
 using System.Net.Http;
+using System.Text;
+using landevo.net.storage;
 using Xunit;
 
 namespace Landevo.Tests.Services003
@@ -19,6 +21,49 @@ namespace Landevo.Tests.Services003
 		{
 			return "<FileName>a.txt</FileName><Comment>c</Comment><AttachmentID>" + strID + "</AttachmentID><Body>aGVsbG8=</Body><Version>0</Version>"
 				+ "<Parents><FTPAttachmentParent><ID>" + Services.AccountId + "</ID><FieldName>IXROVIK__Account__c</FieldName></FTPAttachmentParent></Parents>";
+		}
+
+		static string Name(string strPrefix)
+		{
+			return strPrefix + " " + Guid.NewGuid().ToString("N").Substring(0, 8) + ".txt";
+		}
+
+		static string Upload(string strName, byte[] arrBody, string strProfile, string strFolder, string strID)
+		{
+			return "<FTPAttachments><FileName>" + strName + "</FileName><Comment>c</Comment><Folder>" + strFolder + "</Folder><ServerProfile>" + strProfile + "</ServerProfile><AttachmentID>" + strID + "</AttachmentID>"
+				+ "<Body>" + Convert.ToBase64String(arrBody) + "</Body><Parents><FTPAttachmentParent><ID>" + Services.AccountId + "</ID><FieldName>IXROVIK__Account__c</FieldName></FTPAttachmentParent></Parents></FTPAttachments>";
+		}
+
+		// v10 on the FTP profile: Attach (its progress under UploadID), UpdateAttachment (version 2),
+		// DownloadLatest/DownloadVersions give each version's bytes back, RetreiveMergeFields fills a
+		// folder from the record, DeleteAttachment removes both files from the server.
+		[Fact]
+		public void V10MovesFilesOnFtp()
+		{
+			Services.SaveProfiles(StorageType.Local);
+			string strName = Name("v10"), strUploadID = Guid.NewGuid().ToString();
+			byte[] arrV1 = Encoding.UTF8.GetBytes("version one"), arrV2 = Encoding.UTF8.GetBytes("version two");
+			string strHeader = Services.Header(Services.SessionId);
+			string strAttach = Services.Soap(Services.V10 + "?UploadID=" + strUploadID, NsV10, "Attach", strHeader, "<arrFtpAttachments>" + Upload(strName, arrV1, Services.Ftp, "v10/", "") + "</arrFtpAttachments>");
+			Assert.Equal("Success", Services.Value(strAttach, "ErrorCode"));
+			string strID = Services.Value(strAttach, "ID");
+			Assert.Equal(arrV1, Services.Stored(StorageType.FTP, "v10/", strID + "~1~*"));
+			Assert.Equal("100", Services.Value(Services.Soap(Services.V10, NsV10, "GetUploadStatus", null, "<strUploadID>" + strUploadID + "</strUploadID>"), "Progress"));
+
+			Assert.Equal("Success", Services.Value(Services.Soap(Services.V10, NsV10, "UpdateAttachment", strHeader, "<arrFtpAttachments>" + Upload(strName, arrV2, Services.Ftp, "v10/", strID) + "</arrFtpAttachments>"), "ErrorCode"));
+			Assert.Equal(arrV2, Services.Stored(StorageType.FTP, "v10/", strID + "~2~*"));
+
+			string strLatest = Services.Soap(Services.V10, NsV10, "DownloadLatest", strHeader, "<arrIDs><string>" + strID + "</string></arrIDs>");
+			Assert.Equal(Convert.ToBase64String(arrV2), Services.Value(strLatest, "Body"));
+			Assert.Equal(strName, Services.Value(strLatest, "FileName"));
+			Assert.Equal(Convert.ToBase64String(arrV1), Services.Value(Services.Soap(Services.V10, NsV10, "DownloadVersions", strHeader, "<arrFtpAttachments><FTPAttachments><AttachmentID>" + strID + "</AttachmentID><Version>1</Version></FTPAttachments></arrFtpAttachments>"), "Body"));
+
+			string strMerge = Services.Soap(Services.V10, NsV10, "RetreiveMergeFields", strHeader, "<strFolder>acc/{!Account.Name}/</strFolder><strObject>Account</strObject><arrId><string>" + Services.AccountId + "</string></arrId>");
+			Assert.Matches("<string>acc/[^<{]+/</string>", strMerge);
+
+			Assert.Equal("Success", Services.Value(Services.Soap(Services.V10, NsV10, "DeleteAttachment", strHeader, "<arrIDs><string>" + strID + "</string></arrIDs>"), "ErrorCode"));
+			Assert.Null(Services.Stored(StorageType.FTP, "v10/", strID + "*"));
+			Assert.Equal("false", Services.Value(Services.Soap(Services.V10, NsV10, "DownloadLatest", strHeader, "<arrIDs><string>" + strID + "</string></arrIDs>"), "Success"));
 		}
 
 		[Fact]

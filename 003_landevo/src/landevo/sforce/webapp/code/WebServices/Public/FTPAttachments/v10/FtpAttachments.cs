@@ -69,6 +69,7 @@ namespace landevo.sforce.webapp.code.WebServices.Public.FTPAttachments.v10
             switch (err.ErrorCode)
             {
                 case landevo.platform.ErrorCode.Success:
+                case landevo.platform.ErrorCode.Notification:
                     {
                         return ErrorCode.Success;
                     }

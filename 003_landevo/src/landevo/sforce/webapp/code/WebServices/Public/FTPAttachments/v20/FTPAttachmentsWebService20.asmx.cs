@@ -103,6 +103,7 @@ namespace landevo.sforce.webapp.code.WebServices.Public.FTPAttachments.v20
             switch (err.ErrorCode)
             {
                 case landevo.platform.ErrorCode.Success:
+                case landevo.platform.ErrorCode.Notification:
                     return ErrorCode.Success;
                 case landevo.platform.ErrorCode.AlreadyExists:
                     return ErrorCode.AlreadyExists;
