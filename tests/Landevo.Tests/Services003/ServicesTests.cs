@@ -66,6 +66,50 @@ namespace Landevo.Tests.Services003
 			Assert.Equal("false", Services.Value(Services.Soap(Services.V10, NsV10, "DownloadLatest", strHeader, "<arrIDs><string>" + strID + "</string></arrIDs>"), "Success"));
 		}
 
+		// A chunked upload through the v20 service: RegisterUpload (AddAttachment and GenerateToken
+		// inside), UploadChunk per chunk, GetChunkUploadStatus (UploadSuccess at the end), the file
+		// whole on the server, then DeleteAttachment. The header forms on Local, the forms that take
+		// the header as a parameter on FTP.
+		static void ChunkedUpload(StorageType eType, string strProfile, bool bSoapHeader, byte[] arrData, int iChunks)
+		{
+			string strHeader = bSoapHeader ? Services.Header(Services.SessionId) : null, strWsHeader = bSoapHeader ? "" : Services.Header(Services.SessionId).Replace("WebServiceHeader>", "wsHeader>");
+			string strSuffix = bSoapHeader ? "UsingHeader" : "";
+			string strRegister = Services.Soap(Services.V20, NsV20, "RegisterUpload" + strSuffix, strHeader, "<Attachment><FileName>" + Name("chunk") + "</FileName><Folder>chunks/</Folder><ServerProfile>" + strProfile + "</ServerProfile><Size>" + arrData.Length + "</Size>"
+				+ "<Parents><FTPAttachmentParent><ID>" + Services.AccountId + "</ID><FieldName>IXROVIK__Account__c</FieldName></FTPAttachmentParent></Parents></Attachment><ChunkInfo><ChunkSize>4</ChunkSize></ChunkInfo>" + strWsHeader);
+			Assert.Equal("true", Services.Value(strRegister, "Success"));
+			string strGuid = Services.Value(strRegister, "Guid"), strID = Services.Value(strRegister, "AttachmentId");
+			for (int i = 0; i < iChunks; i++)
+				Services.Soap(Services.V20, NsV20, "UploadChunk", null, "<strGUID>" + strGuid + "</strGUID><objChunk><Body>" + Convert.ToBase64String(arrData, i * 4, Math.Min(4, arrData.Length - i * 4)) + "</Body><Index>" + i + "</Index></objChunk>");
+			string strStatus = Services.Soap(Services.V20, NsV20, "GetChunkUploadStatus" + strSuffix, strHeader, "<GUID>" + strGuid + "</GUID>" + strWsHeader);
+			Assert.Equal((iChunks - 1).ToString(), Services.Value(strStatus, "LastSuccessfulIndex"));
+			if (iChunks * 4 >= arrData.Length)
+			{
+				Assert.Equal("true", Services.Value(strStatus, "IsComplete"));
+				Assert.Equal("true", Services.Value(strStatus, "Success"));
+				Assert.Equal(arrData, Services.Stored(eType, "chunks/", strID + "~1~*"));
+				Assert.Equal("Success", Services.Value(Services.Soap(Services.V20, NsV20, "DeleteAttachment" + strSuffix, strHeader, "<arrIDs><string>" + strID + "</string></arrIDs>" + strWsHeader), "ErrorCode"));
+			}
+			else
+			{
+				// Not all chunks came: UploadFailed takes the attachment back.
+				Assert.Equal("false", Services.Value(strStatus, "IsComplete"));
+				Assert.Equal("Success", Services.Value(Services.Soap(Services.V20, NsV20, "UploadFailed" + strSuffix, strHeader, "<GUID>" + strGuid + "</GUID>" + strWsHeader), "ErrorCode"));
+			}
+			Assert.Null(Services.Stored(eType, "chunks/", strID + "*"));
+		}
+
+		[Fact]
+		public void V20ChunkedUploadsToLocalAndFtp()
+		{
+			Services.SaveProfiles(StorageType.Local);
+			byte[] arrData = Encoding.UTF8.GetBytes("ten bytes!");
+			ChunkedUpload(StorageType.Local, Services.Local, true, arrData, 3);
+			ChunkedUpload(StorageType.FTP, Services.Ftp, false, arrData, 3);
+			ChunkedUpload(StorageType.FTP, Services.Ftp, true, arrData, 1);
+			// A chunk of an upload that was never registered is refused.
+			Assert.Contains("File uploader is corrupted", Services.Soap(Services.V20, NsV20, "UploadChunk", null, "<strGUID>" + Guid.NewGuid() + "</strGUID><objChunk><Body>AAAA</Body><Index>0</Index></objChunk>"));
+		}
+
 		[Fact]
 		public void V10AttachWithBadSessionIsRefused()
 		{
