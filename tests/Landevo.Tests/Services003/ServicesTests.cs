@@ -3,6 +3,8 @@ using System.Net;
 using System.Net.Http;
 using System.Text;
 using landevo.net.storage;
+using Newtonsoft.Json;
+using Newtonsoft.Json.Linq;
 using Xunit;
 
 namespace Landevo.Tests.Services003
@@ -25,7 +27,7 @@ namespace Landevo.Tests.Services003
 
 		static string Name(string strPrefix)
 		{
-			return strPrefix + " " + Guid.NewGuid().ToString("N").Substring(0, 8) + ".txt";
+			return strPrefix + "_" + Guid.NewGuid().ToString("N").Substring(0, 8) + ".txt";
 		}
 
 		static string Upload(string strName, byte[] arrBody, string strProfile, string strFolder, string strID)
@@ -108,6 +110,59 @@ namespace Landevo.Tests.Services003
 			ChunkedUpload(StorageType.FTP, Services.Ftp, true, arrData, 1);
 			// A chunk of an upload that was never registered is refused.
 			Assert.Contains("File uploader is corrupted", Services.Soap(Services.V20, NsV20, "UploadChunk", null, "<strGUID>" + Guid.NewGuid() + "</strGUID><objChunk><Body>AAAA</Body><Index>0</Index></objChunk>"));
+		}
+
+		static JObject Rest(string strOp, object request)
+		{
+			return JObject.Parse(Services.Json(Services.Svc + strOp, JsonConvert.SerializeObject(request), true));
+		}
+
+		// Service20 on an org whose Default profile is S3: CheckDuplicate, InitPartUpload (an S3
+		// multipart upload), the parts PUT straight to the S3 server with SignatureRequest's
+		// signatures (as the browser sends them), CompleteMultipartUpload, the file whole in the
+		// bucket, Download's presigned link, then DeleteAttachment.
+		[Fact]
+		public void Service20MultipartUploadToS3()
+		{
+			Services.SaveProfiles(StorageType.AmazonS3);
+			string strName = Name("s3");
+			byte[] arrData = new byte[5 * 1024 * 1024 + 100];
+			new Random(3).NextBytes(arrData);
+			var file = new { FileName = strName, FileSize = arrData.Length, TotalPartNo = 2, Folder = "mp", FieldName = "IXROVIK__Account__c", FieldValue = Services.AccountId };
+			JObject dup = Rest("CheckDuplicate", file);
+			Assert.True((bool)dup["Success"], (string)dup["Message"]);
+			Assert.False((bool)dup["IsExist"]);
+
+			JObject init = Rest("InitPartUpload", file);
+			Assert.True((bool)init["Success"], (string)init["Message"]);
+			Assert.True((bool)init["IsAmazon"]);
+			string strKey = (string)init["FileName"], strServerUploadId = (string)init["ServerUploadId"], strID = (string)init["SFAttachId"];
+			var arrETags = new System.Collections.Generic.List<object>();
+			for (int i = 1; i <= 2; i++)
+			{
+				JObject sign = Rest("SignatureRequest", new { Bucket = "landevo", FileName = strKey, UploadId = strServerUploadId, PartNumber = i, IsCompleted = false });
+				Assert.True((bool)sign["Success"], (string)sign["Message"]);
+				int iOffset = i == 1 ? 0 : 5 * 1024 * 1024;
+				var put = new HttpRequestMessage(HttpMethod.Put, "http://127.0.0.1:4568/landevo/" + strKey + "?partNumber=" + i + "&uploadId=" + strServerUploadId) { Content = new ByteArrayContent(arrData, iOffset, i == 1 ? iOffset + 5 * 1024 * 1024 : arrData.Length - iOffset) };
+				put.Content.Headers.ContentType = null;
+				put.Headers.TryAddWithoutValidation("Authorization", (string)sign["Sign"]);
+				put.Headers.TryAddWithoutValidation("x-amz-date", (string)sign["HttpDate"]);
+				HttpResponseMessage response = new HttpClient().SendAsync(put).Result;
+				Assert.True(response.IsSuccessStatusCode, response.Content.ReadAsStringAsync().Result);
+				arrETags.Add(new { PartNumber = i, ETag = response.Headers.ETag.Tag });
+			}
+			JObject complete = Rest("CompleteMultipartUpload", new { FileName = strKey, SFAttachId = strID, SFAttachVersionId = (string)init["SFAttachVersionId"], UploadId = (string)init["UploadId"], TotalPart = 2, Folder = "mp", ServerUploadId = strServerUploadId, PartETags = arrETags });
+			Assert.True((bool)complete["Success"], (string)complete["Message"]);
+			Assert.Equal(arrData, Services.Stored(StorageType.AmazonS3, "", strKey));
+			Assert.True((bool)Rest("CheckDuplicate", file)["IsExist"]);
+
+			JObject download = Rest("Download", new { SFAttachId = strID });
+			Assert.True((bool)download["Success"], (string)download["Message"]);
+			Assert.Equal(arrData, new HttpClient().GetByteArrayAsync((string)download["AttachmentLink"]).Result);
+
+			JObject delete = Rest("DeleteAttachment", new { AttachId = strID });
+			Assert.True((bool)delete["Success"], (string)delete["Message"]);
+			Assert.Null(Services.Stored(StorageType.AmazonS3, "", strKey));
 		}
 
 		[Fact]

@@ -500,8 +500,8 @@ namespace landevo.sforce.webapp.code.WebServices.Public.FTPAttachments
                 {
                     dResult.IsFileExist = false;
                 }
-                dResult.Success = error.Success;
-                if (!error.Success) dResult.Message = error.ErrorMessage;
+                dResult.Success = error.Success || error.ErrorCode == ErrorCode.Notification;
+                if (!dResult.Success) dResult.Message = error.ErrorMessage;
                 else dResult.Message = Resources.FTPAttachmentsWebService10.DeleteSuccess;
             }
             catch (Exception ex)
