@@ -84,7 +84,8 @@ namespace Landevo.Tests.Services003
 
 		// The org's saved settings as the FTPServers page saves them (Business.GetSettings, the
 		// profiles added or updated, SaveSettings): one named profile per storage server and a
-		// Default profile of the given type (Service20 uses only Default).
+		// Default profile of the given type (Service20 uses only Default); and the Salesforce user that
+		// seeded download links log in with, as EmailSalesforceUserSetup saves it.
 		public static void SaveProfiles(StorageType eDefault)
 		{
 			Customer customer = EnsureCustomer();
@@ -98,6 +99,7 @@ namespace Landevo.Tests.Services003
 			settings.FTPProfile = Profile(eDefault, "Default");
 			foreach (var p in new[] { Tuple.Create(StorageType.Local, Local), Tuple.Create(StorageType.FTP, Ftp), Tuple.Create(StorageType.SFTP, Sftp), Tuple.Create(StorageType.AmazonS3, S3) })
 				settings[p.Item2] = Profile(p.Item1, p.Item2);
+			settings.EmailSettings.SalesforceUserProfile = new SalesforceUserProfile { Login = "admin@landevo.test", Password = "Admin#2024" };
 			Site.Assert(settings.SaveSettings(subscription, customer));
 		}
 

@@ -1,8 +1,12 @@
 using System;
 using System.Net;
+using System.IO;
 using System.Net.Http;
 using System.Text;
 using landevo.net.storage;
+using landevo.sforce.webapp.code;
+using landevo.sforce.webapp.code.business;
+using landevo.sforce.webapps;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using Xunit;
@@ -163,6 +167,63 @@ namespace Landevo.Tests.Services003
 			JObject delete = Rest("DeleteAttachment", new { AttachId = strID });
 			Assert.True((bool)delete["Success"], (string)delete["Message"]);
 			Assert.Null(Services.Stored(StorageType.AmazonS3, "", strKey));
+		}
+
+		static readonly string TempFolder = Path.Combine(Landevo.Tests.Site003.SiteClient.Root, "003_landevo", "web", "App_Data", "Temp") + "/";
+
+		// A part as Salesforce's uploader sends it: the v20 .asmx UploadFilePart, which keeps it in the
+		// site's temp folder of the upload (Service20's own UploadFilePart takes a raw stream, which
+		// Mono's WCF can't).
+		static void UploadPart(string strGuid, string strFileName, int iPart, byte[] arrPart)
+		{
+			Services.Soap(Services.V20, NsV20, "UploadFilePart", null, "<filePart><PartSize>" + arrPart.Length + "</PartSize><FileName>" + strFileName + "</FileName><Guid>" + strGuid + "</Guid><PartNumber>" + iPart + "</PartNumber><Base64Data>" + Convert.ToBase64String(arrPart) + "</Base64Data></filePart>");
+			Assert.Equal(arrPart, File.ReadAllBytes(TempFolder + strGuid + "/" + iPart));
+		}
+
+		// Service20 on an org whose Default profile is Local: InitPartUpload (which starts the
+		// multipart cache cleaner), the parts, CompleteMultipartUpload joins them into the profile's
+		// folder, Download's seeded link opens the file, and DeleteAttachment removes the file and
+		// the cached parts of an upload that never completed.
+		[Fact]
+		public void Service20MultipartUploadToLocalAndSeededLink()
+		{
+			Services.SaveProfiles(StorageType.Local);
+			Customer customer = Services.EnsureCustomer();
+			Subscription subscription = Products.GetSubsription(customer, Products.FTPAppCodes);
+			FTPAttachmentsSettings settings = (FTPAttachmentsSettings)Business.GetSettings(subscription, typeof(FTPAttachmentsSettings));
+			settings.LastPartUploadedCleanedOn = DateTime.Now.AddDays(-1);
+			Webapp003.Site.Assert(settings.SaveSettings(subscription, customer));
+			DateTime dtStart = DateTime.Now.AddSeconds(-1);
+
+			var file = new { FileName = Name("local"), FileSize = 10, TotalPartNo = 2, Folder = "mp", FieldName = "IXROVIK__Account__c", FieldValue = Services.AccountId };
+			JObject init = Rest("InitPartUpload", file);
+			Assert.True((bool)init["Success"], (string)init["Message"]);
+			string strGuid = (string)init["UploadId"], strID = (string)init["SFAttachId"];
+			settings = (FTPAttachmentsSettings)Business.GetSettings(Products.GetSubsription(customer, Products.FTPAppCodes), typeof(FTPAttachmentsSettings));
+			Assert.True(settings.LastPartUploadedCleanedOn >= dtStart);
+
+			UploadPart(strGuid, (string)init["FileName"], 1, Encoding.UTF8.GetBytes("first"));
+			UploadPart(strGuid, (string)init["FileName"], 2, Encoding.UTF8.GetBytes("-last"));
+			JObject complete = Rest("CompleteMultipartUpload", new { FileName = (string)init["FileName"], SFAttachId = strID, SFAttachVersionId = (string)init["SFAttachVersionId"], UploadId = strGuid, TotalPart = 2, Folder = "mp",
+				PartETags = new[] { new { PartNumber = 1, ETag = "" }, new { PartNumber = 2, ETag = "" } } });
+			Assert.True((bool)complete["Success"], (string)complete["Message"]);
+			Assert.Equal(Encoding.UTF8.GetBytes("first-last"), Services.Stored(StorageType.Local, "mp/", strID + "~1~*"));
+			Assert.False(Directory.Exists(TempFolder + strGuid));
+
+			JObject download = Rest("Download", new { SFAttachId = strID });
+			Assert.True((bool)download["Success"], (string)download["Message"]);
+			string strLink = Uri.UnescapeDataString((string)download["AttachmentLink"]);
+			Assert.Equal("first-last", new Landevo.Tests.Site003.SiteClient().Get(strLink.Substring(strLink.IndexOf("download/download.aspx?seed="))));
+
+			Assert.True((bool)Rest("DeleteAttachment", new { AttachId = strID })["Success"]);
+			Assert.Null(Services.Stored(StorageType.Local, "mp/", strID + "*"));
+
+			// An upload that stops after its first part: deleting its attachment clears the cached part
+			// (there is no file on the server yet).
+			init = Rest("InitPartUpload", new { FileName = Name("stopped"), FileSize = 10, TotalPartNo = 2, Folder = "mp", FieldName = "IXROVIK__Account__c", FieldValue = Services.AccountId });
+			UploadPart((string)init["UploadId"], (string)init["FileName"], 1, Encoding.UTF8.GetBytes("first"));
+			Assert.Contains("does not exist", (string)Rest("DeleteAttachment", new { AttachId = (string)init["SFAttachId"] })["Message"]);
+			Assert.False(Directory.Exists(TempFolder + (string)init["UploadId"]));
 		}
 
 		[Fact]
