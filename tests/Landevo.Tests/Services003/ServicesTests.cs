@@ -14,9 +14,9 @@ using Xunit;
 namespace Landevo.Tests.Services003
 {
 	// 003's web services as their callers call them on the served site: the v10 and v20 .asmx over
-	// SOAP with the SFUrl/SFSessionID header, Service20 over REST/JSON, Validators, and the Web API.
-	// What reads the org's storage settings stops at the placeholder DES key (README): these tests
-	// cover the steps before it.
+	// SOAP with the SFUrl/SFSessionID header, Service20 over REST/JSON, Validators, and the Web API,
+	// for the stand-in org with its storage settings saved (Services.SaveProfiles), each file checked
+	// on the local storage server of the profile it went to.
 	[Collection(Webapp003.Site.Collection)]
 	public class ServicesTests
 	{
@@ -224,6 +224,56 @@ namespace Landevo.Tests.Services003
 			UploadPart((string)init["UploadId"], (string)init["FileName"], 1, Encoding.UTF8.GetBytes("first"));
 			Assert.Contains("does not exist", (string)Rest("DeleteAttachment", new { AttachId = (string)init["SFAttachId"] })["Message"]);
 			Assert.False(Directory.Exists(TempFolder + (string)init["UploadId"]));
+		}
+
+		// ftp/TestNew.aspx as Salesforce opens it (session, parent field and record in the query), a
+		// file posted to it goes through v10 Attach to the Default profile, here SFTP.
+		[Fact]
+		public void TestNewPageAttachesToSftp()
+		{
+			Services.SaveProfiles(StorageType.SFTP);
+			string strName = Name("testnew"), strPath = "ftp/TestNew.aspx?SFSessionID=" + Uri.EscapeDataString(Services.SessionId) + "&SFUrl=" + Uri.EscapeDataString(Services.ServerUrl) + "&FieldName=IXROVIK__Account__c&FieldValue=" + Services.AccountId;
+			string strHtml = new Landevo.Tests.Site003.SiteClient().Get(strPath);
+			Func<bool, string> post = bFile =>
+			{
+				var form = new MultipartFormDataContent();
+				foreach (System.Text.RegularExpressions.Match m in System.Text.RegularExpressions.Regex.Matches(strHtml, "<input type=\"hidden\" name=\"([^\"]*)\" id=\"[^\"]*\" value=\"([^\"]*)\""))
+					form.Add(new StringContent(WebUtility.HtmlDecode(m.Groups[2].Value)), m.Groups[1].Value);
+				form.Add(new StringContent("1"), "ctl00$PageContent$edQuantity");
+				form.Add(new StringContent("from TestNew"), "ctl00$PageContent$edComment");
+				form.Add(new StringContent("Attach"), "ctl00$PageContent$btnAttach");
+				if (bFile)
+					form.Add(new ByteArrayContent(Encoding.UTF8.GetBytes("posted file")), "ctl00$PageContent$fileUpload", strName);
+				return new HttpClient().PostAsync(Landevo.Tests.Site003.SiteClient.Url + strPath, form).Result.Content.ReadAsStringAsync().Result;
+			};
+			Assert.Contains("Attached Successfully", post(true));
+			Assert.Equal(Encoding.UTF8.GetBytes("posted file"), Services.Stored(StorageType.SFTP, "", "*~1~" + strName));
+			Assert.Contains("Please select a file", post(false));
+		}
+
+		// The v20 .asmx multipart upload: InitPartUpload makes the upload's temp folder (its S3 upload
+		// stops at the S3 server, which refuses the method's placeholder keys), UploadFilePart keeps
+		// the parts there, CompleteMultipartUplod joins them and checks the whole file's MD5 (a wrong
+		// one drops the upload), AbortMultipartUpload removes the folder.
+		[Fact]
+		public void V20MultipartJoinsPartsAndChecksMd5()
+		{
+			string strName = Name("v20mp"), strGuid = Services.Value(Services.Soap(Services.V20, NsV20, "InitPartUpload", null, "<fileInfo><FileName>" + strName + "</FileName><TotalPartNo>2</TotalPartNo><FileSize>10</FileSize></fileInfo>"), "UploadId");
+			Assert.True(Directory.Exists(TempFolder + strGuid));
+			Func<string, string> complete = strMd5 => Services.Soap(Services.V20, NsV20, "CompleteMultipartUplod", null, "<fileInfo><FileName>" + strName + "</FileName><Guid>" + strGuid + "</Guid><MD5Hash>" + strMd5 + "</MD5Hash>"
+				+ "<PartETags><PartETag><PartNumber>2</PartNumber></PartETag><PartETag><PartNumber>1</PartNumber></PartETag></PartETags></fileInfo>");
+			UploadPart(strGuid, strName, 1, Encoding.UTF8.GetBytes("first"));
+			UploadPart(strGuid, strName, 2, Encoding.UTF8.GetBytes("-last"));
+			Assert.Equal("false", Services.Value(complete("00000000000000000000000000000000"), "Success"));
+			Assert.False(Directory.Exists(TempFolder + strGuid));
+
+			UploadPart(strGuid, strName, 1, Encoding.UTF8.GetBytes("first"));
+			UploadPart(strGuid, strName, 2, Encoding.UTF8.GetBytes("-last"));
+			string strMd5 = BitConverter.ToString(System.Security.Cryptography.MD5.Create().ComputeHash(Encoding.UTF8.GetBytes("first-last"))).Replace("-", "");
+			Assert.Equal("true", Services.Value(complete(strMd5), "Success"));
+			Assert.Equal("first-last", File.ReadAllText(TempFolder + strGuid + "/" + strName));
+			Services.Soap(Services.V20, NsV20, "AbortMultipartUpload", null, "<abordUpload><Guid>" + strGuid + "</Guid></abordUpload>");
+			Assert.False(Directory.Exists(TempFolder + strGuid));
 		}
 
 		[Fact]

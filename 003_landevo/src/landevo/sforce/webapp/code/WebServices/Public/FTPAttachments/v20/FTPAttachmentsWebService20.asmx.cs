@@ -1116,7 +1116,7 @@ namespace landevo.sforce.webapp.code.WebServices.Public.FTPAttachments.v20
                 if (((IStorage)objAmazon).Connect())
                 {
                     InitPartUploadResult objResult1 = ((IStorage)objAmazon).InitiateMultipartUploadRequest(m_strUploadId, strFileName);
-                    AmazonMultiPartInfo.InitiateMultipartUploadResponse(m_strUploadId, objResult1.UploadId, objAmazon);
+                    AmazonMultiPartInfo.InitiateMultipartUploadResponse(m_strUploadId, objResult1.ServerUploadId, objAmazon);
                     objResult.Message = "Successfully initiated.";
                     objResult.Success = true;
                 }
