@@ -136,16 +136,7 @@ namespace Landevo.Platform
                     cmdDB.Transaction = conDB.BeginTransaction();
                     // This timeout is 7200 seconds, which is two hours.
                     cmdDB.CommandTimeout = 7200;
-                    try
-                    {
-                        error = DatabaseGenerator.GenerateDefaultPermissionSet(cmdDB, userAdmin);
-                    }
-                    catch (Exception e)
-                    {
-                        // A permission step that throws fails like one that returns an error: it
-                        // is rolled back and setup continues.
-                        error = new Error(e);
-                    }
+                    error = DatabaseGenerator.GenerateDefaultPermissionSet(cmdDB, userAdmin);
                     if (!error.Success)
                     {
                         cmdDB.Connection.Rollback();

@@ -345,7 +345,27 @@ Inner Join [PermissionGroupMember] on ([PermissionGroupMember].PermissionGroup =
 Inner Join [PermissionGroup] on ([PermissionGroup].Id = [PermissionGroupMember].PermissionGroup)
 Where [PermissionGroupMember].UserOrGroupId in (select Id From [UsersOrGroups]) AND [PermissionGroup].IsActive = 1 AND [PermissionGroup].IsDeleted = 0 AND [Permission].IsDeleted = 0
 ";
+            // MariaDB form: no DECLARE; the user id is bound twice, on a command of its own so
+            // that the caller's parameters stay as they are.
+            const string strQueryMySql = @"with UsersOrGroups (Id) AS (
+Select ? Union SELECT [UserGroup] FROM [UserGroupMember] Where [User] = ?
+)
+select [Permission].[Name], [Permission].[FeatureType], [Create], [Read], [Update], [Delete],[ViewAll],[ModifyAll],[ObjectName],[Field],[Page],[Class]
+From [Permission]
+Inner Join [PermissionGroupMember] on ([PermissionGroupMember].PermissionGroup = [Permission].PermissionGroup)
+Inner Join [PermissionGroup] on ([PermissionGroup].Id = [PermissionGroupMember].PermissionGroup)
+Where [PermissionGroupMember].UserOrGroupId in (select Id From [UsersOrGroups]) AND [PermissionGroup].IsActive = 1 AND [PermissionGroup].IsDeleted = 0 AND [Permission].IsDeleted = 0
+";
             var strPermissionQuery = string.Format(strQuery, (user.Id ?? string.Empty).Replace("'", "''"));
+            if (Data.DBConType == DatabaseType.Odbc)
+            {
+                var cmdPermissions = command.Connection.CreateCommand();
+                cmdPermissions.Transaction = command.Transaction;
+                cmdPermissions.AddParameter("@LoggedInUserId", user.Id ?? string.Empty);
+                cmdPermissions.AddParameter("@User", user.Id ?? string.Empty);
+                command = cmdPermissions;
+                strPermissionQuery = strQueryMySql;
+            }
             try
             {
                 var queryError = Data.QueryRaw(command, user, strPermissionQuery, "Permission");

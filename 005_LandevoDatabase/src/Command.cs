@@ -1,9 +1,13 @@
 using System;
+using System.Collections;
+using System.Collections.Generic;
 using System.Data;
 using System.Data.Common;
 using System.Data.Odbc;
 using System.Data.OleDb;
 using System.Data.SqlClient;
+using System.Text;
+using System.Text.RegularExpressions;
 
 namespace Landevo.Database
 {
@@ -15,6 +19,9 @@ namespace Landevo.Database
     public class Command : IDisposable
     {
         private Transaction _transaction;
+        // ODBC (MariaDB) has no table-valued parameters: a structured parameter is kept here as a
+        // JSON array of its first column and bound where the statement names it (see OdbcRun).
+        private readonly Dictionary<string, string> _odbcArrays = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
 
         public OleDbCommand Ole { get; private set; }
         public OdbcCommand Odbc { get; private set; }
@@ -292,7 +299,7 @@ namespace Landevo.Database
                 case DatabaseType.OleDB:
                     return Ole.ExecuteNonQuery();
                 case DatabaseType.Odbc:
-                    return Odbc.ExecuteNonQuery();
+                    return OdbcRun(() => Odbc.ExecuteNonQuery());
                 case DatabaseType.Sql:
                     return Sql.ExecuteNonQuery();
                 default:
@@ -308,7 +315,7 @@ namespace Landevo.Database
                 case DatabaseType.OleDB:
                     return new DataReader(Ole.ExecuteReader(), LocatedAt);
                 case DatabaseType.Odbc:
-                    return new DataReader(Odbc.ExecuteReader(), LocatedAt);
+                    return new DataReader(OdbcRun(() => Odbc.ExecuteReader()), LocatedAt);
                 case DatabaseType.Sql:
                     return new DataReader(Sql.ExecuteReader(), LocatedAt);
                 default:
@@ -346,6 +353,7 @@ namespace Landevo.Database
                     break;
                 case DatabaseType.Odbc:
                     Odbc.Parameters.Clear();
+                    _odbcArrays.Clear();
                     break;
                 case DatabaseType.Sql:
                     Sql.Parameters.Clear();
@@ -369,7 +377,17 @@ namespace Landevo.Database
                     Ole.Parameters.Clear();
                     break;
                 case DatabaseType.Odbc:
-                    Odbc.Parameters.Clear();
+                    // Each value is a record (SqlDataRecord) whose first column is kept; a parameter
+                    // with the same name is replaced, as with SqlClient.
+                    var sbJson = new StringBuilder("[");
+                    foreach (object objItem in (IEnumerable)objValue ?? new object[0])
+                    {
+                        object objItemValue = objItem is IDataRecord ? ((IDataRecord)objItem).GetValue(0) : objItem;
+                        if (sbJson.Length > 1)
+                            sbJson.Append(',');
+                        sbJson.Append(objItemValue == null || objItemValue is DBNull ? "null" : "\"" + JsonEscape.Replace(objItemValue.ToString(), m => string.Format("\\u{0:x4}", (int)m.Value[0])) + "\"");
+                    }
+                    _odbcArrays[strName] = sbJson.Append(']').ToString();
                     break;
                 case DatabaseType.Sql:
                     // A parameter with the same name is replaced rather than duplicated, so
@@ -412,6 +430,55 @@ namespace Landevo.Database
             return null;
         }
 
+        private static readonly Regex JsonEscape = new Regex(@"[\\""\x00-\x1f]");
+        private static readonly Regex ParameterName = new Regex(@"@\w+");
+
+        /// <summary>
+        /// Runs an ODBC statement. Each structured parameter that the statement names (as in
+        /// "Select Id From @id") is read there from its JSON array with JSON_TABLE, bound as a '?'
+        /// marker in its place among the others; the text and the parameters are restored after.
+        /// </summary>
+        private T OdbcRun<T>(Func<T> run)
+        {
+            string strText = Odbc.CommandText;
+            var listAdded = new List<OdbcParameter>();
+            if (_odbcArrays.Count > 0 && strText != null)
+            {
+                var sbText = new StringBuilder();
+                int iLast = 0;
+                foreach (Match match in ParameterName.Matches(strText))
+                {
+                    string strJson;
+                    if (!_odbcArrays.TryGetValue(match.Value, out strJson))
+                        continue;
+                    sbText.Append(strText, iLast, match.Index - iLast);
+                    int iMarker = 0;
+                    for (int i = 0; i < sbText.Length; i++)
+                        if (sbText[i] == '?')
+                            iMarker++;
+                    sbText.Append("JSON_TABLE(?, '$[*]' COLUMNS ([Id] nvarchar(4000) PATH '$')) AS [").Append(match.Value.Substring(1)).Append(']');
+                    var param = new OdbcParameter(match.Value + "_" + listAdded.Count, OdbcType.NText) { Value = strJson };
+                    Odbc.Parameters.Insert(Math.Min(iMarker, Odbc.Parameters.Count), param);
+                    listAdded.Add(param);
+                    iLast = match.Index + match.Length;
+                }
+                Odbc.CommandText = sbText.Append(strText, iLast, strText.Length - iLast).ToString();
+            }
+            try
+            {
+                return run();
+            }
+            finally
+            {
+                if (listAdded.Count > 0)
+                {
+                    Odbc.CommandText = strText;
+                    foreach (OdbcParameter param in listAdded)
+                        Odbc.Parameters.Remove(param);
+                }
+            }
+        }
+
         public object ExecuteScalar()
         {
             Connection.AppendLog(CommandText);
@@ -420,7 +487,7 @@ namespace Landevo.Database
                 case DatabaseType.OleDB:
                     return Ole.ExecuteScalar();
                 case DatabaseType.Odbc:
-                    return Odbc.ExecuteScalar();
+                    return OdbcRun(() => Odbc.ExecuteScalar());
                 case DatabaseType.Sql:
                     return Sql.ExecuteScalar();
                 default:
@@ -440,7 +507,7 @@ namespace Landevo.Database
                 case DatabaseType.OleDB:
                     return Ole.ExecuteScalar();
                 case DatabaseType.Odbc:
-                    return Odbc.ExecuteScalar();
+                    return OdbcRun(() => Odbc.ExecuteScalar());
                 case DatabaseType.Sql:
                     return Sql.ExecuteScalar();
                 default:
@@ -456,7 +523,7 @@ namespace Landevo.Database
                 case DatabaseType.OleDB:
                     return new DataReader(Ole.ExecuteReader(behavior), LocatedAt);
                 case DatabaseType.Odbc:
-                    return new DataReader(Odbc.ExecuteReader(behavior), LocatedAt);
+                    return new DataReader(OdbcRun(() => Odbc.ExecuteReader(behavior)), LocatedAt);
                 case DatabaseType.Sql:
                     return new DataReader(Sql.ExecuteReader(behavior), LocatedAt);
                 default:
