@@ -1927,6 +1927,11 @@ namespace Landevo.Platform
             }
 
             sbKeys.Remove(sbKeys.Length - 1, 1);
+            // MariaDB form: '+' adds numbers there, so the key is joined with CONCAT.
+            if (DBConType == DatabaseType.Odbc)
+            {
+                sbKeys = new StringBuilder("CONCAT([" + string.Join("], '$', [", arrKeyFields) + "], '$')");
+            }
 
             Dictionary<string, DatabaseObject> itemsForInsert = new Dictionary<string, DatabaseObject>(StringComparer.InvariantCultureIgnoreCase);
             List<SqlDataRecord> strDataRecordKeys = new List<SqlDataRecord>();

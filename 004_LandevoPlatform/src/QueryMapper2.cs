@@ -1074,6 +1074,14 @@ namespace Landevo.Platform
 				}
 				if (inPredicate.Subquery != null)
 				{
+					// A subquery over a table parameter alone ("(SELECT Id FROM @id)", as Security,
+					// ValidationManager and EventHandlerManager build) passes as written.
+					var subquery = inPredicate.Subquery.QueryExpression as QuerySpecification;
+					if (subquery != null && subquery.FromClause != null && subquery.FromClause.TableReferences.Count == 1 && subquery.FromClause.TableReferences[0] is VariableTableReference)
+					{
+						error.Data = new Criteria((string)error.Data, inPredicate.NotDefined ? Operator.NotIn : Operator.In, GetExpressionText(inPredicate.Subquery));
+						return error;
+					}
 					return ParserError(inPredicate.Subquery, "ParserCriteriaNotSupported");
 				}
 				var values = new List<string>();

@@ -77,8 +77,10 @@ namespace Landevo.Platform
             if (objCachedSettings == null)
             {
                 // ISNULL(UserId, 1) = 1 matches rows whose UserId is null (null becomes 1), and
-                // also rows whose UserId equals 1.
-                var query = Data.Query(command, userLoggedIn, string.Format("SELECT * FROM [{0}] WHERE ISNULL(UserId, 1) = 1", strSettingClassName), -1, -1, DeletedOption.NonDeletedOnly);
+                // also rows whose UserId equals 1. MariaDB's ISNULL takes one argument: its form
+                // says the same with COALESCE.
+                var strQuery = Data.DBConType == DatabaseType.Odbc ? "SELECT * FROM [{0}] WHERE COALESCE(UserId, 1) = 1" : "SELECT * FROM [{0}] WHERE ISNULL(UserId, 1) = 1";
+                var query = Data.Query(command, userLoggedIn, string.Format(strQuery, strSettingClassName), -1, -1, DeletedOption.NonDeletedOnly);
                 if (!query.Success) return query;
 
                 // Return an error if object not found
