@@ -4,9 +4,7 @@ using Xunit;
 
 namespace Landevo.Tests.Settings003
 {
-	// The settings pages under their masters, from the served site, on customers made here. The
-	// pages that read FTPAttachmentsSettings stop at its constructor (the DES placeholder key), so
-	// what runs here are the masters' checks and the pages that keep other settings.
+	// The settings pages under their masters, from the served site, on customers made here.
 	public class SettingsPageTests
 	{
 		const string ProPage = "ftp/settings/SalesforceUserSetup.aspx?ID=", MigratorPage = "ftp/settings/MigratorSalesforceUserSetup.aspx?ID=";
