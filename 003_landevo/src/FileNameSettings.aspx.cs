@@ -145,7 +145,7 @@ public partial class FileNameSettingsPage : Page {
         if (txtExtensions != null) {
             string pattern = @"- ~\/:*?""<>|!@#$%^&*{};.'";
             string currentValueInText = e.Value;
-            Match m = Regex.Match(currentValueInText, "");
+            Match m = Regex.Match(currentValueInText, "[^\\u0000-\\u007F]");
             if (m.Success) {
                 e.IsValid = false;
                 lblErrorInfo.Text = Resources.Errors.ExtensionWithUnicode;
@@ -169,7 +169,7 @@ public partial class FileNameSettingsPage : Page {
         if (txtExtensions != null) {
             string pattern = @"- ~\/:*?""<>|#'";
             string currentValueInText = e.Value;
-            Match m = Regex.Match(currentValueInText, "");
+            Match m = Regex.Match(currentValueInText, "[^\\u0000-\\u007F]");
             if (m.Success) {
                 e.IsValid = false;
                 lblErrorInfo.Text = Resources.Errors.FileNameWithUnicode;

@@ -214,5 +214,14 @@ namespace landevo.sforce.webapp.code.business
                 m_strSelfServiceUserPwdEnc = EncryptDecrypt.AESEncrypt(value, Global.arrAESKey, Global.arrAESIV);
             }
         }
+
+        public SelfServiceUserProfile GetSettingsByID(string strID)
+        {
+            FTPAttachmentsSettings settings = (FTPAttachmentsSettings)Business.GetSettingsByID(strID, typeof(FTPAttachmentsSettings));
+
+            if (settings != null)
+                return settings.SelfServiceProfile;
+            return null;
+        }
     }
 }
