@@ -5,14 +5,17 @@ using System.Text.RegularExpressions;
 using landevo.sforce.webapp.code;
 using landevo.sforce.webapp.code.business;
 using landevo.sforce.webapps;
+using StorageType = landevo.net.storage.StorageType;
+using Landevo.Tests.Site003;
 using Landevo.Tests.Webapp003;
 
 namespace Landevo.Tests.Attach003
 {
 	// A session of the seed admin on the Salesforce stand-in, the query string that Salesforce opens
 	// the pages with, and a customer of the site with an FTP Attachments Pro subscription. The
-	// customer has an organisation ID of its own (others' tests keep one for the seed organisation)
-	// and no settings: FTPAttachmentsSettings can't be made while Global.arrKey is the placeholder.
+	// customer has an organisation ID of its own (others' tests keep one for the seed organisation):
+	// the pages take the org from the OrgID parameter. SaveProfile saves a server profile on a local
+	// storage server as the FTPServers page saves it.
 	public sealed class Org : IDisposable
 	{
 		public const string OrgID = "00D000000000001EAA";
@@ -29,7 +32,7 @@ namespace Landevo.Tests.Attach003
 			SessionID = Regex.Match(s_http.PostAsync(ApiUrl, content).Result.Content.ReadAsStringAsync().Result, "<sessionId>([^<]+)").Groups[1].Value;
 		}
 
-		public string Query { get { return "SFUrl=" + Uri.EscapeDataString(ApiUrl + OrgID) + "&SFSessionID=" + Uri.EscapeDataString(SessionID) + "&OrgID=" + OrgID; } }
+		public string Query { get { return "SFUrl=" + Uri.EscapeDataString(ApiUrl + OrgID) + "&SFSessionID=" + Uri.EscapeDataString(SessionID) + "&OrgID=" + (Customer == null ? OrgID : Customer.OrgID); } }
 
 		public Subscription AddCustomer(DateTime dtExpiresOn, int iLicensedUsers)
 		{
@@ -37,9 +40,34 @@ namespace Landevo.Tests.Attach003
 			Customer = new Customer { Name = "Attach003", OrgID = "00D" + Guid.NewGuid().ToString("N").Substring(0, 12), OrgName = "Landevo Test Org", Email = "admin@landevo.test" };
 			Site.Assert(Business.Add(Customer, Site.SystemUser));
 			Subscription = new Subscription { Name = "FTP Attachments Pro", Customer = Customer.ID, Code = Products.FTPAttachmentsPro, ExpiresOn = dtExpiresOn,
-				HostingExpiresOn = DateTime.Today.AddYears(1), LicensedUsers = iLicensedUsers, LastLicenseCheck = DateTime.Today.AddDays(-1) };
+				HostingExpiresOn = DateTime.Today.AddYears(1), LicensedUsers = iLicensedUsers, MaxServers = 5, LastLicenseCheck = DateTime.Today.AddDays(-1) };
 			Site.Assert(Business.Add(Subscription, Customer));
 			return Subscription;
+		}
+
+		// The settings pages' saves: FTPServers' insert (the stored settings, a profile that passes
+		// TestServerProfile, AddFTPServer, the settings XML back into the subscription) and its
+		// "not found" action AlwaysPrompt (the attach page asks for the profile); EmailSalesforceUserSetup's
+		// Salesforce user and EmailDefaultSettings' base URL of the links.
+		public ServerProfile SaveProfile(string strName, StorageType type)
+		{
+			FTPAttachmentsSettings settings = (FTPAttachmentsSettings)Business.GetSettingsByID(Subscription.ID, typeof(FTPAttachmentsSettings)) ?? new FTPAttachmentsSettings();
+			ServerProfile profile = new ServerProfile(strName) { StorageType = type, Server = "127.0.0.1", Port = 2121, Login = "landevostore", Password = "landevostore", DefaultFolder = "attach003/" };
+			if (type == StorageType.SFTP)
+				profile.Port = 2222;
+			else if (type == StorageType.AmazonS3)
+			{
+				profile.Login = profile.Password = "S3RVER";
+				profile.DefaultFolder = "landevo";
+			}
+			Site.Assert(FTPAttachmentsSettings.TestServerProfile(profile, Customer));
+			Site.Assert(settings.AddFTPServer(profile));
+			settings.ServerProfileNotFoundAction = ProfileNotFoundAction.AlwaysPrompt;
+			settings.EmailSettings.SalesforceUserProfile.Login = "admin@landevo.test";
+			settings.EmailSettings.SalesforceUserProfile.Password = "Admin#2024";
+			settings.EmailSettings.EmailDefaultSettings.BaseUrl = SiteClient.Url.TrimEnd('/');
+			Site.Assert(settings.SaveSettings(Subscription, Customer));
+			return profile;
 		}
 
 		public void Dispose()
