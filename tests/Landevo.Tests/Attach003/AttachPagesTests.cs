@@ -127,7 +127,7 @@ namespace Landevo.Tests.Attach003
 			string strAccount;
 			using (Org org = SavedOrg(out strAccount))
 			{
-				string path = "ftp/Attach.aspx?" + org.Query + "&FieldName=IXROVIK__Account__c&FieldValue=" + strAccount;
+				string path = "ftp/Attach.aspx?" + org.Query + "&FieldName=IXROVIK__Parent__c&FieldValue=" + strAccount;
 				org.Subscription.ExpiresOn = DateTime.Today.AddDays(-1);
 				Site.Assert(landevo.sforce.webapp.code.Business.Update(org.Subscription, org.Customer));
 				string html = new Browser().Html(path);
@@ -154,7 +154,7 @@ namespace Landevo.Tests.Attach003
 			using (Org org = SavedOrg(out strAccount))
 			{
 				string strName = "attach-" + Guid.NewGuid().ToString("N").Substring(0, 8) + ".txt";
-				Assert.Equal("File(s) Attached Successfully.", Attach(org, "IXROVIK__Account__c", strAccount, strName, "first"));
+				Assert.Equal("File(s) Attached Successfully.", Attach(org, "IXROVIK__Parent__c", strAccount, strName, "first"));
 				sObject record = Record(org, strName);
 				Assert.Equal("LocalFTP", Field(record, "IXROVIK__ServerProfile__c"));
 				Assert.Equal(1, (int)double.Parse(Field(record, "IXROVIK__LastVersionID__c")));
@@ -179,7 +179,7 @@ namespace Landevo.Tests.Attach003
 			{
 				string strStem = "multi-" + Guid.NewGuid().ToString("N").Substring(0, 8);
 				var browser = new Browser();
-				string path = "ftp/AttachMultipleFiles.aspx?" + org.Query + "&FieldName=IXROVIK__Account__c&FieldValue=" + strAccount;
+				string path = "ftp/AttachMultipleFiles.aspx?" + org.Query + "&FieldName=IXROVIK__Parent__c&FieldValue=" + strAccount;
 				string html = browser.Html(path);
 				Assert.Contains(Page + "btnAttachFile", html);
 				string strMessage = browser.Post(path + "&UploadID=" + Guid.NewGuid(), html, new Dictionary<string, string> {
@@ -202,7 +202,7 @@ namespace Landevo.Tests.Attach003
 			using (Org org = SavedOrg(out strAccount))
 			{
 				string strName = "down-" + Guid.NewGuid().ToString("N").Substring(0, 8) + ".txt";
-				Attach(org, "IXROVIK__Account__c", strAccount, strName, "first");
+				Attach(org, "IXROVIK__Parent__c", strAccount, strName, "first");
 				sObject record = Record(org, strName);
 				Attach(org, "Parent__c", record.Id, strName, "second");
 
@@ -213,7 +213,7 @@ namespace Landevo.Tests.Attach003
 				Assert.Equal("application/octet-stream", file.Content.Headers.ContentType.MediaType);
 				Assert.Equal("first", file.Content.ReadAsStringAsync().Result);
 
-				path = "ftp/AllDownload.aspx?" + org.Query + "&FieldName=IXROVIK__Account__c&FieldValue=" + strAccount + "&ForceDownload=true";
+				path = "ftp/AllDownload.aspx?" + org.Query + "&FieldName=IXROVIK__Parent__c&FieldValue=" + strAccount + "&ForceDownload=true";
 				Assert.Contains("OnBodyLoad", browser.Html(path));
 				HttpResponseMessage zip = browser.Get(path + "&download=true&DownloadID=" + Guid.NewGuid());
 				Assert.Equal("application/zip", zip.Content.Headers.ContentType.MediaType);
@@ -224,7 +224,7 @@ namespace Landevo.Tests.Attach003
 						Assert.Equal("second", reader.ReadToEnd());
 				}
 
-				path = "ftp/Delete.aspx?" + org.Query + "&ID=" + record.Id + "&VersionID=0&FieldName=IXROVIK__Account__c&FieldValue=" + strAccount;
+				path = "ftp/Delete.aspx?" + org.Query + "&ID=" + record.Id + "&VersionID=0&FieldName=IXROVIK__Parent__c&FieldValue=" + strAccount;
 				string html = browser.Html(path);
 				html = browser.Post(path, html, new Dictionary<string, string> { { Page + "btnYes1", "Yes" } }).Content.ReadAsStringAsync().Result;
 				Assert.Equal(0, Service(org).Service.query("Select Id From IXROVIK__FTPAttachment__c Where Name = '" + strName + "'").size);
@@ -242,7 +242,7 @@ namespace Landevo.Tests.Attach003
 			using (Org org = SavedOrg(out strAccount))
 			{
 				string strName = "link-" + Guid.NewGuid().ToString("N").Substring(0, 8) + ".txt";
-				Attach(org, "IXROVIK__Account__c", strAccount, strName, "0123456789");
+				Attach(org, "IXROVIK__Parent__c", strAccount, strName, "0123456789");
 				sObject record = Record(org, strName);
 
 				var browser = new Browser();
@@ -262,6 +262,42 @@ namespace Landevo.Tests.Attach003
 				string strExpired = FTPAttachment.GetAttachmentLink(record.Id, "1", org.Customer.OrgID, DateTime.Today.AddDays(-1).ToString(Global.GlobalDateFormat.ShortDatePattern));
 				string strRefused = new HttpClient().GetStringAsync(SiteClient.Url + "ftp/view.aspx?seed=" + strExpired.Substring(strExpired.IndexOf("seed=") + 5)).Result;
 				Assert.Contains("The download link has expired.", strRefused);
+			}
+		}
+
+		// The email composer: ftp/SendEMail.aspx hosts SelectTemplate (the stand-in's template folders and
+		// custom templates; ftp/EmailTemplate.aspx lists the same) and ftp_Attachments, which lists the record's attachments; one chosen as a link gets its public link
+		// (OnGenerateLink). No attachment chosen is refused.
+		[Fact]
+		public void EmailComposerListsTemplatesAndLinksTheChosenAttachment()
+		{
+			string strAccount;
+			using (Org org = SavedOrg(out strAccount))
+			{
+				string strName = "mail-" + Guid.NewGuid().ToString("N").Substring(0, 8) + ".txt";
+				Attach(org, "IXROVIK__Parent__c", strAccount, strName, "mail");
+				sObject record = Record(org, strName);
+
+				SFService service = Service(org);
+				string strFolder = service.Service.query("Select Id From Folder Where Name = 'Attachment Templates'").records[0].Id;
+				string strTemplate = "Attach003 " + org.Customer.OrgID;
+				Assert.True(service.Service.create(new[] { new sObject { type = "EmailTemplate", Any = new[] { SFBusiness.GetNewXmlElement("Name", strTemplate),
+					SFBusiness.GetNewXmlElement("TemplateType", "custom"), SFBusiness.GetNewXmlElement("IsActive", "true"), SFBusiness.GetNewXmlElement("FolderId", strFolder) } } })[0].success);
+
+				var browser = new Browser();
+				string path = "ftp/SendEMail.aspx?" + org.Query + "&ID=" + strAccount + "&MailOption=1";
+				string html = browser.Html(path);
+				Assert.Contains(">" + strName + "<", html);
+				Assert.Contains("<option selected=\"selected\" value=\"" + strFolder + "\">Attachment Templates</option>", html);
+				Assert.Contains(">" + strTemplate + "</option>", html);
+				Assert.Contains(">" + strTemplate + "</option>", browser.Html("ftp/EmailTemplate.aspx?" + org.Query));
+				string strRow = System.Text.RegularExpressions.Regex.Match(html, "name=\"(" + Regex(Page) + "Attachments\\$grdAttachments\\$ctl\\d+\\$)rdLink\"|name=\"(" + Regex(Page) + "Attachments\\$grdAttachments\\$ctl\\d+\\$)row\"").Groups[2].Value;
+				string strNone = browser.Post(path, html, new Dictionary<string, string> { { Page + "Attachments$btnLinkNew", "Send" } }).Content.ReadAsStringAsync().Result;
+				Assert.Contains("Please select at least one attachment.", strNone);
+				string strSent = browser.Post(path, html, new Dictionary<string, string> { { strRow + "row", "rdLink" }, { Page + "Attachments$btnLinkNew", "Send" } }).Content.ReadAsStringAsync().Result;
+				Assert.Contains("OnGenerateLink('[{", strSent);
+				Assert.Contains(record.Id, strSent);
+				Assert.Contains(SiteClient.Url.TrimEnd('/') + "/ftp/view.aspx?seed=", strSent);
 			}
 		}
 
