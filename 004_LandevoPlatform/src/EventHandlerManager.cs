@@ -1244,6 +1244,10 @@ namespace Landevo.Platform
 			command.AddParameter("@SendEventHandlerBatchSize", SendEventHandlerBatchSize);
 			command.AddParameter("@SendAttemptIntervalInSecond", SendAttemptIntervalInSecond);
 			command.AddParameter("@MaxSendAttempts", MaxSendAttempts);
+			if (Data.DBConType == DatabaseType.Odbc)
+				MessageManager.ClaimBatch(command, "EventHandlerActionJobs", "(Status = 'Pending' AND ScheduleOn < now()) Or (Status = 'Failed' And SendAttempts < ? And NextSendAttemptOn < now())", MaxSendAttempts,
+					SendEventHandlerBatchSize, "DATE_ADD( now(), INTERVAL ? SECOND )", SendAttemptIntervalInSecond);
+			else
 			command.CommandText = @"Update top(@SendEventHandlerBatchSize) [EventHandlerActionJobs] WITH (UPDLOCK, READPAST) Set Status = 'Processing', SendAttempts = SendAttempts + 1, 
 								  NextSendAttemptOn = DATEADD( s, @SendAttemptIntervalInSecond, getdate() ) 
 								  OUTPUT inserted.* FROM [EventHandlerActionJobs] Where Id in (Select TOP(@SendEventHandlerBatchSize) Id From [EventHandlerActionJobs] Where (Status = 'Pending' AND ScheduleOn < getdate()) Or (Status = 'Failed' And SendAttempts < @MaxSendAttempts And NextSendAttemptOn < getdate()) Order By [CreatedOn] asc)";

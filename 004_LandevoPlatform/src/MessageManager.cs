@@ -95,6 +95,10 @@ namespace Landevo.Platform
             // next retry time is set ahead. Failed rows are retried only while SendAttempts is
             // below MaxSendAttempts; with 3, a message is tried at most three times. Oldest
             // messages go first.
+            if ( Data.DBConType == DatabaseType.Odbc )
+                ClaimBatch( command, OutboundMessage.TBName, "Status = 'Pending' Or (Status = 'Failed' And SendAttempts < ? And NextSendAttemptOn < now())", MaxSendAttempts,
+                    SendMessageQueueBatchSize, "DATE_ADD( now(), INTERVAL ? * 1000 MICROSECOND )", SendAttemptIntervalInMiliSecond );
+            else
             command.CommandText =
                 "Update top(@SendMessageQueueBatchSize) " +
                 "[OutboundMessage] " +
@@ -142,6 +146,47 @@ namespace Landevo.Platform
                 return messages.Length;
             } else
                 throw new Exception( (ErrorCode)err.ErrorCode + 45 + err.ErrorMessage );
+        }
+
+        /// <summary>
+        /// The MariaDB form of a batch claim (`Update top(@n) ... WITH (UPDLOCK, READPAST) ... OUTPUT
+        /// inserted.*`): in a transaction, the Ids of up to nBatchSize due rows, oldest first, are
+        /// selected FOR UPDATE SKIP LOCKED (rows another worker holds are passed over), and those
+        /// rows become Processing with one more attempt and the next attempt time ahead. The
+        /// command is left with the select of the claimed rows, the OUTPUT of the given form.
+        /// </summary>
+        internal static void ClaimBatch( Command command, string strTable, string strDue, object objMaxSendAttempts, int nBatchSize, string strNextSendAttemptOn, object objInterval )
+        {
+            var lstIds = new System.Collections.Generic.List<string>();
+            string strIds = "Null";
+            command.Transaction = command.Connection.BeginTransaction();
+            try {
+                command.ClearParameters();
+                command.AddParameter( "@MaxSendAttempts", objMaxSendAttempts );
+                command.AddParameter( "@BatchSize", nBatchSize );
+                command.CommandText = "Select Id From [" + strTable + "] Where " + strDue + " Order By [CreatedOn] asc Limit ? For Update Skip Locked";
+                using ( DataReader reader = command.ExecuteReader() )
+                    while ( reader.Read() )
+                        lstIds.Add( reader.GetString( 0 ) );
+                command.ClearParameters();
+                command.AddParameter( "@Interval", objInterval );
+                for ( int i = 0; i < lstIds.Count; i++ )
+                    command.AddParameter( "@Id" + i, lstIds[i] );
+                if ( lstIds.Count > 0 )
+                    strIds = string.Join( ", ", lstIds.ConvertAll( id => "?" ) );
+                command.CommandText = "Update [" + strTable + "] Set Status = 'Processing', SendAttempts = SendAttempts + 1, NextSendAttemptOn = " + strNextSendAttemptOn + " Where Id in (" + strIds + ")";
+                command.ExecuteNonQuery();
+                command.Connection.Commit();
+            } catch {
+                command.Connection.Rollback();
+                throw;
+            } finally {
+                command.Transaction = command.Connection.Transaction = null;
+            }
+            command.ClearParameters();
+            for ( int i = 0; i < lstIds.Count; i++ )
+                command.AddParameter( "@Id" + i, lstIds[i] );
+            command.CommandText = "Select * From [" + strTable + "] Where Id in (" + strIds + ") Order By [CreatedOn] asc";
         }
 
         /// <summary>

@@ -404,6 +404,9 @@ namespace Landevo.Platform
 								}
 								var strNewName = GetExpressionText(selScalar.Expression);
 								strNewName = Utils.StringUtils.ReplaceStringGivenDict(strNewName, dict1);
+								if (Data.DBConType == DatabaseType.Odbc)
+									strNewName = MySqlConvert(displayType, strNewName);
+								else
 								switch (displayType)
 								{
 									case FieldDisplayType.FormulaBoolean:
@@ -432,6 +435,26 @@ namespace Landevo.Platform
 				}
 			}
 			return Error.Successful;
+		}
+
+		// The MariaDB form of the formula fields' TRY_CONVERT: CAST gives NULL (with a warning) where
+		// the value does not convert.
+		private static string MySqlConvert(FieldDisplayType? displayType, string strExpression)
+		{
+			switch (displayType)
+			{
+				case FieldDisplayType.FormulaBoolean:
+					return string.Format("CAST({1} AS {0})", "unsigned", strExpression);
+				case FieldDisplayType.FormulaDate:
+					return string.Format("CAST({1} AS {0})", "date", strExpression);
+				case FieldDisplayType.FormulaDateTime:
+					return string.Format("CAST({1} AS {0})", "datetime(6)", strExpression);
+				case FieldDisplayType.FormulaNumeric:
+					return string.Format("CAST({1} AS {0})", "decimal(18,0)", strExpression);
+				case FieldDisplayType.FormulaText:
+					return string.Format("CAST({1} AS {0})", "char(30)", strExpression);
+			}
+			return strExpression;
 		}
 
 

@@ -45,6 +45,19 @@ namespace Landevo.Platform.AttachmentsProfileClass
         }
 
         /// <summary>
+        /// The bucket's URL: path-style on the S3 server of the appSetting AWSS3ServiceURL where it
+        /// is set (the local s3rver here), else the bucket's host on s3.amazonaws.com. The signed
+        /// resource, /bucket/key, is the same for both.
+        /// </summary>
+        private static String BucketUrl(String strBucket)
+        {
+            String strServiceUrl = System.Configuration.ConfigurationManager.AppSettings["AWSS3ServiceURL"];
+            if (String.IsNullOrWhiteSpace(strServiceUrl))
+                return "https://" + strBucket + ".s3.amazonaws.com/";
+            return strServiceUrl.TrimEnd('/') + "/" + strBucket + "/";
+        }
+
+        /// <summary>
         /// Encode the file name according to the Amazon specifications 
         /// that is everything , but slashes '/' must be encoded
         /// </summary>
@@ -79,7 +92,7 @@ namespace Landevo.Platform.AttachmentsProfileClass
             DateTime currDate = DateTime.Now.ToUniversalTime();
             signature.TimeStamp = String.Format("{0:r}", currDate);
             signature.Bucket = settings.BaseFolder;
-            signature.HttpUrl = "https://" + signature.Bucket + ".s3.amazonaws.com/?delete";
+            signature.HttpUrl = BucketUrl(signature.Bucket) + "?delete";
             signature.HttpMethod = "POST";
             signature.HttpHeaders = new List<NameValuePair>();
             signature.HttpHeaders.Add(new NameValuePair("x-amz-date", signature.TimeStamp));
@@ -278,7 +291,7 @@ namespace Landevo.Platform.AttachmentsProfileClass
                 signature.HttpHeaders = new List<NameValuePair>();
                 signature.HttpHeaders.Add(new NameValuePair("x-amz-date", strCurrDate));
                 // All request for the signatures should use https
-                signature.HttpUrl = "https://" + signature.Bucket + ".s3.amazonaws.com/";
+                signature.HttpUrl = BucketUrl(signature.Bucket);
                 
 
                 if (request.Action.Equals("initupload",StringComparison.InvariantCultureIgnoreCase))
