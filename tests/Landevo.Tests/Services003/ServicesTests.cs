@@ -1,6 +1,10 @@
 using System;
 using System.Net;
 using System.Net.Http;
+using System.Text;
+using landevo.net.storage;
+using Newtonsoft.Json;
+using Newtonsoft.Json.Linq;
 using Xunit;
 
 namespace Landevo.Tests.Services003
@@ -19,6 +23,146 @@ namespace Landevo.Tests.Services003
 		{
 			return "<FileName>a.txt</FileName><Comment>c</Comment><AttachmentID>" + strID + "</AttachmentID><Body>aGVsbG8=</Body><Version>0</Version>"
 				+ "<Parents><FTPAttachmentParent><ID>" + Services.AccountId + "</ID><FieldName>IXROVIK__Account__c</FieldName></FTPAttachmentParent></Parents>";
+		}
+
+		static string Name(string strPrefix)
+		{
+			return strPrefix + "_" + Guid.NewGuid().ToString("N").Substring(0, 8) + ".txt";
+		}
+
+		static string Upload(string strName, byte[] arrBody, string strProfile, string strFolder, string strID)
+		{
+			return "<FTPAttachments><FileName>" + strName + "</FileName><Comment>c</Comment><Folder>" + strFolder + "</Folder><ServerProfile>" + strProfile + "</ServerProfile><AttachmentID>" + strID + "</AttachmentID>"
+				+ "<Body>" + Convert.ToBase64String(arrBody) + "</Body><Parents><FTPAttachmentParent><ID>" + Services.AccountId + "</ID><FieldName>IXROVIK__Account__c</FieldName></FTPAttachmentParent></Parents></FTPAttachments>";
+		}
+
+		// v10 on the FTP profile: Attach (its progress under UploadID), UpdateAttachment (version 2),
+		// DownloadLatest/DownloadVersions give each version's bytes back, RetreiveMergeFields fills a
+		// folder from the record, DeleteAttachment removes both files from the server.
+		[Fact]
+		public void V10MovesFilesOnFtp()
+		{
+			Services.SaveProfiles(StorageType.Local);
+			string strName = Name("v10"), strUploadID = Guid.NewGuid().ToString();
+			byte[] arrV1 = Encoding.UTF8.GetBytes("version one"), arrV2 = Encoding.UTF8.GetBytes("version two");
+			string strHeader = Services.Header(Services.SessionId);
+			string strAttach = Services.Soap(Services.V10 + "?UploadID=" + strUploadID, NsV10, "Attach", strHeader, "<arrFtpAttachments>" + Upload(strName, arrV1, Services.Ftp, "v10/", "") + "</arrFtpAttachments>");
+			Assert.Equal("Success", Services.Value(strAttach, "ErrorCode"));
+			string strID = Services.Value(strAttach, "ID");
+			Assert.Equal(arrV1, Services.Stored(StorageType.FTP, "v10/", strID + "~1~*"));
+			Assert.Equal("100", Services.Value(Services.Soap(Services.V10, NsV10, "GetUploadStatus", null, "<strUploadID>" + strUploadID + "</strUploadID>"), "Progress"));
+
+			Assert.Equal("Success", Services.Value(Services.Soap(Services.V10, NsV10, "UpdateAttachment", strHeader, "<arrFtpAttachments>" + Upload(strName, arrV2, Services.Ftp, "v10/", strID) + "</arrFtpAttachments>"), "ErrorCode"));
+			Assert.Equal(arrV2, Services.Stored(StorageType.FTP, "v10/", strID + "~2~*"));
+
+			string strLatest = Services.Soap(Services.V10, NsV10, "DownloadLatest", strHeader, "<arrIDs><string>" + strID + "</string></arrIDs>");
+			Assert.Equal(Convert.ToBase64String(arrV2), Services.Value(strLatest, "Body"));
+			Assert.Equal(strName, Services.Value(strLatest, "FileName"));
+			Assert.Equal(Convert.ToBase64String(arrV1), Services.Value(Services.Soap(Services.V10, NsV10, "DownloadVersions", strHeader, "<arrFtpAttachments><FTPAttachments><AttachmentID>" + strID + "</AttachmentID><Version>1</Version></FTPAttachments></arrFtpAttachments>"), "Body"));
+
+			string strMerge = Services.Soap(Services.V10, NsV10, "RetreiveMergeFields", strHeader, "<strFolder>acc/{!Account.Name}/</strFolder><strObject>Account</strObject><arrId><string>" + Services.AccountId + "</string></arrId>");
+			Assert.Matches("<string>acc/[^<{]+/</string>", strMerge);
+
+			Assert.Equal("Success", Services.Value(Services.Soap(Services.V10, NsV10, "DeleteAttachment", strHeader, "<arrIDs><string>" + strID + "</string></arrIDs>"), "ErrorCode"));
+			Assert.Null(Services.Stored(StorageType.FTP, "v10/", strID + "*"));
+			Assert.Equal("false", Services.Value(Services.Soap(Services.V10, NsV10, "DownloadLatest", strHeader, "<arrIDs><string>" + strID + "</string></arrIDs>"), "Success"));
+		}
+
+		// A chunked upload through the v20 service: RegisterUpload (AddAttachment and GenerateToken
+		// inside), UploadChunk per chunk, GetChunkUploadStatus (UploadSuccess at the end), the file
+		// whole on the server, then DeleteAttachment. The header forms on Local, the forms that take
+		// the header as a parameter on FTP.
+		static void ChunkedUpload(StorageType eType, string strProfile, bool bSoapHeader, byte[] arrData, int iChunks)
+		{
+			string strHeader = bSoapHeader ? Services.Header(Services.SessionId) : null, strWsHeader = bSoapHeader ? "" : Services.Header(Services.SessionId).Replace("WebServiceHeader>", "wsHeader>");
+			string strSuffix = bSoapHeader ? "UsingHeader" : "";
+			string strRegister = Services.Soap(Services.V20, NsV20, "RegisterUpload" + strSuffix, strHeader, "<Attachment><FileName>" + Name("chunk") + "</FileName><Folder>chunks/</Folder><ServerProfile>" + strProfile + "</ServerProfile><Size>" + arrData.Length + "</Size>"
+				+ "<Parents><FTPAttachmentParent><ID>" + Services.AccountId + "</ID><FieldName>IXROVIK__Account__c</FieldName></FTPAttachmentParent></Parents></Attachment><ChunkInfo><ChunkSize>4</ChunkSize></ChunkInfo>" + strWsHeader);
+			Assert.Equal("true", Services.Value(strRegister, "Success"));
+			string strGuid = Services.Value(strRegister, "Guid"), strID = Services.Value(strRegister, "AttachmentId");
+			for (int i = 0; i < iChunks; i++)
+				Services.Soap(Services.V20, NsV20, "UploadChunk", null, "<strGUID>" + strGuid + "</strGUID><objChunk><Body>" + Convert.ToBase64String(arrData, i * 4, Math.Min(4, arrData.Length - i * 4)) + "</Body><Index>" + i + "</Index></objChunk>");
+			string strStatus = Services.Soap(Services.V20, NsV20, "GetChunkUploadStatus" + strSuffix, strHeader, "<GUID>" + strGuid + "</GUID>" + strWsHeader);
+			Assert.Equal((iChunks - 1).ToString(), Services.Value(strStatus, "LastSuccessfulIndex"));
+			if (iChunks * 4 >= arrData.Length)
+			{
+				Assert.Equal("true", Services.Value(strStatus, "IsComplete"));
+				Assert.Equal("true", Services.Value(strStatus, "Success"));
+				Assert.Equal(arrData, Services.Stored(eType, "chunks/", strID + "~1~*"));
+				Assert.Equal("Success", Services.Value(Services.Soap(Services.V20, NsV20, "DeleteAttachment" + strSuffix, strHeader, "<arrIDs><string>" + strID + "</string></arrIDs>" + strWsHeader), "ErrorCode"));
+			}
+			else
+			{
+				// Not all chunks came: UploadFailed takes the attachment back.
+				Assert.Equal("false", Services.Value(strStatus, "IsComplete"));
+				Assert.Equal("Success", Services.Value(Services.Soap(Services.V20, NsV20, "UploadFailed" + strSuffix, strHeader, "<GUID>" + strGuid + "</GUID>" + strWsHeader), "ErrorCode"));
+			}
+			Assert.Null(Services.Stored(eType, "chunks/", strID + "*"));
+		}
+
+		[Fact]
+		public void V20ChunkedUploadsToLocalAndFtp()
+		{
+			Services.SaveProfiles(StorageType.Local);
+			byte[] arrData = Encoding.UTF8.GetBytes("ten bytes!");
+			ChunkedUpload(StorageType.Local, Services.Local, true, arrData, 3);
+			ChunkedUpload(StorageType.FTP, Services.Ftp, false, arrData, 3);
+			ChunkedUpload(StorageType.FTP, Services.Ftp, true, arrData, 1);
+			// A chunk of an upload that was never registered is refused.
+			Assert.Contains("File uploader is corrupted", Services.Soap(Services.V20, NsV20, "UploadChunk", null, "<strGUID>" + Guid.NewGuid() + "</strGUID><objChunk><Body>AAAA</Body><Index>0</Index></objChunk>"));
+		}
+
+		static JObject Rest(string strOp, object request)
+		{
+			return JObject.Parse(Services.Json(Services.Svc + strOp, JsonConvert.SerializeObject(request), true));
+		}
+
+		// Service20 on an org whose Default profile is S3: CheckDuplicate, InitPartUpload (an S3
+		// multipart upload), the parts PUT straight to the S3 server with SignatureRequest's
+		// signatures (as the browser sends them), CompleteMultipartUpload, the file whole in the
+		// bucket, Download's presigned link, then DeleteAttachment.
+		[Fact]
+		public void Service20MultipartUploadToS3()
+		{
+			Services.SaveProfiles(StorageType.AmazonS3);
+			string strName = Name("s3");
+			byte[] arrData = new byte[5 * 1024 * 1024 + 100];
+			new Random(3).NextBytes(arrData);
+			var file = new { FileName = strName, FileSize = arrData.Length, TotalPartNo = 2, Folder = "mp", FieldName = "IXROVIK__Account__c", FieldValue = Services.AccountId };
+			JObject dup = Rest("CheckDuplicate", file);
+			Assert.True((bool)dup["Success"], (string)dup["Message"]);
+			Assert.False((bool)dup["IsExist"]);
+
+			JObject init = Rest("InitPartUpload", file);
+			Assert.True((bool)init["Success"], (string)init["Message"]);
+			Assert.True((bool)init["IsAmazon"]);
+			string strKey = (string)init["FileName"], strServerUploadId = (string)init["ServerUploadId"], strID = (string)init["SFAttachId"];
+			var arrETags = new System.Collections.Generic.List<object>();
+			for (int i = 1; i <= 2; i++)
+			{
+				JObject sign = Rest("SignatureRequest", new { Bucket = "landevo", FileName = strKey, UploadId = strServerUploadId, PartNumber = i, IsCompleted = false });
+				Assert.True((bool)sign["Success"], (string)sign["Message"]);
+				int iOffset = i == 1 ? 0 : 5 * 1024 * 1024;
+				var put = new HttpRequestMessage(HttpMethod.Put, "http://127.0.0.1:4568/landevo/" + strKey + "?partNumber=" + i + "&uploadId=" + strServerUploadId) { Content = new ByteArrayContent(arrData, iOffset, i == 1 ? iOffset + 5 * 1024 * 1024 : arrData.Length - iOffset) };
+				put.Content.Headers.ContentType = null;
+				put.Headers.TryAddWithoutValidation("Authorization", (string)sign["Sign"]);
+				put.Headers.TryAddWithoutValidation("x-amz-date", (string)sign["HttpDate"]);
+				HttpResponseMessage response = new HttpClient().SendAsync(put).Result;
+				Assert.True(response.IsSuccessStatusCode, response.Content.ReadAsStringAsync().Result);
+				arrETags.Add(new { PartNumber = i, ETag = response.Headers.ETag.Tag });
+			}
+			JObject complete = Rest("CompleteMultipartUpload", new { FileName = strKey, SFAttachId = strID, SFAttachVersionId = (string)init["SFAttachVersionId"], UploadId = (string)init["UploadId"], TotalPart = 2, Folder = "mp", ServerUploadId = strServerUploadId, PartETags = arrETags });
+			Assert.True((bool)complete["Success"], (string)complete["Message"]);
+			Assert.Equal(arrData, Services.Stored(StorageType.AmazonS3, "", strKey));
+			Assert.True((bool)Rest("CheckDuplicate", file)["IsExist"]);
+
+			JObject download = Rest("Download", new { SFAttachId = strID });
+			Assert.True((bool)download["Success"], (string)download["Message"]);
+			Assert.Equal(arrData, new HttpClient().GetByteArrayAsync((string)download["AttachmentLink"]).Result);
+
+			JObject delete = Rest("DeleteAttachment", new { AttachId = strID });
+			Assert.True((bool)delete["Success"], (string)delete["Message"]);
+			Assert.Null(Services.Stored(StorageType.AmazonS3, "", strKey));
 		}
 
 		[Fact]
