@@ -136,16 +136,7 @@ namespace Landevo.Platform
                     cmdDB.Transaction = conDB.BeginTransaction();
                     // This timeout is 7200 seconds, which is two hours.
                     cmdDB.CommandTimeout = 7200;
-                    try
-                    {
-                        error = DatabaseGenerator.GenerateDefaultPermissionSet(cmdDB, userAdmin);
-                    }
-                    catch (Exception e)
-                    {
-                        // A permission step that throws fails like one that returns an error: it
-                        // is rolled back and setup continues.
-                        error = new Error(e);
-                    }
+                    error = DatabaseGenerator.GenerateDefaultPermissionSet(cmdDB, userAdmin);
                     if (!error.Success)
                     {
                         cmdDB.Connection.Rollback();
@@ -1936,6 +1927,11 @@ namespace Landevo.Platform
             }
 
             sbKeys.Remove(sbKeys.Length - 1, 1);
+            // MariaDB form: '+' adds numbers there, so the key is joined with CONCAT.
+            if (DBConType == DatabaseType.Odbc)
+            {
+                sbKeys = new StringBuilder("CONCAT([" + string.Join("], '$', [", arrKeyFields) + "], '$')");
+            }
 
             Dictionary<string, DatabaseObject> itemsForInsert = new Dictionary<string, DatabaseObject>(StringComparer.InvariantCultureIgnoreCase);
             List<SqlDataRecord> strDataRecordKeys = new List<SqlDataRecord>();
