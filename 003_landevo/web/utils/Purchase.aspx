@@ -1,5 +1,6 @@
 <%@ Page Language="C#" AutoEventWireup="true" Inherits="Purchase" MasterPageFile="~/Default.Master" Title="Purchase" %>
 <asp:Content ID="Content1" ContentPlaceHolderID="PageContent" runat="server">
+<asp:ScriptManager ID="ScriptManager1" runat="server" />
 <asp:Label ID="lbError" runat="server" />
 <asp:HiddenField ID="hdnID" runat="server" />
 <table><tr id="rowUsers" runat="server"><td>

@@ -98,7 +98,14 @@ namespace landevo.sforce.webapp.code.business
 		Per100UsersPerYear,
 		PerMonth,
 		PerYear,
-		OneTime
+		OneTime,
+		// The units that the purchase screens show the user count for (Purchase.aspx, AdminPurchase.aspx).
+		Base,
+		LicensedUsers,
+		Servers,
+		concurrentuser,
+		enduser,
+		namedcloud
 	}
 
 	/// <summary>Service (product) codes, as Subscription.Code holds them (see Products).</summary>
