@@ -19,11 +19,11 @@ namespace Landevo.Tests.Settings003
 		readonly SiteClient m_site = new SiteClient();
 		public string CustomerID, Html, Path;
 
-		public SettingsBrowser(string strOrgID = null)
+		public SettingsBrowser(string strOrgID = null, bool bAdmin = false)
 		{
 			CustomerID = NewID();
 			string strUser = CustomerID + "@settings.test";
-			Sql("INSERT INTO Customer (ID, Name, UserName, Email, Password, OrgID) VALUES (?, ?, ?, ?, ?, ?)", CustomerID, "Settings test", strUser, strUser, Sha256("Pass#10"), strOrgID ?? "00D" + CustomerID.Substring(8));
+			Sql("INSERT INTO Customer (ID, Name, UserName, Email, Password, OrgID, IsAdmin) VALUES (?, ?, ?, ?, ?, ?, ?)", CustomerID, "Settings test", strUser, strUser, Sha256("Pass#10"), strOrgID ?? "00D" + CustomerID.Substring(8), bAdmin);
 			Html = m_site.Get("Login.aspx");
 			Html = m_site.Post("Login.aspx", Html, new Dictionary<string, string> { { "ctl00$PageContent$Login1$edUserName", strUser }, { "ctl00$PageContent$Login1$edPassword", "Pass#10" }, { "ctl00$PageContent$Login1$btnLogin", "Login" } });
 		}
@@ -106,7 +106,7 @@ namespace Landevo.Tests.Settings003
 			}
 		}
 
-		static void Sql(string strSql, params object[] arrValues)
+		internal static void Sql(string strSql, params object[] arrValues)
 		{
 			using (var con = new OdbcConnection(s_strOdbc))
 			{
