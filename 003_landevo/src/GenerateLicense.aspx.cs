@@ -286,7 +286,7 @@ using landevo.utils;
                                    if (cust.Subscription != null)
                                    {
                                        Subscription sub = Business.GetSubscription(cust, (int)SubscriptionTypes.FTPAttachment);
-                                       if (sub != null) o = Business.GetSettings(sub, typeof(ServerProfile));
+                                       if (sub != null) o = ((FTPAttachmentsSettings)Business.GetSettings(sub, typeof(FTPAttachmentsSettings))).FTPProfile;
                                        
                                        ServerProfile sp = (ServerProfile)o;
 
