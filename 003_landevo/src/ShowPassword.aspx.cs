@@ -42,7 +42,7 @@ public partial class ShowPassword : System.Web.UI.Page
         if (edPassword.Text == "never")
         {
             Customer d = Business.GetCustomerByID(hdnCustomerID.Value);
-            lbPassword.Text = EncryptDecrypt.Decrypt(d.Password, Global.arrKey, Global.arrIV);
+            lbPassword.Text = EncryptDecrypt.Decrypt(d.EncryptedPassword, Global.arrKey, Global.arrIV);
         }
         else
             lbError.Text = Resources.Errors.InvalidPassword;

@@ -82,7 +82,6 @@ namespace Landevo.Tests.Admin003
 			var web = LogIn(NewCustomer(true));
 			string page = "admin/ShowPassword.aspx?CustomerID=" + NewCustomer(false).ID;
 			string html = web.Get(page);
-			// The right one ("never") decrypts with the DES placeholder key: blocked (weak key).
 			string answer = web.Post(page, html, new Dictionary<string, string> { { P + "edPassword", "wrong" }, { P + "btnShowPassword", "Show password" } });
 			Assert.Contains(Error("InvalidPassword"), answer);
 		}

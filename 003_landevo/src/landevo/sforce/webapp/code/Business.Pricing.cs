@@ -114,7 +114,7 @@ namespace landevo.sforce.webapp.code
 		/// <summary>
 		/// Adds an order for the subscription: the terms asked for (users, servers, standalone, the new
 		/// expiry months after GetOrderStart), the subscription's terms before it (Prev*), the customer's
-		/// contact details and the next order number. It is not applied to the subscription here.
+		/// contact details, the next order number and, when none is given, the product's currency. It is not applied to the subscription here.
 		/// </summary>
 		public static eError PlaceOrder(string strCurrency, decimal curPrice, string strSubscriptionID, int iUsers, bool bStandalone, int iServers,
 			int iMonths, decimal curTotal, string strTransactionID, Customer User, string strOrderType, string strComment, bool bResetEvalEndDate,
@@ -154,7 +154,7 @@ namespace landevo.sforce.webapp.code
 			order.MaxBandwidth = subscription.MaxBandwidth;
 			order.Price = curPrice;
 			order.Total = curTotal;
-			order.CurrencyCode = strCurrency;
+			order.CurrencyCode = string.IsNullOrEmpty(strCurrency) && product != null ? product.CurrencyCode : strCurrency;
 			order.TransactionID = strTransactionID;
 			order.StageName = strStageName;
 			order.OrderType__c = strOrderType;
