@@ -1,4 +1,6 @@
 using System;
+using System.Collections.Specialized;
+using System.IO;
 using System.Collections.Generic;
 using System.Net.Http;
 using System.Reflection;
@@ -76,6 +78,36 @@ namespace Landevo.Tests.Admin003
 			Assert.Contains(Error("InvalidOrgId2GenerateLicense", "ProgressStatus"), PostFiles(web, strPath, html, new Dictionary<string, string> { { C + "btnUploadFile", "Upload" } }, new Dictionary<string, string> { { C + "fileUpload", LicenceFile(other) } }));
 			// The control keeps the upload under HostedBaseFolder (empty here: the host's working folder, the checkout).
 			System.IO.File.Delete(System.IO.Path.Combine(SiteClient.Root, customer.ID + "_fileUpload.csv"));
+		}
+			// In-process: the standalone site's licence (Global.StandaloneLicense, App_Data/License.dat) is read and
+		// written with the same key. The test host's appSettings are made to say Standalone for the while.
+		[Fact]
+		public void StandaloneLicenceFileIsReadAndWritten()
+		{
+			string strOldPath = Global.ApplicationPath, strPath = Path.Combine(Path.GetTempPath(), "admin003-" + Guid.NewGuid().ToString("N")) + "/";
+			Directory.CreateDirectory(strPath + "App_Data");
+			NameValueCollection settings = System.Web.Configuration.WebConfigurationManager.AppSettings;
+			PropertyInfo readOnly = typeof(NameObjectCollectionBase).GetProperty("IsReadOnly", BindingFlags.NonPublic | BindingFlags.Instance);
+			readOnly.SetValue(settings, false);
+			try
+			{
+				settings["ApplicationType"] = "Standalone";
+				Global.ApplicationPath = strPath;
+				var customer = new Customer { Name = "Standalone", UserName = "standalone@landevo.test", Email = "standalone@landevo.test", OrgID = "00Dstandalone01" };
+				customer.ID = "zzlicencestandalone";
+				System.IO.File.WriteAllText(Global.ApplicationDataFile, LicenceFile(customer));
+				Assert.Equal("00Dstandalone01", Global.StandaloneLicense.GetCustomerByUserName("standalone@landevo.test").OrgID);
+				customer.Name = "Standalone renamed";
+				Global.SaveCustomer(customer);
+				var license = (StandaloneLicense)Serialize.ConvertFromXML(EncryptDecrypt.Decrypt(System.IO.File.ReadAllText(Global.ApplicationDataFile), Global.arrKey, Global.arrIV), typeof(StandaloneLicense));
+				Assert.Equal("Standalone renamed", license[customer.ID].Name);
+			}
+			finally
+			{
+				settings.Remove("ApplicationType");
+				readOnly.SetValue(settings, true);
+				Global.ApplicationPath = strOldPath;
+			}
 		}
 	}
 }
