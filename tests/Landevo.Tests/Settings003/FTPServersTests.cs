@@ -40,7 +40,8 @@ namespace Landevo.Tests.Settings003
 		{
 			var b = new SettingsBrowser();
 			string strID = b.AddSubscription(2);
-			b.Open("ftp/settings/FTPServers.aspx?ID=" + strID);
+			b.LogIn();
+			b.Open(b.MenuLink("FTPServers"));
 			Assert.Contains("530 Login incorrect.", Add(b, "i18BadPwd", "FTP", "127.0.0.1", 2121, "landevostore", "wrong", "i18"));
 			Assert.Contains("Successfully Added", Add(b, "i18Ftp", "FTP", "127.0.0.1", 2121, "landevostore", "landevostore", "i18"));
 			Assert.Contains("Successfully Added", Add(b, "i18Ftps", "FTPS", "127.0.0.1", 2121, "landevostore", "landevostore", "i18", "chkSSL"));

@@ -24,8 +24,22 @@ namespace Landevo.Tests.Settings003
 			CustomerID = NewID();
 			string strUser = CustomerID + "@settings.test";
 			Sql("INSERT INTO Customer (ID, Name, UserName, Email, Password, OrgID, IsAdmin) VALUES (?, ?, ?, ?, ?, ?, ?)", CustomerID, "Settings test", strUser, strUser, Sha256("Pass#10"), strOrgID ?? "00D" + CustomerID.Substring(8), bAdmin);
+			LogIn();
+		}
+
+		// Signs in through Login.aspx (again: the menu shows the subscriptions of the sign-in).
+		public void LogIn()
+		{
 			Html = m_site.Get("Login.aspx");
-			Html = m_site.Post("Login.aspx", Html, new Dictionary<string, string> { { "ctl00$PageContent$Login1$edUserName", strUser }, { "ctl00$PageContent$Login1$edPassword", "Pass#10" }, { "ctl00$PageContent$Login1$btnLogin", "Login" } });
+			Html = m_site.Post("Login.aspx", Html, new Dictionary<string, string> { { "ctl00$PageContent$Login1$edUserName", CustomerID + "@settings.test" }, { "ctl00$PageContent$Login1$edPassword", "Pass#10" }, { "ctl00$PageContent$Login1$btnLogin", "Login" } });
+		}
+
+		// The link of the Default.Master menu to a settings page, as the dashboard shows it.
+		public string MenuLink(string strPage)
+		{
+			Match m = Regex.Match(Open("Subscriptions.aspx"), "href=\"/?(ftp/settings/" + strPage + "\\.aspx\\?ID=[a-z]+)\"");
+			Xunit.Assert.True(m.Success, strPage + " not in the menu");
+			return m.Groups[1].Value;
 		}
 
 		public string AddSubscription(int iCode, string strData = EmptySettings)

@@ -38,36 +38,38 @@ namespace Landevo.Tests.Settings003
 		{
 			var b = new SettingsBrowser();
 			string strID = b.AddSubscription(2);
+			b.LogIn();
+			Assert.Equal(Page("CleanUpSettings", strID), b.MenuLink("CleanUpSettings"));
 			b.Open(Page("CleanUpSettings", strID));
 			EditAndSave(b, new Dictionary<string, string> { { "NoDaysToCleanUp", "12" } });
 			Assert.Contains("NoDaysToCleanUp 12 ", Text(b.Open(Page("CleanUpSettings", strID))));
 
-			b.Open(Page("EmailDefaultSettings", strID));
+			b.Open(b.MenuLink("EmailDefaultSettings"));
 			EditAndSave(b, new Dictionary<string, string> { { "MaxTotalFileSize", "9" }, { "BaseUrl", "http://i18.test/" } });
 			Assert.Contains("MaxTotalFileSize 9 MaxFileSize 2 LinkExpirationDays 30 BaseUrl http://i18.test/", Text(b.Open(Page("EmailDefaultSettings", strID))));
 
-			b.Open(Page("SMTPServerSettings", strID));
+			b.Open(b.MenuLink("SMTPServerSettings"));
 			EditAndSave(b, new Dictionary<string, string> { { "SMTPServer", "127.0.0.1" }, { "Port", "2525" }, { "Login", "i18" }, { "Password", "Smtp#18" } });
 			Assert.DoesNotContain("Smtp#18", SettingsBrowser.Data(strID));
 			Assert.Contains("Login i18 PasswordEnc", Text(b.Open(Page("SMTPServerSettings", strID))));
 			Assert.Contains("Password Smtp#18 ", Text(b.Html));
 
-			b.Open(Page("AuditInformation", strID));
+			b.Open(b.MenuLink("AuditInformation"));
 			Click(b, "Edit");
 			Click(b, "Update", new Dictionary<string, string> { { Regex.Match(b.Html, "name=\"([^\"]*detailsviewAuditSettings[^\"]*)\"").Groups[1].Value, "on" } });
 			Assert.Contains("<AuditEnable>true</AuditEnable>", SettingsBrowser.Data(strID));
 
-			b.Open(Page("AmazonS3Settings", strID));
+			b.Open(b.MenuLink("AmazonS3Settings"));
 			Assert.Contains("Successfully Added", EditAndSave(b, new Dictionary<string, string> { { "Mode", "Standard" } }));
 			Assert.Contains("<Mode>Standard</Mode>", SettingsBrowser.Data(strID));
 
-			b.Open(Page("CaseCommentsSettings", strID));
+			b.Open(b.MenuLink("CaseCommentsSettings"));
 			b.Submit(new Dictionary<string, string> { { "ctl00$PageContent$chkAttachmentAdded", "on" }, { "ctl00$PageContent$txtAttachmentAdded", "Added by i18" }, { "ctl00$PageContent$btnSubmit", "Save" } });
 			Assert.Contains("value=\"Added by i18\"", b.Open(Page("CaseCommentsSettings", strID)));
 
 			// FilenameSettings refuses a name with characters outside ASCII and keeps a plain list.
 			const string Dv = "ctl00$PageContent$detailsviewFileSettings$";
-			b.Open(Page("FilenameSettings", strID));
+			b.Open(b.MenuLink("FilenameSettings"));
 			Click(b, "Edit");
 			Assert.Contains("has Unicode characters", Click(b, "Update", new Dictionary<string, string> { { Dv + "edExtensions", "ex\u00e9" } }));
 			Click(b, "Update", new Dictionary<string, string> { { Dv + "edExtensions", "exe,bat" }, { Dv + "edAllowedCharacters", "%&" } });
@@ -82,7 +84,8 @@ namespace Landevo.Tests.Settings003
 		{
 			var b = new SettingsBrowser(SeedOrg15);
 			string strID = b.AddSubscription(2);
-			b.Open(Page("EmailSalesforceUserSetup", strID));
+			b.LogIn();
+			b.Open(b.MenuLink("EmailSalesforceUserSetup"));
 			Assert.Contains("Invalid", EditAndSave(b, new Dictionary<string, string> { { "Login", "admin@landevo.test" }, { "Password", "wrong" } }));
 			b.Open(Page("EmailSalesforceUserSetup", strID));
 			EditAndSave(b, new Dictionary<string, string> { { "Login", "admin@landevo.test" }, { "Password", "Admin#2024" } });
