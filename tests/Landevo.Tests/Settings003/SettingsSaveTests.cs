@@ -83,39 +83,46 @@ namespace Landevo.Tests.Settings003
 		public void SalesforceUsersAreCheckedSavedAndShown()
 		{
 			var b = new SettingsBrowser(SeedOrg15);
-			string strID = b.AddSubscription(2);
-			b.LogIn();
-			b.Open(b.MenuLink("EmailSalesforceUserSetup"));
-			Assert.Contains("Invalid", EditAndSave(b, new Dictionary<string, string> { { "Login", "admin@landevo.test" }, { "Password", "wrong" } }));
-			b.Open(Page("EmailSalesforceUserSetup", strID));
-			EditAndSave(b, new Dictionary<string, string> { { "Login", "admin@landevo.test" }, { "Password", "Admin#2024" } });
-			Assert.Contains("Login admin@landevo.test PasswordEnc", Text(b.Open(Page("EmailSalesforceUserSetup", strID))));
-			Assert.Contains("Password Admin#2024 ", Text(b.Html));
+			// Others look the org's customer up by its id: this one goes even when an assertion fails.
+			try
+			{
+				string strID = b.AddSubscription(2);
+				b.LogIn();
+				b.Open(b.MenuLink("EmailSalesforceUserSetup"));
+				Assert.Contains("Invalid", EditAndSave(b, new Dictionary<string, string> { { "Login", "admin@landevo.test" }, { "Password", "wrong" } }));
+				b.Open(Page("EmailSalesforceUserSetup", strID));
+				EditAndSave(b, new Dictionary<string, string> { { "Login", "admin@landevo.test" }, { "Password", "Admin#2024" } });
+				Assert.Contains("Login admin@landevo.test PasswordEnc", Text(b.Open(Page("EmailSalesforceUserSetup", strID))));
+				Assert.Contains("Password Admin#2024 ", Text(b.Html));
 
-			// The self-service portal needs its Salesforce user first.
-			b.Open(Page("SelfServicePortalSettings", strID));
-			Assert.Contains("Please specify the Salesforce User", b.Submit(new Dictionary<string, string> { { "ctl00$ctl00$PageContent$PageContent$cases", "All" }, { "ctl00$ctl00$PageContent$PageContent$btnSubmit", "Save" } }));
-			b.Open(Page("SalesforceUserSetup", strID));
-			EditAndSave(b, new Dictionary<string, string> { { "SelfServiceUserLogin", "jane@landevo.test" }, { "SelfServicePassword", "Jane#2024" } });
-			Assert.Contains("SelfServicePassword Jane#2024 ", Text(b.Open(Page("SalesforceUserSetup", strID))));
-			Assert.DoesNotContain("Jane#2024", SettingsBrowser.Data(strID));
-			b.Open(Page("SelfServicePortalSettings", strID));
-			b.Submit(new Dictionary<string, string> { { "ctl00$ctl00$PageContent$PageContent$cases", "All" }, { "ctl00$ctl00$PageContent$PageContent$Solutions", "None" }, { "ctl00$ctl00$PageContent$PageContent$btnSubmit", "Save" } });
-			Assert.Contains("value=\"All\" checked=\"checked\"", b.Open(Page("SelfServicePortalSettings", strID)));
+				// The self-service portal needs its Salesforce user first.
+				b.Open(Page("SelfServicePortalSettings", strID));
+				Assert.Contains("Please specify the Salesforce User", b.Submit(new Dictionary<string, string> { { "ctl00$ctl00$PageContent$PageContent$cases", "All" }, { "ctl00$ctl00$PageContent$PageContent$btnSubmit", "Save" } }));
+				b.Open(Page("SalesforceUserSetup", strID));
+				EditAndSave(b, new Dictionary<string, string> { { "SelfServiceUserLogin", "jane@landevo.test" }, { "SelfServicePassword", "Jane#2024" } });
+				Assert.Contains("SelfServicePassword Jane#2024 ", Text(b.Open(Page("SalesforceUserSetup", strID))));
+				Assert.DoesNotContain("Jane#2024", SettingsBrowser.Data(strID));
+				b.Open(Page("SelfServicePortalSettings", strID));
+				b.Submit(new Dictionary<string, string> { { "ctl00$ctl00$PageContent$PageContent$cases", "All" }, { "ctl00$ctl00$PageContent$PageContent$Solutions", "None" }, { "ctl00$ctl00$PageContent$PageContent$btnSubmit", "Save" } });
+				Assert.Contains("value=\"All\" checked=\"checked\"", b.Open(Page("SelfServicePortalSettings", strID)));
 
-			// SalesforceSecuritySetup keeps the portal folder beside the user.
-			b.Open(Page("SalesforceSecuritySetup", strID));
-			EditAndSave(b, new Dictionary<string, string> { { "DefaultFolder", "Portal" } }, 2);
-			Assert.Contains("DefaultFolder Portal ", Text(b.Open(Page("SalesforceSecuritySetup", strID))));
+				// SalesforceSecuritySetup keeps the portal folder beside the user.
+				b.Open(Page("SalesforceSecuritySetup", strID));
+				EditAndSave(b, new Dictionary<string, string> { { "DefaultFolder", "Portal" } }, 2);
+				Assert.Contains("DefaultFolder Portal ", Text(b.Open(Page("SalesforceSecuritySetup", strID))));
 
-			// SearchLayoutSettings lists the stand-in's Case fields through the saved user; a field added is saved.
-			const string P = "ctl00$ctl00$PageContent$PageContent$";
-			b.Open(Page("SearchLayoutSettings", strID));
-			b.Submit(new Dictionary<string, string> { { P + "lstAvailableFields", "Status" }, { P + "btnAdd.x", "1" }, { P + "btnAdd.y", "1" } });
-			b.Submit(new Dictionary<string, string> { { P + "btnUpdate", "Save" } });
-			Assert.Contains("<string>Status</string>", SettingsBrowser.Data(strID));
-			Assert.Matches("lstSelectedFields\"[^>]*>\\s*(<option[^>]*>[^<]*</option>\\s*)*<option value=\"Status\">", b.Open(Page("SearchLayoutSettings", strID)));
-			b.Delete();
+				// SearchLayoutSettings lists the stand-in's Case fields through the saved user; a field added is saved.
+				const string P = "ctl00$ctl00$PageContent$PageContent$";
+				b.Open(Page("SearchLayoutSettings", strID));
+				b.Submit(new Dictionary<string, string> { { P + "lstAvailableFields", "Status" }, { P + "btnAdd.x", "1" }, { P + "btnAdd.y", "1" } });
+				b.Submit(new Dictionary<string, string> { { P + "btnUpdate", "Save" } });
+				Assert.Contains("<string>Status</string>", SettingsBrowser.Data(strID));
+				Assert.Matches("lstSelectedFields\"[^>]*>\\s*(<option[^>]*>[^<]*</option>\\s*)*<option value=\"Status\">", b.Open(Page("SearchLayoutSettings", strID)));
+			}
+			finally
+			{
+				b.Delete();
+			}
 		}
 	}
 }
