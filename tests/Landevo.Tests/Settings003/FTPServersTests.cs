@@ -58,6 +58,10 @@ namespace Landevo.Tests.Settings003
 			Assert.Contains("i18Sftp", strHtml);
 			b.Submit(null, "ctl00$PageContent$gridServerProfiles", "Select$2");
 			Assert.Contains("SFTP Connection to the FTP(S) server succeeded.", b.Submit(new Dictionary<string, string> { { "ctl00$PageContent$btnTestDirectory", "Test" } }));
+
+			// What an attachment naming an unknown profile does is saved beside them.
+			b.Submit(new Dictionary<string, string> { { "ctl00$PageContent$rdListNotFoundAction", "Prompt" }, { "ctl00$PageContent$btnSave", "Save" } });
+			Assert.Contains("value=\"Prompt\" checked=\"checked\"", b.Open("ftp/settings/FTPServers.aspx?ID=" + strID));
 			b.Delete();
 		}
 	}
