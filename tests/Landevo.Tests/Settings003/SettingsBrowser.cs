@@ -19,13 +19,27 @@ namespace Landevo.Tests.Settings003
 		readonly SiteClient m_site = new SiteClient();
 		public string CustomerID, Html, Path;
 
-		public SettingsBrowser(string strOrgID = null)
+		public SettingsBrowser(string strOrgID = null, bool bAdmin = false)
 		{
 			CustomerID = NewID();
 			string strUser = CustomerID + "@settings.test";
-			Sql("INSERT INTO Customer (ID, Name, UserName, Email, Password, OrgID) VALUES (?, ?, ?, ?, ?, ?)", CustomerID, "Settings test", strUser, strUser, Sha256("Pass#10"), strOrgID ?? "00D" + CustomerID.Substring(8));
+			Sql("INSERT INTO Customer (ID, Name, UserName, Email, Password, OrgID, IsAdmin) VALUES (?, ?, ?, ?, ?, ?, ?)", CustomerID, "Settings test", strUser, strUser, Sha256("Pass#10"), strOrgID ?? "00D" + CustomerID.Substring(8), bAdmin);
+			LogIn();
+		}
+
+		// Signs in through Login.aspx (again: the menu shows the subscriptions of the sign-in).
+		public void LogIn()
+		{
 			Html = m_site.Get("Login.aspx");
-			Html = m_site.Post("Login.aspx", Html, new Dictionary<string, string> { { "ctl00$PageContent$Login1$edUserName", strUser }, { "ctl00$PageContent$Login1$edPassword", "Pass#10" }, { "ctl00$PageContent$Login1$btnLogin", "Login" } });
+			Html = m_site.Post("Login.aspx", Html, new Dictionary<string, string> { { "ctl00$PageContent$Login1$edUserName", CustomerID + "@settings.test" }, { "ctl00$PageContent$Login1$edPassword", "Pass#10" }, { "ctl00$PageContent$Login1$btnLogin", "Login" } });
+		}
+
+		// The link of the Default.Master menu to a settings page, as the dashboard shows it.
+		public string MenuLink(string strPage)
+		{
+			Match m = Regex.Match(Open("Subscriptions.aspx"), "href=\"/?(ftp/settings/" + strPage + "\\.aspx\\?ID=[a-z]+)\"");
+			Xunit.Assert.True(m.Success, strPage + " not in the menu");
+			return m.Groups[1].Value;
 		}
 
 		public string AddSubscription(int iCode, string strData = EmptySettings)
@@ -106,7 +120,7 @@ namespace Landevo.Tests.Settings003
 			}
 		}
 
-		static void Sql(string strSql, params object[] arrValues)
+		internal static void Sql(string strSql, params object[] arrValues)
 		{
 			using (var con = new OdbcConnection(s_strOdbc))
 			{

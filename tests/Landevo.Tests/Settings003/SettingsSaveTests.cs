@@ -38,36 +38,38 @@ namespace Landevo.Tests.Settings003
 		{
 			var b = new SettingsBrowser();
 			string strID = b.AddSubscription(2);
+			b.LogIn();
+			Assert.Equal(Page("CleanUpSettings", strID), b.MenuLink("CleanUpSettings"));
 			b.Open(Page("CleanUpSettings", strID));
 			EditAndSave(b, new Dictionary<string, string> { { "NoDaysToCleanUp", "12" } });
 			Assert.Contains("NoDaysToCleanUp 12 ", Text(b.Open(Page("CleanUpSettings", strID))));
 
-			b.Open(Page("EmailDefaultSettings", strID));
+			b.Open(b.MenuLink("EmailDefaultSettings"));
 			EditAndSave(b, new Dictionary<string, string> { { "MaxTotalFileSize", "9" }, { "BaseUrl", "http://i18.test/" } });
 			Assert.Contains("MaxTotalFileSize 9 MaxFileSize 2 LinkExpirationDays 30 BaseUrl http://i18.test/", Text(b.Open(Page("EmailDefaultSettings", strID))));
 
-			b.Open(Page("SMTPServerSettings", strID));
+			b.Open(b.MenuLink("SMTPServerSettings"));
 			EditAndSave(b, new Dictionary<string, string> { { "SMTPServer", "127.0.0.1" }, { "Port", "2525" }, { "Login", "i18" }, { "Password", "Smtp#18" } });
 			Assert.DoesNotContain("Smtp#18", SettingsBrowser.Data(strID));
 			Assert.Contains("Login i18 PasswordEnc", Text(b.Open(Page("SMTPServerSettings", strID))));
 			Assert.Contains("Password Smtp#18 ", Text(b.Html));
 
-			b.Open(Page("AuditInformation", strID));
+			b.Open(b.MenuLink("AuditInformation"));
 			Click(b, "Edit");
 			Click(b, "Update", new Dictionary<string, string> { { Regex.Match(b.Html, "name=\"([^\"]*detailsviewAuditSettings[^\"]*)\"").Groups[1].Value, "on" } });
 			Assert.Contains("<AuditEnable>true</AuditEnable>", SettingsBrowser.Data(strID));
 
-			b.Open(Page("AmazonS3Settings", strID));
+			b.Open(b.MenuLink("AmazonS3Settings"));
 			Assert.Contains("Successfully Added", EditAndSave(b, new Dictionary<string, string> { { "Mode", "Standard" } }));
 			Assert.Contains("<Mode>Standard</Mode>", SettingsBrowser.Data(strID));
 
-			b.Open(Page("CaseCommentsSettings", strID));
+			b.Open(b.MenuLink("CaseCommentsSettings"));
 			b.Submit(new Dictionary<string, string> { { "ctl00$PageContent$chkAttachmentAdded", "on" }, { "ctl00$PageContent$txtAttachmentAdded", "Added by i18" }, { "ctl00$PageContent$btnSubmit", "Save" } });
 			Assert.Contains("value=\"Added by i18\"", b.Open(Page("CaseCommentsSettings", strID)));
 
 			// FilenameSettings refuses a name with characters outside ASCII and keeps a plain list.
 			const string Dv = "ctl00$PageContent$detailsviewFileSettings$";
-			b.Open(Page("FilenameSettings", strID));
+			b.Open(b.MenuLink("FilenameSettings"));
 			Click(b, "Edit");
 			Assert.Contains("has Unicode characters", Click(b, "Update", new Dictionary<string, string> { { Dv + "edExtensions", "ex\u00e9" } }));
 			Click(b, "Update", new Dictionary<string, string> { { Dv + "edExtensions", "exe,bat" }, { Dv + "edAllowedCharacters", "%&" } });
@@ -81,38 +83,46 @@ namespace Landevo.Tests.Settings003
 		public void SalesforceUsersAreCheckedSavedAndShown()
 		{
 			var b = new SettingsBrowser(SeedOrg15);
-			string strID = b.AddSubscription(2);
-			b.Open(Page("EmailSalesforceUserSetup", strID));
-			Assert.Contains("Invalid", EditAndSave(b, new Dictionary<string, string> { { "Login", "admin@landevo.test" }, { "Password", "wrong" } }));
-			b.Open(Page("EmailSalesforceUserSetup", strID));
-			EditAndSave(b, new Dictionary<string, string> { { "Login", "admin@landevo.test" }, { "Password", "Admin#2024" } });
-			Assert.Contains("Login admin@landevo.test PasswordEnc", Text(b.Open(Page("EmailSalesforceUserSetup", strID))));
-			Assert.Contains("Password Admin#2024 ", Text(b.Html));
+			// Others look the org's customer up by its id: this one goes even when an assertion fails.
+			try
+			{
+				string strID = b.AddSubscription(2);
+				b.LogIn();
+				b.Open(b.MenuLink("EmailSalesforceUserSetup"));
+				Assert.Contains("Invalid", EditAndSave(b, new Dictionary<string, string> { { "Login", "admin@landevo.test" }, { "Password", "wrong" } }));
+				b.Open(Page("EmailSalesforceUserSetup", strID));
+				EditAndSave(b, new Dictionary<string, string> { { "Login", "admin@landevo.test" }, { "Password", "Admin#2024" } });
+				Assert.Contains("Login admin@landevo.test PasswordEnc", Text(b.Open(Page("EmailSalesforceUserSetup", strID))));
+				Assert.Contains("Password Admin#2024 ", Text(b.Html));
 
-			// The self-service portal needs its Salesforce user first.
-			b.Open(Page("SelfServicePortalSettings", strID));
-			Assert.Contains("Please specify the Salesforce User", b.Submit(new Dictionary<string, string> { { "ctl00$ctl00$PageContent$PageContent$cases", "All" }, { "ctl00$ctl00$PageContent$PageContent$btnSubmit", "Save" } }));
-			b.Open(Page("SalesforceUserSetup", strID));
-			EditAndSave(b, new Dictionary<string, string> { { "SelfServiceUserLogin", "jane@landevo.test" }, { "SelfServicePassword", "Jane#2024" } });
-			Assert.Contains("SelfServicePassword Jane#2024 ", Text(b.Open(Page("SalesforceUserSetup", strID))));
-			Assert.DoesNotContain("Jane#2024", SettingsBrowser.Data(strID));
-			b.Open(Page("SelfServicePortalSettings", strID));
-			b.Submit(new Dictionary<string, string> { { "ctl00$ctl00$PageContent$PageContent$cases", "All" }, { "ctl00$ctl00$PageContent$PageContent$Solutions", "None" }, { "ctl00$ctl00$PageContent$PageContent$btnSubmit", "Save" } });
-			Assert.Contains("value=\"All\" checked=\"checked\"", b.Open(Page("SelfServicePortalSettings", strID)));
+				// The self-service portal needs its Salesforce user first.
+				b.Open(Page("SelfServicePortalSettings", strID));
+				Assert.Contains("Please specify the Salesforce User", b.Submit(new Dictionary<string, string> { { "ctl00$ctl00$PageContent$PageContent$cases", "All" }, { "ctl00$ctl00$PageContent$PageContent$btnSubmit", "Save" } }));
+				b.Open(Page("SalesforceUserSetup", strID));
+				EditAndSave(b, new Dictionary<string, string> { { "SelfServiceUserLogin", "jane@landevo.test" }, { "SelfServicePassword", "Jane#2024" } });
+				Assert.Contains("SelfServicePassword Jane#2024 ", Text(b.Open(Page("SalesforceUserSetup", strID))));
+				Assert.DoesNotContain("Jane#2024", SettingsBrowser.Data(strID));
+				b.Open(Page("SelfServicePortalSettings", strID));
+				b.Submit(new Dictionary<string, string> { { "ctl00$ctl00$PageContent$PageContent$cases", "All" }, { "ctl00$ctl00$PageContent$PageContent$Solutions", "None" }, { "ctl00$ctl00$PageContent$PageContent$btnSubmit", "Save" } });
+				Assert.Contains("value=\"All\" checked=\"checked\"", b.Open(Page("SelfServicePortalSettings", strID)));
 
-			// SalesforceSecuritySetup keeps the portal folder beside the user.
-			b.Open(Page("SalesforceSecuritySetup", strID));
-			EditAndSave(b, new Dictionary<string, string> { { "DefaultFolder", "Portal" } }, 2);
-			Assert.Contains("DefaultFolder Portal ", Text(b.Open(Page("SalesforceSecuritySetup", strID))));
+				// SalesforceSecuritySetup keeps the portal folder beside the user.
+				b.Open(Page("SalesforceSecuritySetup", strID));
+				EditAndSave(b, new Dictionary<string, string> { { "DefaultFolder", "Portal" } }, 2);
+				Assert.Contains("DefaultFolder Portal ", Text(b.Open(Page("SalesforceSecuritySetup", strID))));
 
-			// SearchLayoutSettings lists the stand-in's Case fields through the saved user; a field added is saved.
-			const string P = "ctl00$ctl00$PageContent$PageContent$";
-			b.Open(Page("SearchLayoutSettings", strID));
-			b.Submit(new Dictionary<string, string> { { P + "lstAvailableFields", "Status" }, { P + "btnAdd.x", "1" }, { P + "btnAdd.y", "1" } });
-			b.Submit(new Dictionary<string, string> { { P + "btnUpdate", "Save" } });
-			Assert.Contains("<string>Status</string>", SettingsBrowser.Data(strID));
-			Assert.Matches("lstSelectedFields\"[^>]*>\\s*(<option[^>]*>[^<]*</option>\\s*)*<option value=\"Status\">", b.Open(Page("SearchLayoutSettings", strID)));
-			b.Delete();
+				// SearchLayoutSettings lists the stand-in's Case fields through the saved user; a field added is saved.
+				const string P = "ctl00$ctl00$PageContent$PageContent$";
+				b.Open(Page("SearchLayoutSettings", strID));
+				b.Submit(new Dictionary<string, string> { { P + "lstAvailableFields", "Status" }, { P + "btnAdd.x", "1" }, { P + "btnAdd.y", "1" } });
+				b.Submit(new Dictionary<string, string> { { P + "btnUpdate", "Save" } });
+				Assert.Contains("<string>Status</string>", SettingsBrowser.Data(strID));
+				Assert.Matches("lstSelectedFields\"[^>]*>\\s*(<option[^>]*>[^<]*</option>\\s*)*<option value=\"Status\">", b.Open(Page("SearchLayoutSettings", strID)));
+			}
+			finally
+			{
+				b.Delete();
+			}
 		}
 	}
 }
