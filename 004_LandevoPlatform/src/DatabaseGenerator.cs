@@ -864,6 +864,14 @@ namespace Landevo.Platform
                                                                    StringComparison.InvariantCultureIgnoreCase ) &&
                          fieldNew.DisplayType == fieldOld.DisplayType ) )
             {
+                if ( MySqlDDL )
+                {
+                    // MariaDB form: no Object_ID; DROP FOREIGN KEY IF EXISTS does the same check.
+                    sbSql.Append( fieldOld.GetMergedString(
+                        "Alter Table [{!ObjectName.Name}] DROP FOREIGN KEY IF EXISTS [FK_{!ObjectName.Name}_{!Name}_{!ReferenceObjectName.Name}_" +
+                        ( fieldOld.DisplayType == FieldDisplayType.ReferenceById ? "Id" : "Name" ) + "];\n" ) );
+                }
+                else
                 switch ( fieldOld.DisplayType )
                 {                    
                     case FieldDisplayType.ReferenceById:
@@ -946,6 +954,10 @@ namespace Landevo.Platform
                 // alone emits no ALTER.
                 if ( fieldNew.IsRequired != fieldOld.IsRequired || fieldNew.Length != fieldOld.Length )
                 {
+                    if ( MySqlDDL )
+                        sbConstraints.AppendFormat( "Alter Table [{0}] Modify Column {1};\n", fieldNew.ObjectName.Name,
+                                                  GetFieldDef( fieldNew ) );
+                    else
                     sbConstraints.AppendFormat( "Alter Table [{0}] Alter Column {1};\n", fieldNew.ObjectName.Name,
                                               GetFieldDef( fieldNew ) );
                 }

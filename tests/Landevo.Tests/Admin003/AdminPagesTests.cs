@@ -128,7 +128,7 @@ namespace Landevo.Tests.Admin003
 			Assert.Contains(MailFolder(), f => File.GetLastWriteTime(f) >= dtSent && File.ReadAllText(f).Contains(customer.Email));
 		}
 
-		static string[] MailFolder()
+		internal static string[] MailFolder()
 		{
 			string root = AppDomain.CurrentDomain.BaseDirectory;
 			while (!string.IsNullOrEmpty(root) && root != "/" && !Directory.Exists(Path.Combine(root, "run", "mail")))

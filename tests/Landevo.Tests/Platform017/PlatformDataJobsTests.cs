@@ -1,0 +1,138 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Http;
+using System.Text;
+using Newtonsoft.Json.Linq;
+using Xunit;
+using static Landevo.Tests.Platform006.PlatformSite;
+
+namespace Landevo.Tests.Platform017
+{
+	// The platform's data jobs on MariaDB (permission query, StringArray parameters, ISNULL and the
+	// upsert key in their MariaDB forms) over HTTP on the served /platform, on data the tests make.
+	public class PlatformDataJobsTests
+	{
+		static readonly string s_tag = Guid.NewGuid().ToString("N").Substring(0, 8);
+
+		static string Q(string sid) => Uri.EscapeDataString(sid);
+
+		static JToken Ok(JToken result)
+		{
+			Assert.True((bool)result["Success"], result.ToString());
+			return result["Data"];
+		}
+
+		// A user of the default "Customer Portal" permission group, made by the administrator.
+		static string NewPortalUser(string sidAdmin, string name, string password)
+		{
+			string user = name + s_tag + "@i17.example";
+			Ok(Post("identity", "Create", sidAdmin, new { ObjType = "User", FirstName = name, LastName = s_tag, Username = user, Email = user, NewPassword = password, PermissionGroups = "Customer Portal" }));
+			return user;
+		}
+
+		[Fact]
+		public void DefaultPermissionSetGivesThePortalGroupAndRefusesItsUserAnAccount()
+		{
+			string sid = Sid(SignIn());
+			Assert.Single(Ok(Get("api/data?sid=" + Q(sid) + "&query=" + Uri.EscapeDataString("Select Id, Name From PermissionGroup Where Name = 'Customer Portal'"))));
+			string user = NewPortalUser(sid, "pat", "Pat#" + s_tag);
+			string sidUser = Sid(SignIn(user, "Pat#" + s_tag));
+			Assert.Equal("PermissionDeniedOnObject", (string)Post("data", "Create", sidUser, new { ObjType = "Account", Name = "Pat " + s_tag })["Code"]);
+		}
+
+		[Fact]
+		public void IdentityChangesAPasswordAndMailsAReset()
+		{
+			string sid = Sid(SignIn());
+			string user = NewPortalUser(sid, "cy", "Cy#" + s_tag);
+			JToken signIn = SignIn(user, "Cy#" + s_tag);
+			string sidUser = Sid(signIn), userId = (string)signIn["Data"]["LoggedInUser"]["Id"];
+			var change = new { oldpassword = "wrong", newpassword = "Cy2#" + s_tag, SecurityQuestion = "Pet?", SecurityAnswer = "Rex" };
+			Assert.Equal("PasswordMismatch", (string)Post("identity", "ChangePassword", sidUser, change)["Code"]);
+			Ok(Post("identity", "ChangePassword", sidUser, new { oldpassword = "Cy#" + s_tag, change.newpassword, change.SecurityQuestion, change.SecurityAnswer }));
+			Sid(SignIn(user, "Cy2#" + s_tag));
+
+			DateTime dtSent = DateTime.Now.AddSeconds(-2);
+			Ok(Post("identity", "ResetUserPassword", sid, new { userid = userId }));
+			Assert.Contains(Admin003.AdminPagesTests.MailFolder(), f => File.GetLastWriteTime(f) >= dtSent && File.ReadAllText(f).Contains("To: " + user));
+		}
+
+		// Create, Update, Save, Delete, Undelete and Erase of one record, checked through Query.
+		static void RecordLifecycle(string sid, string objType, object fields, string field, string value)
+		{
+			var record = JObject.FromObject(fields);
+			record["ObjType"] = objType;
+			string id = (string)Ok(Post("data", "Create", sid, record))["Id"];
+			Func<JToken> read = () => Ok(Get("api/data?sid=" + Q(sid) + "&query=" + Uri.EscapeDataString("Select Id, " + field + " From " + objType + " Where Id = '" + id + "'")));
+			Ok(Post("data", "Update", sid, new JObject { ["ObjType"] = objType, ["Id"] = id, [field] = value + " u" }));
+			Assert.Equal(value + " u", (string)read()[0][field]);
+			Ok(Post("data", "Save", sid, new JObject { ["ObjType"] = objType, ["Id"] = id, [field] = value + " s" }));
+			Assert.Equal(value + " s", (string)read()[0][field]);
+			var key = new { ObjType = objType, Id = id };
+			Ok(Post("data", "Delete", sid, key));
+			Assert.Empty(read());
+			Ok(Post("data", "Undelete", sid, key));
+			Assert.Single(read());
+			Ok(Post("data", "Delete", sid, key));
+			Ok(Post("data", "Erase", sid, key));
+			Assert.Equal("Does not exist.", (string)Get("api/data?sid=" + Q(sid) + "&id=" + id)["ErrorMessage"]);
+		}
+
+		[Fact]
+		public void DataRunsTheRecordJobsOnAStandardObjectAndQueriesAndSearches()
+		{
+			string sid = Sid(SignIn());
+			RecordLifecycle(sid, "Account", new { Name = "Acme " + s_tag }, "Name", "Acme " + s_tag);
+			Ok(Post("data", "Save", sid, new { ObjType = "Account", Name = "Find " + s_tag }));
+			Assert.Single(Ok(Get("api/data?sid=" + Q(sid) + "&query=" + Uri.EscapeDataString("Select Id, Name From Account Where Name = 'Find " + s_tag + "'"))));
+			Assert.Equal("Find " + s_tag, (string)Ok(Get("api/data?sid=" + Q(sid) + "&search=Name&object=Account&keyword=" + Uri.EscapeDataString("Find " + s_tag)))[0]["Name"]);
+			Assert.Equal("ParsingError", (string)Get("api/data?sid=" + Q(sid) + "&query=" + Uri.EscapeDataString("Select Id, Nope From Account"))["Code"]);
+		}
+
+		[Fact]
+		public void ObjectDefAndFieldDefMakeAnObjectWhoseRecordsRunThroughData()
+		{
+			string sid = Sid(SignIn());
+			string obj = "Gadget" + s_tag;
+			Ok(Post("objectdef", "Create", sid, new { ObjType = "ObjectDef", Name = obj, Label = "Gadget" }));
+			var objectName = new { ObjType = "ObjectDef", Name = obj };
+			Ok(Post("fielddef", "Create", sid, new { ObjType = "FieldDef", ObjectName = objectName, Name = "Color", Label = "Color", DisplayAs = "TextBox", Length = 40 }));
+			Assert.Equal("NoSuchObject", (string)Post("fielddef", "Create", sid, new { ObjType = "FieldDef", ObjectName = new { ObjType = "ObjectDef", Name = "Nope" + s_tag }, Name = "Size", Label = "Size", DisplayAs = "TextBox", Length = 40 })["Code"]);
+			Assert.Contains(Ok(Get("api/fielddef?object=" + obj + "&sid=" + Q(sid))), f => (string)f["Name"] == "Color");
+			RecordLifecycle(sid, obj, new { Name = "G1", Color = "red" }, "Color", "blue");
+		}
+
+		[Fact]
+		public void PicklistAndLayoutAreSavedAndReadBack()
+		{
+			string sid = Sid(SignIn());
+			Ok(Post("picklist", "Save", sid, new { ObjType = "PickList", Name = "Colors" + s_tag, Label = "Colors", PickListValues = "red;green" }));
+			Assert.Contains("green", (string)Ok(Get("api/picklist?sid=" + Q(sid) + "&name=Colors" + s_tag))["PickListValues"]);
+			Assert.Equal("NullValueNotAllowed", (string)Get("api/picklist?sid=" + Q(sid))["Code"]);
+
+			string layoutId = (string)Ok(Post("layout", "Save", sid, new { ObjType = "Layout", Name = "Layout " + s_tag, Object = "Account", Layout = "{\"sections\":[]}" }))["Id"];
+			Ok(Post("data", "Create", sid, new { ObjType = "LayoutItem", Name = "Item " + s_tag, Label = "First", Layout = new { ObjType = "Layout", Id = layoutId } }));
+			JToken layout = Ok(Get("api/layout?sid=" + Q(sid) + "&Id=" + layoutId));
+			Assert.Equal("Account", (string)layout["Object"]["Name"]);
+			Assert.Equal("First", (string)layout["Items"].Single()["Label"]);
+			Assert.Equal("NoSuchObject", (string)Post("layout", "Save", sid, new { ObjType = "Layout", Name = "Nope " + s_tag, Object = "Nope" + s_tag, Layout = "{}" })["Code"]);
+		}
+
+		[Fact]
+		public void SettingsReadTheOrgDefaultsAndRefuseAnUnknownListField()
+		{
+			string sid = Sid(SignIn());
+			Assert.Equal("AttachmentSettings", (string)Get("api/settings/GetAttachmentSettings?sid=" + Q(sid))["ObjType"]);
+			Assert.Equal("amazons3", (string)Get("api/settings/GetStorageSettings?strProfile=default&sid=" + Q(sid))["Type"]);
+			using (var http = new HttpClient())
+			{
+				var content = new StringContent("{\"ListFields\":\"Name, Nope" + s_tag + "\"}", Encoding.UTF8, "application/json");
+				HttpResponseMessage response = http.PostAsync(Url + "api/settings/SaveAttachmentSettings?sid=" + Q(sid), content).Result;
+				Assert.Equal(HttpStatusCode.InternalServerError, response.StatusCode);
+				Assert.Contains("Nope" + s_tag + "] provided in 'Fields : Related List'", response.Content.ReadAsStringAsync().Result);
+			}
+		}
+	}
+}
