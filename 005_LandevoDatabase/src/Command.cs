@@ -431,7 +431,8 @@ namespace Landevo.Database
         }
 
         private static readonly Regex JsonEscape = new Regex(@"[\\""\x00-\x1f]");
-        private static readonly Regex ParameterName = new Regex(@"@\w+");
+        // A quoted literal (skipped), a '?' marker (counted) or a parameter name.
+        private static readonly Regex OdbcToken = new Regex(@"'(?:[^']|'')*'|\?|@\w+");
 
         /// <summary>
         /// Runs an ODBC statement. Each structured parameter that the statement names (as in
@@ -445,20 +446,18 @@ namespace Landevo.Database
             if (_odbcArrays.Count > 0 && strText != null)
             {
                 var sbText = new StringBuilder();
-                int iLast = 0;
-                foreach (Match match in ParameterName.Matches(strText))
+                int iLast = 0, iMarker = 0;
+                string strJson;
+                foreach (Match match in OdbcToken.Matches(strText))
                 {
-                    string strJson;
-                    if (!_odbcArrays.TryGetValue(match.Value, out strJson))
+                    if (match.Value == "?")
+                        iMarker++;
+                    if (match.Value[0] != '@' || !_odbcArrays.TryGetValue(match.Value, out strJson))
                         continue;
                     sbText.Append(strText, iLast, match.Index - iLast);
-                    int iMarker = 0;
-                    for (int i = 0; i < sbText.Length; i++)
-                        if (sbText[i] == '?')
-                            iMarker++;
                     sbText.Append("JSON_TABLE(?, '$[*]' COLUMNS ([Id] nvarchar(4000) PATH '$')) AS [").Append(match.Value.Substring(1)).Append(']');
                     var param = new OdbcParameter(match.Value + "_" + listAdded.Count, OdbcType.NText) { Value = strJson };
-                    Odbc.Parameters.Insert(Math.Min(iMarker, Odbc.Parameters.Count), param);
+                    Odbc.Parameters.Insert(Math.Min(iMarker++, Odbc.Parameters.Count), param);
                     listAdded.Add(param);
                     iLast = match.Index + match.Length;
                 }
