@@ -101,7 +101,11 @@ namespace Landevo.Tests.Platform017
 			Ok(Post("fielddef", "Create", sid, new { ObjType = "FieldDef", ObjectName = objectName, Name = "Color", Label = "Color", DisplayAs = "TextBox", Length = 40 }));
 			Assert.Equal("NoSuchObject", (string)Post("fielddef", "Create", sid, new { ObjType = "FieldDef", ObjectName = new { ObjType = "ObjectDef", Name = "Nope" + s_tag }, Name = "Size", Label = "Size", DisplayAs = "TextBox", Length = 40 })["Code"]);
 			Assert.Contains(Ok(Get("api/fielddef?object=" + obj + "&sid=" + Q(sid))), f => (string)f["Name"] == "Color");
+			// An active validation rule is evaluated on each new or changed record (ValidationManager's
+			// @id query); the object's rules are cached once its first record is written.
+			Ok(Post("data", "Create", sid, new { ObjType = "Validation", Name = "NoGreen" + s_tag, ObjectName = obj, IsActive = true, Condition = "CASE WHEN Color = 'green' THEN 0 ELSE 1 END", ErrorMessage = "No green" }));
 			RecordLifecycle(sid, obj, new { Name = "G1", Color = "red" }, "Color", "blue");
+			Assert.Equal("No green", (string)Post("data", "Create", sid, new { ObjType = obj, Name = "G2", Color = "green" })["ErrorMessage"]);
 		}
 
 		[Fact]
