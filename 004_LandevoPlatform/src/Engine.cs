@@ -137,7 +137,7 @@ namespace Landevo.Platform
                   else
                   {
                     // Save individually
-                    Error[] errors = (Error[])error.Data;
+                    Error[] errors = new Error[records.Length];
 
                     Type[] parameters = new Type[] {
                       typeof(Command), 

@@ -26,10 +26,12 @@ namespace Landevo.Tests.Platform006
 			return JObject.Parse(s_http.GetStringAsync(Url + path).Result);
 		}
 
-		public static JToken Post(string controller, string action, string sid, object data)
+		public static JToken Post(string controller, string action, string sid, object data, object parameters = null)
 		{
 			EnsureStarted();
 			var body = new JObject { ["Action"] = action, ["SessionId"] = sid, ["Data"] = data == null ? null : JToken.FromObject(data) };
+			if (parameters != null)
+				body["Parameters"] = JToken.FromObject(parameters);
 			var content = new StringContent(body.ToString(), Encoding.UTF8, "application/json");
 			return JObject.Parse(s_http.PostAsync(Url + "api/" + controller, content).Result.Content.ReadAsStringAsync().Result);
 		}

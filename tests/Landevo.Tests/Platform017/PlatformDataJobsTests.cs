@@ -91,6 +91,21 @@ namespace Landevo.Tests.Platform017
 			Assert.Equal("ParsingError", (string)Get("api/data?sid=" + Q(sid) + "&query=" + Uri.EscapeDataString("Select Id, Nope From Account"))["Code"]);
 		}
 
+		// A batch keeps its good records unless AllOrNone is set.
+		[Fact]
+		public void DataBatchKeepsTheGoodRecordsUnlessAllOrNone()
+		{
+			string sid = Sid(SignIn());
+			foreach (bool allOrNone in new[] { false, true })
+			{
+				string name = "Batch " + allOrNone + " " + s_tag;
+				JToken result = Post("data", "Create", sid, new object[] { new { ObjType = "Account", Name = name }, new { ObjType = "Account", Name = name + " bad", Nope = 1 } }, new { AllOrNone = allOrNone });
+				Assert.Equal(new[] { "Success", "NonDatabaseFieldProvided" }, result["Data"].Select(e => (string)e["Code"]));
+				string query = "Select Id From Account Where Name = '" + name + "'";
+				Assert.Equal(allOrNone ? 0 : 1, Ok(Get("api/data?sid=" + Q(sid) + "&query=" + Uri.EscapeDataString(query))).Count());
+			}
+		}
+
 		[Fact]
 		public void ObjectDefAndFieldDefMakeAnObjectWhoseRecordsRunThroughData()
 		{
