@@ -431,50 +431,79 @@ namespace Landevo.Database
         }
 
         private static readonly Regex JsonEscape = new Regex(@"[\\""\x00-\x1f]");
-        // A quoted literal (skipped), a '?' marker (counted) or a parameter name.
+        // A quoted literal (skipped), a '?' marker or a parameter name.
         private static readonly Regex OdbcToken = new Regex(@"'(?:[^']|'')*'|\?|@\w+");
 
         /// <summary>
-        /// Runs an ODBC statement. Each structured parameter that the statement names (as in
-        /// "Select Id From @id") is read there from its JSON array with JSON_TABLE, bound as a '?'
-        /// marker in its place among the others; the text and the parameters are restored after.
+        /// Runs an ODBC statement, which binds its parameters by position to '?' markers. Where the
+        /// statement names a parameter (as SqlClient's "@Body_0"), that name becomes a marker bound
+        /// to the parameter; a structured parameter that it names (as in "Select Id From @id") is
+        /// read there from its JSON array with JSON_TABLE. The other markers take the parameters
+        /// that no name claims, in order. The text and the parameters are restored after.
         /// </summary>
         private T OdbcRun<T>(Func<T> run)
         {
             string strText = Odbc.CommandText;
-            var listAdded = new List<OdbcParameter>();
-            if (_odbcArrays.Count > 0 && strText != null)
+            if (strText == null || (_odbcArrays.Count == 0 && Odbc.Parameters.Count == 0))
+                return run();
+
+            var listGiven = new List<OdbcParameter>();
+            foreach (OdbcParameter param in Odbc.Parameters)
+                listGiven.Add(param);
+            var listSlots = new List<OdbcParameter>();
+            var setNamed = new HashSet<OdbcParameter>();
+            var sbText = new StringBuilder();
+            int iLast = 0;
+            string strJson;
+            foreach (Match match in OdbcToken.Matches(strText))
             {
-                var sbText = new StringBuilder();
-                int iLast = 0, iMarker = 0;
-                string strJson;
-                foreach (Match match in OdbcToken.Matches(strText))
+                OdbcParameter param = null;
+                if (match.Value == "?")
                 {
-                    if (match.Value == "?")
-                        iMarker++;
-                    if (match.Value[0] != '@' || !_odbcArrays.TryGetValue(match.Value, out strJson))
-                        continue;
+                    listSlots.Add(null);
+                    continue;
+                }
+                if (match.Value[0] != '@')
+                    continue;
+                if (_odbcArrays.TryGetValue(match.Value, out strJson))
+                {
                     sbText.Append(strText, iLast, match.Index - iLast);
                     sbText.Append("JSON_TABLE(?, '$[*]' COLUMNS ([Id] nvarchar(4000) PATH '$')) AS [").Append(match.Value.Substring(1)).Append(']');
-                    var param = new OdbcParameter(match.Value + "_" + listAdded.Count, OdbcType.NText) { Value = strJson };
-                    Odbc.Parameters.Insert(Math.Min(iMarker++, Odbc.Parameters.Count), param);
-                    listAdded.Add(param);
-                    iLast = match.Index + match.Length;
+                    listSlots.Add(new OdbcParameter(match.Value, OdbcType.NText) { Value = strJson });
                 }
-                Odbc.CommandText = sbText.Append(strText, iLast, strText.Length - iLast).ToString();
+                else if ((param = listGiven.Find(p => string.Equals(p.ParameterName, match.Value, StringComparison.OrdinalIgnoreCase))) != null)
+                {
+                    sbText.Append(strText, iLast, match.Index - iLast).Append('?');
+                    setNamed.Add(param);
+                    listSlots.Add((OdbcParameter)((ICloneable)param).Clone());
+                }
+                else
+                    continue;
+                iLast = match.Index + match.Length;
             }
+            if (setNamed.Count == 0 && listSlots.TrueForAll(slot => slot == null))
+                return run();
+
+            var queuePositional = new Queue<OdbcParameter>(listGiven.FindAll(p => !setNamed.Contains(p)));
+            Odbc.Parameters.Clear();
+            foreach (OdbcParameter slot in listSlots)
+            {
+                if (slot != null)
+                    Odbc.Parameters.Add(slot);
+                else if (queuePositional.Count > 0)
+                    Odbc.Parameters.Add(queuePositional.Dequeue());
+            }
+            Odbc.CommandText = sbText.Append(strText, iLast, strText.Length - iLast).ToString();
             try
             {
                 return run();
             }
             finally
             {
-                if (listAdded.Count > 0)
-                {
-                    Odbc.CommandText = strText;
-                    foreach (OdbcParameter param in listAdded)
-                        Odbc.Parameters.Remove(param);
-                }
+                Odbc.CommandText = strText;
+                Odbc.Parameters.Clear();
+                foreach (OdbcParameter param in listGiven)
+                    Odbc.Parameters.Add(param);
             }
         }
 
