@@ -54,9 +54,13 @@ namespace Landevo.Tests.Platform017
 			Ok(Post("identity", "ChangePassword", sidUser, new { oldpassword = "Cy#" + s_tag, change.newpassword, change.SecurityQuestion, change.SecurityAnswer }));
 			Sid(SignIn(user, "Cy2#" + s_tag));
 
+			// The reset mail's link sets a new password.
 			DateTime dtSent = DateTime.Now.AddSeconds(-2);
 			Ok(Post("identity", "ResetUserPassword", sid, new { userid = userId }));
-			Assert.Contains(Admin003.AdminPagesTests.MailFolder(), f => File.GetLastWriteTime(f) >= dtSent && File.ReadAllText(f).Contains("To: " + user));
+			string mail = Admin003.AdminPagesTests.MailFolder().Where(f => File.GetLastWriteTime(f) >= dtSent).Select(File.ReadAllText).Single(m => m.Contains("To: " + user) && m.Contains("Subject: Reset Password"));
+			string link = System.Text.RegularExpressions.Regex.Match(mail, "SetPassword\\?sid=([^&\"]+)").Groups[1].Value;
+			Ok(Post("identity", "SetPassword", null, new { sid = Uri.UnescapeDataString(link), username = user, newpassword = "Cy3#" + s_tag, SecurityQuestion = "Pet?", SecurityAnswer = "Rex" }));
+			Sid(SignIn(user, "Cy3#" + s_tag));
 		}
 
 		// Create, Update, Save, Delete, Undelete and Erase of one record, checked through Query.
