@@ -90,8 +90,12 @@ CONF
   fi
 
   if ! storage_running s3rver; then
-    (setsid "$RUN/s3rver/node_modules/.bin/s3rver" -d "$STORAGE_DIR/s3" -a 127.0.0.1 -p $STORAGE_S3_PORT --silent \
-      --configure-bucket $STORAGE_S3_BUCKET >>"$STORAGE_DIR/s3rver.log" 2>&1 & echo $! >"$STORAGE_DIR/s3rver.pid")
+    # The v20 service's InitPartUpload signs with its own placeholder key pair and bucket: the local
+    # server knows that pair too (one more key pair of its account) and has that bucket (lower case, as AmazonS3Storage names it).
+    local s3rver="$RUN/s3rver/node_modules/s3rver"
+    (setsid node -e "require('$s3rver/lib/models/account').DUMMY_ACCOUNT.createKeyPair('YOUR_AWS_ACCESS_KEY_ID', 'YOUR_AWS_SECRET_ACCESS_KEY'); require('$s3rver/bin/s3rver.js')" \
+      s3rver -d "$STORAGE_DIR/s3" -a 127.0.0.1 -p $STORAGE_S3_PORT --silent \
+      --configure-bucket $STORAGE_S3_BUCKET --configure-bucket your_s3_bucket_name >>"$STORAGE_DIR/s3rver.log" 2>&1 & echo $! >"$STORAGE_DIR/s3rver.pid")
     storage_wait_port $STORAGE_S3_PORT
   fi
   echo "storage: FTP/FTPS 127.0.0.1:$STORAGE_FTP_PORT, SFTP 127.0.0.1:$STORAGE_SFTP_PORT, S3 http://127.0.0.1:$STORAGE_S3_PORT (bucket $STORAGE_S3_BUCKET), user $STORAGE_USER"

@@ -251,19 +251,21 @@ namespace Landevo.Tests.Services003
 			Assert.Contains("Please select a file", post(false));
 		}
 
-		// The v20 .asmx multipart upload: InitPartUpload makes the upload's temp folder (its S3 upload
-		// stops at the S3 server, which refuses the method's placeholder keys), UploadFilePart keeps
-		// the parts there, CompleteMultipartUplod joins them and checks the whole file's MD5 (a wrong
-		// one drops the upload), AbortMultipartUpload removes the folder.
+		// The v20 .asmx multipart upload: InitPartUpload makes the upload's temp folder and starts its
+		// S3 upload on the local S3 server (with the method's own key pair), UploadFilePart keeps the
+		// parts there, ListMultiPartStatus gives the upload's S3 status, CompleteMultipartUplod joins the parts
+		// and checks the whole file's MD5 (a wrong one drops the upload), AbortMultipartUpload removes the folder.
 		[Fact]
 		public void V20MultipartJoinsPartsAndChecksMd5()
 		{
-			string strName = Name("v20mp"), strGuid = Services.Value(Services.Soap(Services.V20, NsV20, "InitPartUpload", null, "<fileInfo><FileName>" + strName + "</FileName><TotalPartNo>2</TotalPartNo><FileSize>10</FileSize></fileInfo>"), "UploadId");
+			string strName = Name("v20mp"), strInit = Services.Soap(Services.V20, NsV20, "InitPartUpload", null, "<fileInfo><FileName>" + strName + "</FileName><TotalPartNo>2</TotalPartNo><FileSize>10</FileSize></fileInfo>"), strGuid = Services.Value(strInit, "UploadId");
+			Assert.Equal("true", Services.Value(strInit, "Success"));
 			Assert.True(Directory.Exists(TempFolder + strGuid));
 			Func<string, string> complete = strMd5 => Services.Soap(Services.V20, NsV20, "CompleteMultipartUplod", null, "<fileInfo><FileName>" + strName + "</FileName><Guid>" + strGuid + "</Guid><MD5Hash>" + strMd5 + "</MD5Hash>"
 				+ "<PartETags><PartETag><PartNumber>2</PartNumber></PartETag><PartETag><PartNumber>1</PartNumber></PartETag></PartETags></fileInfo>");
 			UploadPart(strGuid, strName, 1, Encoding.UTF8.GetBytes("first"));
 			UploadPart(strGuid, strName, 2, Encoding.UTF8.GetBytes("-last"));
+			Assert.Contains("<UploadResponses", Services.Soap(Services.V20, NsV20, "ListMultiPartStatus", null, "<uploadFailRequest><UploadId>" + strGuid + "</UploadId><TotalPart>2</TotalPart></uploadFailRequest>"));
 			Assert.Equal("false", Services.Value(complete("00000000000000000000000000000000"), "Success"));
 			Assert.False(Directory.Exists(TempFolder + strGuid));
 
