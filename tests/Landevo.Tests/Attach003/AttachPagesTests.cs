@@ -107,12 +107,7 @@ namespace Landevo.Tests.Attach003
 				Assert.EndsWith("&IsSandbox=true", response.Headers.Location.ToString());
 
 				org.AddCustomer(DateTime.Today.AddYears(1), 10);
-				org.Customer.UserName = org.Customer.Email = "attach003" + org.Customer.OrgID + "@org.example";
-				org.Customer.Password = landevo.utils.EncryptDecrypt.GenerateSHA256Hash("Attach#2024");
-				Site.Assert(landevo.sforce.webapp.code.Business.Update(org.Customer, Site.SystemUser));
-				var client = new SiteClient();
-				client.Post("Login.aspx", client.Get("Login.aspx"), new Dictionary<string, string> {
-					{ "ctl00$PageContent$Login1$edUserName", org.Customer.UserName }, { "ctl00$PageContent$Login1$edPassword", "Attach#2024" }, { "ctl00$PageContent$Login1$btnLogin", "Login" } });
+				SiteClient client = org.LogIn();
 				client.Get("setup/Default.aspx?" + org.Query);
 				Assert.StartsWith(SiteClient.Url + "Subscriptions.aspx?Package=", client.LastUrl);
 			}

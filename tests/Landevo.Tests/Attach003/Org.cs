@@ -70,6 +70,18 @@ namespace Landevo.Tests.Attach003
 			return profile;
 		}
 
+		// The customer logged in to the site (its user name is its email, as setup/Default expects).
+		public SiteClient LogIn()
+		{
+			Customer.UserName = Customer.Email = "attach003" + Customer.OrgID + "@org.example";
+			Customer.Password = landevo.utils.EncryptDecrypt.GenerateSHA256Hash("Attach#2024");
+			Site.Assert(Business.Update(Customer, Site.SystemUser));
+			var client = new SiteClient();
+			client.Post("Login.aspx", client.Get("Login.aspx"), new System.Collections.Generic.Dictionary<string, string> {
+				{ "ctl00$PageContent$Login1$edUserName", Customer.UserName }, { "ctl00$PageContent$Login1$edPassword", "Attach#2024" }, { "ctl00$PageContent$Login1$btnLogin", "Login" } });
+			return client;
+		}
+
 		public void Dispose()
 		{
 			if (Subscription != null)
