@@ -23,6 +23,7 @@ namespace Landevo.Tests.Attach003
 	public class AttachPagesTests
 	{
 		const string Page = "ctl00$PageContent$";
+		const string Profile = "attach003 ftp";
 
 		static string Field(sObject record, string strName)
 		{
@@ -34,15 +35,15 @@ namespace Landevo.Tests.Attach003
 			return SFService.GetServiceFromSession("https://test.my.salesforce.com/services/Soap/u/51.0/00D000000000001", org.SessionID, org.Customer.OrgID);
 		}
 
-		// An org of its own with a Pro subscription and a profile on the local FTP server, and an account
-		// of its own in the stand-in.
+		// The stand-in org's customer with a profile on the local FTP server, and an account of its own in
+		// the stand-in.
 		static Org SavedOrg(out string strAccount)
 		{
 			Global.ApplicationPath = Path.Combine(Path.GetTempPath(), "attach003") + Path.DirectorySeparatorChar;
 			Directory.CreateDirectory(Global.ApplicationPath);
 			var org = new Org();
-			org.AddCustomer(DateTime.Today.AddYears(1), 10);
-			org.SaveProfile("LocalFTP", StorageType.FTP);
+			org.UseStandInCustomer();
+			org.SaveProfile(Profile, StorageType.FTP);
 			sObject account = new sObject { type = "Account", Any = new[] { SFBusiness.GetNewXmlElement("Name", "Attach003 " + org.Customer.OrgID) } };
 			strAccount = Service(org).Service.create(new[] { account })[0].id;
 			return org;
@@ -58,9 +59,9 @@ namespace Landevo.Tests.Attach003
 			string html = browser.Html(path);
 			if (strFieldName != "Parent__c") // a new version goes to the profile of the record
 			{
-				Assert.Contains("<option value=\"LocalFTP\">LocalFTP</option>", html);
-				html = browser.Post(path, html, new Dictionary<string, string> { { "__EVENTTARGET", Page + "cmbServerProfiles" }, { Page + "cmbServerProfiles", "LocalFTP" } }).Content.ReadAsStringAsync().Result;
-				Assert.Contains("value=\"LocalFTP\"", html);
+				Assert.Contains("<option value=\"" + Profile + "\">" + Profile + "</option>", html);
+				html = browser.Post(path, html, new Dictionary<string, string> { { "__EVENTTARGET", Page + "cmbServerProfiles" }, { Page + "cmbServerProfiles", Profile } }).Content.ReadAsStringAsync().Result;
+				Assert.Contains("value=\"" + Profile + "\"", html);
 			}
 			string strUploadID = Guid.NewGuid().ToString();
 			string strMessage = browser.Post(path + "&UploadID=" + strUploadID, html, new Dictionary<string, string> { { Page + "buttonAttachment", "Attach" }, { Page + "edComment", "by attach003" } },
@@ -151,7 +152,7 @@ namespace Landevo.Tests.Attach003
 				string strName = "attach-" + Guid.NewGuid().ToString("N").Substring(0, 8) + ".txt";
 				Assert.Equal("File(s) Attached Successfully.", Attach(org, "IXROVIK__Parent__c", strAccount, strName, "first"));
 				sObject record = Record(org, strName);
-				Assert.Equal("LocalFTP", Field(record, "IXROVIK__ServerProfile__c"));
+				Assert.Equal(Profile, Field(record, "IXROVIK__ServerProfile__c"));
 				Assert.Equal(1, (int)double.Parse(Field(record, "IXROVIK__LastVersionID__c")));
 
 				Assert.Equal("File(s) Attached Successfully.", Attach(org, "Parent__c", record.Id, strName, "second"));
@@ -178,7 +179,7 @@ namespace Landevo.Tests.Attach003
 				string html = browser.Html(path);
 				Assert.Contains(Page + "btnAttachFile", html);
 				string strMessage = browser.Post(path + "&UploadID=" + Guid.NewGuid(), html, new Dictionary<string, string> {
-						{ Page + "btnAttachFile", "Attach" }, { Page + "hdnServerProfile", "LocalFTP" }, { "hdnLastIndex", "2" }, { "txtComment_1", "b" }, { "txtComment_2", "c" } },
+						{ Page + "btnAttachFile", "Attach" }, { Page + "hdnServerProfile", Profile }, { "hdnLastIndex", "2" }, { "txtComment_1", "b" }, { "txtComment_2", "c" } },
 					Tuple.Create(Page + "fileUploadDefault", strStem + "-a.txt", Encoding.UTF8.GetBytes("a")),
 					Tuple.Create("fileUpload_1", strStem + "-b.txt", Encoding.UTF8.GetBytes("b")),
 					Tuple.Create("fileUpload_2", strStem + "-c.txt", Encoding.UTF8.GetBytes("c"))).Content.ReadAsStringAsync().Result;

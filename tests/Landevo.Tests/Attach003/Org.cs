@@ -34,6 +34,18 @@ namespace Landevo.Tests.Attach003
 
 		public string Query { get { return "SFUrl=" + Uri.EscapeDataString(ApiUrl + OrgID) + "&SFSessionID=" + Uri.EscapeDataString(SessionID) + "&OrgID=" + (Customer == null ? OrgID : Customer.OrgID); } }
 
+		// The stand-in org's own customer and its FTP Attachments subscription, shared with the other
+		// tests (Services003): a session's organisation ID comes from the stand-in once the pages ask
+		// for the user's details, so the jobs on files run for that customer. Dispose leaves it.
+		public Subscription UseStandInCustomer()
+		{
+			Customer = Services003.Services.EnsureCustomer();
+			m_bShared = true;
+			return Subscription = Products.GetSubsription(Customer, Products.FTPAppCodes);
+		}
+
+		bool m_bShared;
+
 		public Subscription AddCustomer(DateTime dtExpiresOn, int iLicensedUsers)
 		{
 			Site.Start();
@@ -61,7 +73,8 @@ namespace Landevo.Tests.Attach003
 				profile.DefaultFolder = "landevo";
 			}
 			Site.Assert(FTPAttachmentsSettings.TestServerProfile(profile, Customer));
-			Site.Assert(settings.AddFTPServer(profile));
+			if (settings[strName] == null)
+				Site.Assert(settings.AddFTPServer(profile));
 			settings.ServerProfileNotFoundAction = ProfileNotFoundAction.AlwaysPrompt;
 			settings.EmailSettings.SalesforceUserProfile.Login = "admin@landevo.test";
 			settings.EmailSettings.SalesforceUserProfile.Password = "Admin#2024";
@@ -84,6 +97,8 @@ namespace Landevo.Tests.Attach003
 
 		public void Dispose()
 		{
+			if (m_bShared)
+				return;
 			if (Subscription != null)
 				Business.Delete(new landevo.platform.eObject[] { Subscription }, Customer);
 			if (Customer != null)
