@@ -21,6 +21,7 @@ namespace Amazon.S3
         DeleteObjectResponse DeleteObject(DeleteObjectRequest request);
         GetObjectResponse GetObject(GetObjectRequest request);
         ListObjectsResponse ListObjects(ListObjectsRequest request);
+        ListBucketsResponse ListBuckets();
         string GetPreSignedURL(GetPreSignedUrlRequest request);
     }
 
@@ -123,6 +124,15 @@ namespace Amazon.S3
             ListObjectsResponse response = new ListObjectsResponse();
             foreach (var o in r.S3Objects)
                 response.S3Objects.Add(new S3Object { Key = o.Key, Size = o.Size });
+            return response;
+        }
+
+        public ListBucketsResponse ListBuckets()
+        {
+            var r = Call(() => m_client.ListBuckets());
+            ListBucketsResponse response = new ListBucketsResponse();
+            foreach (var b in r.Buckets)
+                response.Buckets.Add(new S3Bucket { BucketName = b.BucketName, CreationDate = b.CreationDate });
             return response;
         }
 

@@ -155,6 +155,17 @@ namespace Amazon.S3.Model
         public List<S3Object> S3Objects { get; } = new List<S3Object>();
     }
 
+    public class S3Bucket
+    {
+        public string BucketName { get; set; }
+        public DateTime CreationDate { get; set; }
+    }
+
+    public class ListBucketsResponse : S3Response
+    {
+        public List<S3Bucket> Buckets { get; } = new List<S3Bucket>();
+    }
+
     public class GetPreSignedUrlRequest : S3Request
     {
         public DateTime Expires { get; set; }

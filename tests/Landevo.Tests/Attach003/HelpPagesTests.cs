@@ -43,5 +43,26 @@ namespace Landevo.Tests.Attach003
 				Assert.Contains("id=SaveFolder type=hidden value=&quot;cases/ &quot;", html);
 			}
 		}
+
+		// help/FTPAttachments/List_Bucket lists the files of a bucket, and the buckets, of the customer's
+		// saved Amazon S3 profile (the local S3 server) by its access key; an access key of no saved
+		// profile lists nothing.
+		[Fact]
+		public void ListBucketListsTheSavedS3ProfilesBucket()
+		{
+			using (Org org = SavedOrg())
+			{
+				org.SaveProfile("attach003 s3", StorageType.AmazonS3);
+				string strKey = "attach003/" + Guid.NewGuid().ToString("N") + ".txt";
+				new Amazon.S3.AmazonS3Client("S3RVER", "S3RVER").PutObject(new Amazon.S3.Model.PutObjectRequest { BucketName = "landevo", Key = strKey, Timeout = 60000, InputStream = new MemoryStream(new byte[] { 1, 2, 3 }) });
+				SiteClient client = org.LogIn();
+				const string path = "help/FTPAttachments/List_Bucket.aspx";
+				string html = client.Get(path);
+				string strFiles = client.Post(path, html, new Dictionary<string, string> { { Page + "edAccessKey", "S3RVER" }, { Page + "edBucketName", "landevo" }, { Page + "btnRetrieve", "List files" } });
+				Assert.Contains("<td>" + strKey + "</td><td>3</td>", strFiles);
+				Assert.Contains("<td>landevo</td>", client.Post(path, html, new Dictionary<string, string> { { Page + "edAccessKey", "S3RVER" }, { Page + "btnRetreiveBuckets", "List buckets" } }));
+				Assert.DoesNotContain(strKey, client.Post(path, html, new Dictionary<string, string> { { Page + "edAccessKey", "OTHER" }, { Page + "edBucketName", "landevo" }, { Page + "btnRetrieve", "List files" } }));
+			}
+		}
 	}
 }
