@@ -179,7 +179,9 @@ public partial class AllDownload : System.Web.UI.Page
             string[] fieldValues = fieldvalue.Split(',');
 
             string folderName = SFBusiness.GetAttachmentFolder(wservice, fieldValues[0]);
-            folderName = folderName.Split('\\')[1];
+            // Without a folder (or with one in this host's separators) the zip takes the record's name.
+            string[] arrFolder = folderName.Split('\\');
+            folderName = arrFolder.Length > 1 ? arrFolder[1] : fieldValues[0];
             
             if (string.Compare(Request.Params["download"], "true", true) == 0)
             {

@@ -491,7 +491,7 @@ public partial class Attach : System.Web.UI.Page
                     landevo.platform.eError lResult = attachment.AttachFile( Global.User( m_strOrgID ) , sfService , m_strOrgID );
                     lbError.Text = lResult.ErrorMessage;
 
-                    if( lResult.Success )
+                    if( lResult.Success || lResult.ErrorCode == ErrorCode.Notification ) // an attach done reports a Notification
                     {
 
                         // Refresh parent window as relating an attachment to Parent Object

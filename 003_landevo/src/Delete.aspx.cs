@@ -167,7 +167,7 @@ public partial class Delete : System.Web.UI.Page
                 }
                 err = m_ftpAttachment.DeleteAttachment(m_service, m_ftpAttachment.ID);
 
-                if (err.Success)
+                if (err.Success || err.ErrorCode == ErrorCode.Notification) // a delete done reports a Notification
                 {
                     lbSuccess.Text = Resources.Errors.SuccessDelete;
                     if (m_ftpAttachment.IsSelfServicePortal || Request.Params["Refresh"] == "true")
@@ -192,7 +192,7 @@ public partial class Delete : System.Web.UI.Page
         {
             try
             {
-                if (!err.Success && m_service != null && !string.IsNullOrEmpty(m_ftpAttachment.ID))
+                if (!err.Success && err.ErrorCode != ErrorCode.Notification && m_service != null && !string.IsNullOrEmpty(m_ftpAttachment.ID))
                     m_service.Service.undelete(new string[] { m_ftpAttachment.ID });
             }
             catch (SoapException)

@@ -142,7 +142,7 @@ public partial class Download : System.Web.UI.Page
             {
                 objDownloadInfo = DownloadInfo.GetCurrent(m_DownloadID);
                 FileDownloadInfo objFileGetInfo = objAttachment.DownloadAttachment(sfService, objAttachment.ID, objAttachment.Version.ToString(), m_DownloadID);
-                if (objFileGetInfo.eError.Success)
+                if (objFileGetInfo.eError.Success || objFileGetInfo.eError.ErrorCode == landevo.platform.ErrorCode.Notification) // a download done reports a Notification
                 {
                     if (objFileGetInfo.IsRedirected)
                     {

@@ -190,7 +190,8 @@ namespace Landevo.Tests.Attach003
 		}
 
 		// Download.aspx (one version, forced download, after the page's own DownloadID round), AllDownload.aspx
-		// (every file of the record as one zip), then Delete.aspx, which removes the record and its files.
+		// (the chosen attachments, each at its latest version, as one zip), then Delete.aspx, which removes
+		// the record and its files.
 		[Fact]
 		public void DownloadAVersionAllFilesAsZipThenDelete()
 		{
@@ -201,6 +202,9 @@ namespace Landevo.Tests.Attach003
 				Attach(org, "IXROVIK__Parent__c", strAccount, strName, "first");
 				sObject record = Record(org, strName);
 				Attach(org, "Parent__c", record.Id, strName, "second");
+				string strOther = "other-" + strName;
+				Attach(org, "IXROVIK__Parent__c", strAccount, strOther, "other");
+				sObject other = Record(org, strOther);
 
 				var browser = new Browser();
 				string path = "ftp/Download.aspx?" + org.Query + "&ID=" + record.Id + "&VersionID=1&ForceDownload=true";
@@ -209,14 +213,14 @@ namespace Landevo.Tests.Attach003
 				Assert.Equal("application/octet-stream", file.Content.Headers.ContentType.MediaType);
 				Assert.Equal("first", file.Content.ReadAsStringAsync().Result);
 
-				path = "ftp/AllDownload.aspx?" + org.Query + "&FieldName=IXROVIK__Parent__c&FieldValue=" + strAccount + "&ForceDownload=true";
+				path = "ftp/AllDownload.aspx?" + org.Query + "&FieldName=Id&FieldValue=" + record.Id + "," + other.Id + "&ForceDownload=true";
 				Assert.Contains("OnBodyLoad", browser.Html(path));
 				HttpResponseMessage zip = browser.Get(path + "&download=true&DownloadID=" + Guid.NewGuid());
 				Assert.Equal("application/zip", zip.Content.Headers.ContentType.MediaType);
 				using (var archive = new ZipArchive(new MemoryStream(zip.Content.ReadAsByteArrayAsync().Result)))
 				{
-					ZipArchiveEntry entry = archive.Entries.First(e => e.Name.EndsWith(strName));
-					using (var reader = new StreamReader(entry.Open()))
+					Assert.Equal(new[] { strName, strOther }, archive.Entries.Select(e => e.Name).OrderBy(n => n.Length));
+					using (var reader = new StreamReader(archive.Entries.First(e => e.Name == strName).Open()))
 						Assert.Equal("second", reader.ReadToEnd());
 				}
 
