@@ -114,18 +114,17 @@ namespace Landevo.Tests.Attach003
 			}
 		}
 
-		// Global.CheckLicensedUsers as the attach page calls it, with the stand-in's two active users: an
-		// expired subscription turns the page away; more active users than licensed cuts the expiry to 30
-		// days and warns.
+		// Global.CheckLicensedUsers as the attach page calls it, with the stand-in's two active users, for a
+		// customer of its own organisation (the check reads the OrgID parameter): an expired subscription
+		// turns the page away; more active users than licensed cuts the expiry to 30 days and warns.
 		[Fact]
 		public void AttachPageTurnsAwayAnExpiredSubscriptionAndCountsActiveUsers()
 		{
-			string strAccount;
-			using (Org org = SavedOrg(out strAccount))
+			using (var org = new Org())
 			{
-				string path = "ftp/Attach.aspx?" + org.Query + "&FieldName=IXROVIK__Parent__c&FieldValue=" + strAccount;
-				org.Subscription.ExpiresOn = DateTime.Today.AddDays(-1);
-				Site.Assert(landevo.sforce.webapp.code.Business.Update(org.Subscription, org.Customer));
+				org.AddCustomer(DateTime.Today.AddDays(-1), 10);
+				org.SaveProfile(Profile, StorageType.FTP);
+				string path = "ftp/Attach.aspx?" + org.Query + "&FieldName=IXROVIK__Parent__c&FieldValue=001000000000001AAA";
 				string html = new Browser().Html(path);
 				Assert.Contains("renew to continue", html);
 				Assert.Contains("name=\"" + Page + "fileUpload\" disabled=\"disabled\"", html);
