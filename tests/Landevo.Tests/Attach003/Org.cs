@@ -83,10 +83,13 @@ namespace Landevo.Tests.Attach003
 			return profile;
 		}
 
-		// The customer logged in to the site (its user name is its email, as setup/Default expects).
+		// The customer logged in to the site (its user name is its email, as setup/Default expects, unless
+		// it is the shared customer).
 		public SiteClient LogIn()
 		{
-			Customer.UserName = Customer.Email = "attach003" + Customer.OrgID + "@org.example";
+			Customer.UserName = "attach003" + Customer.OrgID + "@org.example";
+			if (!m_bShared)
+				Customer.Email = Customer.UserName;
 			Customer.Password = landevo.utils.EncryptDecrypt.GenerateSHA256Hash("Attach#2024");
 			Site.Assert(Business.Update(Customer, Site.SystemUser));
 			var client = new SiteClient();

@@ -1,7 +1,9 @@
 using System;
+using System.Collections.Generic;
 using System.Collections.Specialized;
 using System.Configuration;
 using System.Reflection;
+using System.Text.RegularExpressions;
 using System.Threading;
 using landevo.sforce.webapp.code;
 using landevo.sforce.webapp.code.business;
@@ -17,9 +19,7 @@ using Xunit;
 namespace Landevo.Tests.Tools003
 {
 	// The tools that Salesforce opens (self-service portal, Salesforce login, the migrators) against the served
-	// site and the Salesforce stand-in (stubs/salesforce, org 00D000000000001EAA). Jobs that read a subscription's
-	// FTPAttachmentsSettings can't run here: its constructor encrypts a placeholder password with the all-zero
-	// DES key (README, what does not run).
+	// site and the Salesforce stand-in (stubs/salesforce, org 00D000000000001EAA).
 	[Collection(Site.Collection)]
 	public class ToolsTests
 	{
@@ -84,6 +84,75 @@ namespace Landevo.Tests.Tools003
 			string html = LogIn(out customer, true).Get("tools/AttachmentsMigrator.aspx");
 			Assert.Contains("50 Limit Cannot Exceeds 50 Records", html);
 			Assert.DoesNotContain("buttonRetreive", html);
+		}
+
+		// tools/AttachmentsMigrator for the stand-in org's customer (the tool takes only the org that its
+		// Salesforce user logs in to) with a migrator subscription whose settings name that user: an
+		// attachment of the stand-in chosen by its name is retrieved and migrated (page methods
+		// StartMigration, GetMigrationProgress) to the saved FTP profile; it becomes an FTP attachment of
+		// its record and its file lands on the FTP server.
+		[Fact]
+		public void AttachmentsMigratorMovesAnAttachmentToTheSavedProfile()
+		{
+			using (var org = new Attach003.Org())
+			{
+				Customer customer = org.Customer = Services003.Services.EnsureCustomer();
+				org.UseStandInCustomer();
+				org.SaveProfile("attach003 ftp", landevo.net.storage.StorageType.FTP);
+				Subscription migrator = null;
+				foreach (int iCode in new[] { Products.FTPAttachmentsServer, Products.FTPAttachmentsMigrator }) // the migrator needs the server product too
+				{
+					migrator = landevo.sforce.webapp.code.Business.GetSubscription(customer, iCode);
+					if (migrator == null || migrator.ExpiresOn <= DateTime.Today.AddDays(31))
+					{
+						migrator = new Subscription { Name = "Attach003 " + iCode, Customer = customer.ID, Code = iCode, ExpiresOn = DateTime.Today.AddYears(1), HostingExpiresOn = DateTime.Today.AddYears(1), LicensedUsers = 50 };
+						Site.Assert(landevo.sforce.webapp.code.Business.Add(migrator, Site.SystemUser));
+					}
+				}
+				FTPAttachmentsSettings settings = new FTPAttachmentsSettings(new ServerProfile());
+				settings.MigratorSettings.SalesforceUserProfile.Login = "admin@landevo.test";
+				settings.MigratorSettings.SalesforceUserProfile.Password = "Admin#2024";
+				Site.Assert(settings.SaveSettings(migrator, Site.SystemUser));
+
+				SFService service = SFService.GetServiceFromSession("https://test.my.salesforce.com/services/Soap/u/51.0/00D000000000001", org.SessionID, customer.OrgID);
+				string strName = "mig-" + Guid.NewGuid().ToString("N").Substring(0, 8) + ".txt";
+				string strAccount = service.Service.create(new[] { new sObject { type = "Account", Any = new[] { SFBusiness.GetNewXmlElement("Name", "Tools003 " + strName) } } })[0].id;
+				Assert.True(service.Service.create(new[] { new sObject { type = "Attachment", Any = new[] { SFBusiness.GetNewXmlElement("Name", strName),
+					SFBusiness.GetNewXmlElement("Body", Convert.ToBase64String(System.Text.Encoding.UTF8.GetBytes("migrated"))), SFBusiness.GetNewXmlElement("BodyLength", "8"),
+					SFBusiness.GetNewXmlElement("ParentId", strAccount) } } })[0].success);
+
+				SiteClient client = org.LogIn();
+				const string path = "tools/AttachmentsMigrator.aspx";
+				string html = client.Get(path);
+				const string page = "ctl00$PageContent$";
+				html = client.Post(path, html, new Dictionary<string, string> { { "__EVENTTARGET", page + "cmbLinkedObjects" }, { page + "cmbLinkedObjects", "Account" } });
+				html = client.Post(path, html, new Dictionary<string, string> { { page + "cmbLinkedObjects", "Account" }, { page + "cmbServerProfiles", "attach003 ftp" },
+					{ page + "edLimit", "10" }, { page + "edComment", "migrated by tools003" }, { page + "criteriaParent$cmbFields1", "Name" }, { page + "criteriaParent$cmbOperator1", "equals" },
+					{ page + "criteriaParent$edValue1", "Tools003 " + strName }, { page + "buttonRetreive", "Retrieve" } });
+				Assert.Contains("1 records found", html);
+				string strMigratorID = Regex.Match(html, "name=\"" + Regex.Escape(page) + "hdnMigratorID\"[^>]*value=\"([^\"]+)\"").Groups[1].Value;
+				Assert.Contains("\"d\":", client.PostJson(path + "/StartMigration", "{\"strMigratorID\":\"" + strMigratorID + "\"}"));
+				string strProgress = null;
+				for (int i = 0; i < 100; i++)
+				{
+					strProgress = client.PostJson(path + "/GetMigrationProgress", "{\"strMigratorID\":\"" + strMigratorID + "\"}");
+					if (strProgress.Contains("\"InProgress\":false") && strProgress.Contains("\"RecordsProcessed\":1"))
+						break;
+					Thread.Sleep(200);
+				}
+				Assert.Contains("\"OverallStatus\":\"Processing complete", strProgress);
+				Assert.DoesNotContain("could not be processed", strProgress);
+				QueryResult migrated = service.Service.query("Select Id, IXROVIK__Parent__c, IXROVIK__ServerProfile__c From IXROVIK__FTPAttachment__c Where Name = '" + strName + "'");
+				Assert.Equal(1, migrated.size);
+				Assert.Equal("attach003 ftp", SFBusiness.GetValue(migrated.records[0].Any, "IXROVIK__ServerProfile__c"));
+				Assert.Equal(strAccount, SFBusiness.GetValue(migrated.records[0].Any, "IXROVIK__Parent__c"));
+				Assert.Equal(0, service.Service.query("Select Id From Attachment Where Name = '" + strName + "'").size); // moved, not copied
+				var list = (System.Net.FtpWebRequest)System.Net.WebRequest.Create("ftp://127.0.0.1:2121/attach003/");
+				list.Method = System.Net.WebRequestMethods.Ftp.ListDirectory;
+				list.Credentials = new System.Net.NetworkCredential("landevostore", "landevostore");
+				using (var reader = new System.IO.StreamReader(list.GetResponse().GetResponseStream()))
+					Assert.Contains(SFBusiness.GetID18(migrated.records[0].Id) + "~1~" + strName, reader.ReadToEnd());
+			}
 		}
 
 		// The streaming migrator's client: handshake and subscription to MigratorQueuePushTopic on the CometD

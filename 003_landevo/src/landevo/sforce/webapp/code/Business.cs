@@ -139,12 +139,18 @@ namespace landevo.sforce.webapp.code
 
 		/// <summary>
 		/// The settings kept in the subscription's Data, or null when there is no subscription or none
-		/// are kept.
+		/// are kept. The migrator's subscription is read both as FTPAttachmentsSettings and as the
+		/// MigratorSettings that those carry: a MigratorSettings is read out of kept FTPAttachmentsSettings,
+		/// and kept MigratorSettings are read as FTPAttachmentsSettings that carry them.
 		/// </summary>
 		public static object GetSettings(Subscription subscription, Type typeSettings)
 		{
 			if (subscription == null || string.IsNullOrEmpty(subscription.Data))
 				return null;
+			if (typeSettings == typeof(MigratorSettings) && subscription.Data.Contains("<FTPAttachmentsSettings"))
+				return ((FTPAttachmentsSettings)Serialize.ConvertFromXML(subscription.Data, typeof(FTPAttachmentsSettings))).MigratorSettings;
+			if (typeSettings == typeof(FTPAttachmentsSettings) && subscription.Data.Contains("<MigratorSettings") && !subscription.Data.Contains("<FTPAttachmentsSettings"))
+				return new FTPAttachmentsSettings { MigratorSettings = (MigratorSettings)Serialize.ConvertFromXML(subscription.Data, typeof(MigratorSettings)) };
 			return Serialize.ConvertFromXML(subscription.Data, typeSettings);
 		}
 

@@ -328,7 +328,7 @@ namespace landevo.sforce.webapp.code.business
                         // The source record is deleted only after a successful upload. If that
                         // delete fails, the record still counts as a success and only its status
                         // shows the error.
-                        if (err.Success)
+                        if (err.Success || err.ErrorCode == ErrorCode.Notification) // an attach done reports a Notification
                         {
                             iSuccessCount++;
                             // The cast to int happens before the division. Example: 5000 bytes
@@ -501,7 +501,7 @@ namespace landevo.sforce.webapp.code.business
                         // The record is queued for a status update before the result is known, so
                         // errors are reported back as well.
                         StreamingAPIMain.recordIdToUpdate.Add(PushTopicObject.pushTopicObject.RecordID);
-                        if (eResult.Success == false)
+                        if (eResult.Success == false && eResult.ErrorCode != ErrorCode.Notification) // an attach done reports a Notification
                         {
                             if (eResult.ErrorCode == ErrorCode.InvalidCharactersInFileName)
                                 PushTopicObject.pushTopicObject.Status = "Excluded";
@@ -524,7 +524,7 @@ namespace landevo.sforce.webapp.code.business
                             Global.Log(ex, true);
                         }
 
-                        if (eResult.Success)
+                        if (eResult.Success || eResult.ErrorCode == ErrorCode.Notification)
                         {
                             iSuccessCount++;
                             iTotalKB += (int)sfAttachment.FileSize / 1024;
