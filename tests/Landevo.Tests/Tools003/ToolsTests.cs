@@ -45,6 +45,42 @@ namespace Landevo.Tests.Tools003
 			Assert.Contains(">Init failed, unable to verify license country.<", html); // Resources.Features.InitFailure
 		}
 
+		// ftp/SelfServicePortal.aspx as the portal posts the form of SelfServicePortalSetupHelper's snippet (the
+		// portal user's session cookie IXROVIK__VIEWSTATE, OrgID, SelfServicePortal=true) for a case, for the stand-in
+		// org's customer whose settings name the self-service Salesforce user (SalesforceSecuritySetup) and show all
+		// case attachments (SelfServicePortalSettings): the portal user is found in the stand-in, the site hands
+		// itself the session as SSPParams and lists the case's FTP attachments.
+		[Fact]
+		public void SelfServicePortalListsTheCasesAttachments()
+		{
+			using (var org = new Attach003.Org())
+			{
+				org.UseStandInCustomer();
+				org.SaveProfile("attach003 ftp", landevo.net.storage.StorageType.FTP);
+				FTPAttachmentsSettings settings = (FTPAttachmentsSettings)landevo.sforce.webapp.code.Business.GetSettings(org.Subscription, typeof(FTPAttachmentsSettings));
+				settings.SelfServiceProfile.SelfServiceUserLogin = "admin@landevo.test";
+				settings.SelfServiceProfile.SelfServicePassword = "Admin#2024";
+				settings.SelfServiceProfile.CanUserView = true;
+				settings.SSPSetting.ViewCase = AttachmentList.All;
+				Site.Assert(settings.SaveSettings(org.Subscription, Site.SystemUser));
+
+				SFService service = SFService.GetServiceFromSession("https://test.my.salesforce.com/services/Soap/u/51.0/00D000000000001", org.SessionID, org.Customer.OrgID);
+				string strName = "ssp-" + Guid.NewGuid().ToString("N").Substring(0, 8) + ".txt";
+				string strCase = service.Service.create(new[] { new sObject { type = "Case", Any = new[] { SFBusiness.GetNewXmlElement("Subject", strName) } } })[0].id;
+				Assert.True(service.Service.create(new[] { new sObject { type = "IXROVIK__FTPAttachment__c", Any = new[] { SFBusiness.GetNewXmlElement("Name", strName),
+					SFBusiness.GetNewXmlElement("IXROVIK__Case__c", strCase), SFBusiness.GetNewXmlElement("IXROVIK__LastVersionID__c", "1") } } })[0].success);
+				SaveResult user = service.Service.create(new[] { new sObject { type = "SelfServiceUser", Any = new[] { SFBusiness.GetNewXmlElement("Username", strName + "@portal.example"),
+					SFBusiness.GetNewXmlElement("LastName", "Portal"), SFBusiness.GetNewXmlElement("Name", "Pat Portal") } } })[0];
+				Assert.True(user.success);
+
+				var client = new SiteClient();
+				string html = client.Post("ftp/SelfServicePortal.aspx?FieldName=IXROVIK__Case__c&FieldValue=" + strCase, null, new Dictionary<string, string> {
+					{ "IXROVIK__VIEWSTATE", "csssid_Client=" + user.id.Substring(0, 11) + org.Customer.OrgID.Substring(4) }, { "OrgID", org.Customer.OrgID }, { "SelfServicePortal", "true" } });
+				Assert.Contains("&SSPParams=", client.LastUrl);
+				Assert.Contains(">" + strName + "<", html);
+			}
+		}
+
 		// A customer of its own organisation with a migrator subscription (no settings saved), logged in to the site.
 		static SiteClient LogIn(out Customer customer, bool bEvalUsedUp = false)
 		{
