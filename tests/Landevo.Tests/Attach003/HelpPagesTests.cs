@@ -44,6 +44,23 @@ namespace Landevo.Tests.Attach003
 			}
 		}
 
+		// help/FTPAttachments/CreateCustomLink opened with the Salesforce session: the login is taken from it, and
+		// "New link" opens the form of a new link (no link chosen in the grid is no link shown).
+		[Fact]
+		public void CreateCustomLinkOpensTheNewLinkForm()
+		{
+			using (var org = new Org())
+			{
+				org.UseStandInCustomer();
+				SiteClient client = org.LogIn();
+				string path = "help/FTPAttachments/CreateCustomLink.aspx?" + org.Query;
+				string html = client.Get(path);
+				Assert.Contains("value=\"IXROVIK__FTPAttachment__c\"", html);
+				html = client.Post(path, html, new Dictionary<string, string> { { Page + "btnNew1", "New link" } });
+				Assert.Contains("name=\"" + Page + "detailsView$cmbLinkAction\"", html);
+			}
+		}
+
 		// help/FTPAttachments/List_Bucket lists the files of a bucket, and the buckets, of the customer's
 		// saved Amazon S3 profile (the local S3 server) by its access key; an access key of no saved
 		// profile lists nothing.
