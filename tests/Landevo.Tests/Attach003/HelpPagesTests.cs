@@ -44,20 +44,28 @@ namespace Landevo.Tests.Attach003
 			}
 		}
 
-		// help/FTPAttachments/CreateCustomLink opened with the Salesforce session: the login is taken from it, and
-		// "New link" opens the form of a new link (no link chosen in the grid is no link shown).
+		// help/FTPAttachments/CreateCustomLink opened with the Salesforce session (the login is taken from it):
+		// "New link" opens the form (no link chosen in the grid is no link shown), and an "Attach" detail page
+		// button on accounts is created as a WebLink in the stand-in.
 		[Fact]
-		public void CreateCustomLinkOpensTheNewLinkForm()
+		public void CreateCustomLinkCreatesAnAttachButtonInSalesforce()
 		{
 			using (var org = new Org())
 			{
 				org.UseStandInCustomer();
 				SiteClient client = org.LogIn();
 				string path = "help/FTPAttachments/CreateCustomLink.aspx?" + org.Query;
-				string html = client.Get(path);
-				Assert.Contains("value=\"IXROVIK__FTPAttachment__c\"", html);
-				html = client.Post(path, html, new Dictionary<string, string> { { Page + "btnNew1", "New link" } });
-				Assert.Contains("name=\"" + Page + "detailsView$cmbLinkAction\"", html);
+				string html = client.Post(path, client.Get(path), new Dictionary<string, string> { { Page + "btnNew1", "New link" } });
+				Assert.Contains("<option value=\"IXROVIK__Parent__c\">Account</option>", html);
+				string strName = "Attach003_" + Guid.NewGuid().ToString("N").Substring(0, 8), d = Page + "detailsView$";
+				html = client.Post(path, html, new Dictionary<string, string> { { "__EVENTTARGET", d + "ctl10" }, { d + "cmbLinkAction", "Attach" }, { d + "cmbLinkType", "B" },
+					{ d + "ctl01", strName }, { d + "ctl02", "Attach a file" }, { d + "cmbLinkObject", "IXROVIK__Parent__c" }, { d + "ctl03", SiteClient.Url }, { d + "edFolder", "" }, { d + "ctl04", "attach003 ftp" } });
+				Assert.Contains("Updated Successfully.", html);
+				landevo.sforce.webapp.Sforce.QueryResult links = landevo.sforce.webapp.code.sforce.SFService.GetServiceFromSession("https://test.my.salesforce.com/services/Soap/u/51.0/00D000000000001", org.SessionID, null)
+					.Service.query("Select Id, Url, PageOrSObjectType, DisplayType From WebLink Where Name = '" + strName + "'");
+				Assert.Equal(1, links.size);
+				Assert.Equal("Account", SFBusiness.GetValue(links.records[0].Any, "PageOrSObjectType"));
+				Assert.Contains("ftp/Attach.aspx", SFBusiness.GetValue(links.records[0].Any, "Url"));
 			}
 		}
 
