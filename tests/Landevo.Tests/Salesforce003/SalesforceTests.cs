@@ -77,8 +77,8 @@ namespace Landevo.Tests.Salesforce003
         [Fact]
         public void LicensingLoginIsRefused()
         {
-            // The placeholder DES key stops Global from seeding the Url (the weak key throws and is
-            // logged), so the proxy keeps its settings' Url: here the stand-in, as web.config would set it.
+            // Global seeds the Url from LiveWebApplication, which the test host lacks (it reads no
+            // web.config): here the stand-in, as web.config sets it.
             Licensing licensing = Global.LicensingService;
             licensing.Url = "http://localhost:8091/Licensing.asmx";
             Assert.True(licensing.IsConnected());
