@@ -79,6 +79,7 @@ namespace Landevo.Tests.Salesforce003
         {
             // Global seeds the Url from LiveWebApplication, which the test host lacks (it reads no
             // web.config): here the stand-in, as web.config sets it.
+            Webapp003.Site.Start();
             Licensing licensing = Global.LicensingService;
             licensing.Url = "http://localhost:8091/Licensing.asmx";
             Assert.True(licensing.IsConnected());
