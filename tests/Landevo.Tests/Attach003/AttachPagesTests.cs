@@ -44,7 +44,7 @@ namespace Landevo.Tests.Attach003
 			var org = new Org();
 			org.UseStandInCustomer();
 			org.SaveProfile(Profile, StorageType.FTP);
-			sObject account = new sObject { type = "Account", Any = new[] { SFBusiness.GetNewXmlElement("Name", "Attach003 " + org.Customer.OrgID) } };
+			sObject account = new sObject { type = "Account", Any = new[] { SFBusiness.GetNewXmlElement("Name", "Attach003 " + Guid.NewGuid().ToString("N").Substring(0, 8)) } };
 			strAccount = Service(org).Service.create(new[] { account })[0].id;
 			return org;
 		}
@@ -265,7 +265,7 @@ namespace Landevo.Tests.Attach003
 		}
 
 		// The email composer: ftp/SendEMail.aspx hosts SelectTemplate (the stand-in's template folders and
-		// custom templates; ftp/EmailTemplate.aspx lists the same) and ftp_Attachments, which lists the record's attachments; one chosen as a link gets its public link
+		// custom templates; ftp/EmailTemplate.aspx lists the same), quote_FtpSearchObject and ftp_Attachments, which lists the record's attachments; one chosen as a link gets its public link
 		// (OnGenerateLink). No attachment chosen is refused.
 		[Fact]
 		public void EmailComposerListsTemplatesAndLinksTheChosenAttachment()
@@ -297,6 +297,14 @@ namespace Landevo.Tests.Attach003
 				Assert.Contains("OnGenerateLink('[{", strSent);
 				Assert.Contains(record.Id, strSent);
 				Assert.Contains(SiteClient.Url.TrimEnd('/') + "/ftp/view.aspx?seed=", strSent);
+
+				// quote_FtpSearchObject finds the record by its name; a search of one letter is refused.
+				string strAccountName = Field(service.Service.query("Select Id, Name From Account Where Id = '" + strAccount + "'").records[0], "Name");
+				string strFound = browser.Post(path, html, new Dictionary<string, string> { { Page + "SearchObject$cmbObjects", "Account" },
+					{ Page + "SearchObject$txtSearchObject", strAccountName }, { Page + "SearchObject$btnSearch", "Search" } }).Content.ReadAsStringAsync().Result;
+				Assert.Contains(strAccount, strFound);
+				Assert.Contains("The search text must be at least 2 characters long.", browser.Post(path, html, new Dictionary<string, string> {
+					{ Page + "SearchObject$cmbObjects", "Account" }, { Page + "SearchObject$txtSearchObject", "A" }, { Page + "SearchObject$btnSearch", "Search" } }).Content.ReadAsStringAsync().Result);
 			}
 		}
 
