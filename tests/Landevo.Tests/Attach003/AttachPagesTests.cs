@@ -23,6 +23,7 @@ namespace Landevo.Tests.Attach003
 	public class AttachPagesTests
 	{
 		const string Page = "ctl00$PageContent$";
+		const string Profile = "attach003 ftp";
 
 		static string Field(sObject record, string strName)
 		{
@@ -34,16 +35,16 @@ namespace Landevo.Tests.Attach003
 			return SFService.GetServiceFromSession("https://test.my.salesforce.com/services/Soap/u/51.0/00D000000000001", org.SessionID, org.Customer.OrgID);
 		}
 
-		// An org of its own with a Pro subscription and a profile on the local FTP server, and an account
-		// of its own in the stand-in.
+		// The stand-in org's customer with a profile on the local FTP server, and an account of its own in
+		// the stand-in.
 		static Org SavedOrg(out string strAccount)
 		{
 			Global.ApplicationPath = Path.Combine(Path.GetTempPath(), "attach003") + Path.DirectorySeparatorChar;
 			Directory.CreateDirectory(Global.ApplicationPath);
 			var org = new Org();
-			org.AddCustomer(DateTime.Today.AddYears(1), 10);
-			org.SaveProfile("LocalFTP", StorageType.FTP);
-			sObject account = new sObject { type = "Account", Any = new[] { SFBusiness.GetNewXmlElement("Name", "Attach003 " + org.Customer.OrgID) } };
+			org.UseStandInCustomer();
+			org.SaveProfile(Profile, StorageType.FTP);
+			sObject account = new sObject { type = "Account", Any = new[] { SFBusiness.GetNewXmlElement("Name", "Attach003 " + Guid.NewGuid().ToString("N").Substring(0, 8)) } };
 			strAccount = Service(org).Service.create(new[] { account })[0].id;
 			return org;
 		}
@@ -58,9 +59,9 @@ namespace Landevo.Tests.Attach003
 			string html = browser.Html(path);
 			if (strFieldName != "Parent__c") // a new version goes to the profile of the record
 			{
-				Assert.Contains("<option value=\"LocalFTP\">LocalFTP</option>", html);
-				html = browser.Post(path, html, new Dictionary<string, string> { { "__EVENTTARGET", Page + "cmbServerProfiles" }, { Page + "cmbServerProfiles", "LocalFTP" } }).Content.ReadAsStringAsync().Result;
-				Assert.Contains("value=\"LocalFTP\"", html);
+				Assert.Contains("<option value=\"" + Profile + "\">" + Profile + "</option>", html);
+				html = browser.Post(path, html, new Dictionary<string, string> { { "__EVENTTARGET", Page + "cmbServerProfiles" }, { Page + "cmbServerProfiles", Profile } }).Content.ReadAsStringAsync().Result;
+				Assert.Contains("value=\"" + Profile + "\"", html);
 			}
 			string strUploadID = Guid.NewGuid().ToString();
 			string strMessage = browser.Post(path + "&UploadID=" + strUploadID, html, new Dictionary<string, string> { { Page + "buttonAttachment", "Attach" }, { Page + "edComment", "by attach003" } },
@@ -107,29 +108,23 @@ namespace Landevo.Tests.Attach003
 				Assert.EndsWith("&IsSandbox=true", response.Headers.Location.ToString());
 
 				org.AddCustomer(DateTime.Today.AddYears(1), 10);
-				org.Customer.UserName = org.Customer.Email = "attach003" + org.Customer.OrgID + "@org.example";
-				org.Customer.Password = landevo.utils.EncryptDecrypt.GenerateSHA256Hash("Attach#2024");
-				Site.Assert(landevo.sforce.webapp.code.Business.Update(org.Customer, Site.SystemUser));
-				var client = new SiteClient();
-				client.Post("Login.aspx", client.Get("Login.aspx"), new Dictionary<string, string> {
-					{ "ctl00$PageContent$Login1$edUserName", org.Customer.UserName }, { "ctl00$PageContent$Login1$edPassword", "Attach#2024" }, { "ctl00$PageContent$Login1$btnLogin", "Login" } });
+				SiteClient client = org.LogIn();
 				client.Get("setup/Default.aspx?" + org.Query);
 				Assert.StartsWith(SiteClient.Url + "Subscriptions.aspx?Package=", client.LastUrl);
 			}
 		}
 
-		// Global.CheckLicensedUsers as the attach page calls it, with the stand-in's two active users: an
-		// expired subscription turns the page away; more active users than licensed cuts the expiry to 30
-		// days and warns.
+		// Global.CheckLicensedUsers as the attach page calls it, with the stand-in's two active users, for a
+		// customer of its own organisation (the check reads the OrgID parameter): an expired subscription
+		// turns the page away; more active users than licensed cuts the expiry to 30 days and warns.
 		[Fact]
 		public void AttachPageTurnsAwayAnExpiredSubscriptionAndCountsActiveUsers()
 		{
-			string strAccount;
-			using (Org org = SavedOrg(out strAccount))
+			using (var org = new Org())
 			{
-				string path = "ftp/Attach.aspx?" + org.Query + "&FieldName=IXROVIK__Parent__c&FieldValue=" + strAccount;
-				org.Subscription.ExpiresOn = DateTime.Today.AddDays(-1);
-				Site.Assert(landevo.sforce.webapp.code.Business.Update(org.Subscription, org.Customer));
+				org.AddCustomer(DateTime.Today.AddDays(-1), 10);
+				org.SaveProfile(Profile, StorageType.FTP);
+				string path = "ftp/Attach.aspx?" + org.Query + "&FieldName=IXROVIK__Parent__c&FieldValue=001000000000001AAA";
 				string html = new Browser().Html(path);
 				Assert.Contains("renew to continue", html);
 				Assert.Contains("name=\"" + Page + "fileUpload\" disabled=\"disabled\"", html);
@@ -156,7 +151,7 @@ namespace Landevo.Tests.Attach003
 				string strName = "attach-" + Guid.NewGuid().ToString("N").Substring(0, 8) + ".txt";
 				Assert.Equal("File(s) Attached Successfully.", Attach(org, "IXROVIK__Parent__c", strAccount, strName, "first"));
 				sObject record = Record(org, strName);
-				Assert.Equal("LocalFTP", Field(record, "IXROVIK__ServerProfile__c"));
+				Assert.Equal(Profile, Field(record, "IXROVIK__ServerProfile__c"));
 				Assert.Equal(1, (int)double.Parse(Field(record, "IXROVIK__LastVersionID__c")));
 
 				Assert.Equal("File(s) Attached Successfully.", Attach(org, "Parent__c", record.Id, strName, "second"));
@@ -183,7 +178,7 @@ namespace Landevo.Tests.Attach003
 				string html = browser.Html(path);
 				Assert.Contains(Page + "btnAttachFile", html);
 				string strMessage = browser.Post(path + "&UploadID=" + Guid.NewGuid(), html, new Dictionary<string, string> {
-						{ Page + "btnAttachFile", "Attach" }, { Page + "hdnServerProfile", "LocalFTP" }, { "hdnLastIndex", "2" }, { "txtComment_1", "b" }, { "txtComment_2", "c" } },
+						{ Page + "btnAttachFile", "Attach" }, { Page + "hdnServerProfile", Profile }, { "hdnLastIndex", "2" }, { "txtComment_1", "b" }, { "txtComment_2", "c" } },
 					Tuple.Create(Page + "fileUploadDefault", strStem + "-a.txt", Encoding.UTF8.GetBytes("a")),
 					Tuple.Create("fileUpload_1", strStem + "-b.txt", Encoding.UTF8.GetBytes("b")),
 					Tuple.Create("fileUpload_2", strStem + "-c.txt", Encoding.UTF8.GetBytes("c"))).Content.ReadAsStringAsync().Result;
@@ -194,7 +189,8 @@ namespace Landevo.Tests.Attach003
 		}
 
 		// Download.aspx (one version, forced download, after the page's own DownloadID round), AllDownload.aspx
-		// (every file of the record as one zip), then Delete.aspx, which removes the record and its files.
+		// (the chosen attachments, each at its latest version, as one zip), then Delete.aspx, which removes
+		// the record and its files.
 		[Fact]
 		public void DownloadAVersionAllFilesAsZipThenDelete()
 		{
@@ -205,6 +201,9 @@ namespace Landevo.Tests.Attach003
 				Attach(org, "IXROVIK__Parent__c", strAccount, strName, "first");
 				sObject record = Record(org, strName);
 				Attach(org, "Parent__c", record.Id, strName, "second");
+				string strOther = "other-" + strName;
+				Attach(org, "IXROVIK__Parent__c", strAccount, strOther, "other");
+				sObject other = Record(org, strOther);
 
 				var browser = new Browser();
 				string path = "ftp/Download.aspx?" + org.Query + "&ID=" + record.Id + "&VersionID=1&ForceDownload=true";
@@ -213,14 +212,14 @@ namespace Landevo.Tests.Attach003
 				Assert.Equal("application/octet-stream", file.Content.Headers.ContentType.MediaType);
 				Assert.Equal("first", file.Content.ReadAsStringAsync().Result);
 
-				path = "ftp/AllDownload.aspx?" + org.Query + "&FieldName=IXROVIK__Parent__c&FieldValue=" + strAccount + "&ForceDownload=true";
+				path = "ftp/AllDownload.aspx?" + org.Query + "&FieldName=Id&FieldValue=" + record.Id + "," + other.Id + "&ForceDownload=true";
 				Assert.Contains("OnBodyLoad", browser.Html(path));
 				HttpResponseMessage zip = browser.Get(path + "&download=true&DownloadID=" + Guid.NewGuid());
 				Assert.Equal("application/zip", zip.Content.Headers.ContentType.MediaType);
 				using (var archive = new ZipArchive(new MemoryStream(zip.Content.ReadAsByteArrayAsync().Result)))
 				{
-					ZipArchiveEntry entry = archive.Entries.First(e => e.Name.EndsWith(strName));
-					using (var reader = new StreamReader(entry.Open()))
+					Assert.Equal(new[] { strName, strOther }, archive.Entries.Select(e => e.Name).OrderBy(n => n.Length));
+					using (var reader = new StreamReader(archive.Entries.First(e => e.Name == strName).Open()))
 						Assert.Equal("second", reader.ReadToEnd());
 				}
 
@@ -266,7 +265,7 @@ namespace Landevo.Tests.Attach003
 		}
 
 		// The email composer: ftp/SendEMail.aspx hosts SelectTemplate (the stand-in's template folders and
-		// custom templates; ftp/EmailTemplate.aspx lists the same) and ftp_Attachments, which lists the record's attachments; one chosen as a link gets its public link
+		// custom templates; ftp/EmailTemplate.aspx lists the same), quote_FtpSearchObject and ftp_Attachments, which lists the record's attachments; one chosen as a link gets its public link
 		// (OnGenerateLink). No attachment chosen is refused.
 		[Fact]
 		public void EmailComposerListsTemplatesAndLinksTheChosenAttachment()
@@ -298,6 +297,14 @@ namespace Landevo.Tests.Attach003
 				Assert.Contains("OnGenerateLink('[{", strSent);
 				Assert.Contains(record.Id, strSent);
 				Assert.Contains(SiteClient.Url.TrimEnd('/') + "/ftp/view.aspx?seed=", strSent);
+
+				// quote_FtpSearchObject finds the record by its name; a search of one letter is refused.
+				string strAccountName = Field(service.Service.query("Select Id, Name From Account Where Id = '" + strAccount + "'").records[0], "Name");
+				string strFound = browser.Post(path, html, new Dictionary<string, string> { { Page + "SearchObject$cmbObjects", "Account" },
+					{ Page + "SearchObject$txtSearchObject", strAccountName }, { Page + "SearchObject$btnSearch", "Search" } }).Content.ReadAsStringAsync().Result;
+				Assert.Contains(strAccount, strFound);
+				Assert.Contains("The search text must be at least 2 characters long.", browser.Post(path, html, new Dictionary<string, string> {
+					{ Page + "SearchObject$cmbObjects", "Account" }, { Page + "SearchObject$txtSearchObject", "A" }, { Page + "SearchObject$btnSearch", "Search" } }).Content.ReadAsStringAsync().Result);
 			}
 		}
 
