@@ -44,9 +44,9 @@ namespace Landevo.Tests.Attach003
 			}
 		}
 
-		// help/FTPAttachments/CreateCustomLink opened with the Salesforce session (the login is taken from it):
-		// "New link" opens the form (no link chosen in the grid is no link shown), and an "Attach" detail page
-		// button on accounts is created as a WebLink in the stand-in.
+		// help/FTPAttachments/CreateCustomLink after the page's own Salesforce login: "New link" opens the
+		// form (no link chosen in the grid is no link shown), and an "Attach" detail page button on accounts,
+		// named by its suffix, is created as a WebLink in the stand-in with the attach page's Url.
 		[Fact]
 		public void CreateCustomLinkCreatesAnAttachButtonInSalesforce()
 		{
@@ -54,15 +54,17 @@ namespace Landevo.Tests.Attach003
 			{
 				org.UseStandInCustomer();
 				SiteClient client = org.LogIn();
-				string path = "help/FTPAttachments/CreateCustomLink.aspx?" + org.Query;
+				// The page's own Salesforce login (the user the links are made with), then the page reloads.
+				const string path = "help/FTPAttachments/CreateCustomLink.aspx";
+				client.Post(path, client.Get(path), new Dictionary<string, string> { { Page + "sforceLogin$edLogin", "admin@landevo.test" }, { Page + "sforceLogin$edPassword", "Admin#2024" }, { Page + "sforceLogin$btnLogin1", "Login" } });
 				string html = client.Post(path, client.Get(path), new Dictionary<string, string> { { Page + "btnNew1", "New link" } });
 				Assert.Contains("<option value=\"IXROVIK__Parent__c\">Account</option>", html);
 				string strName = "Attach003_" + Guid.NewGuid().ToString("N").Substring(0, 8), d = Page + "detailsView$";
 				html = client.Post(path, html, new Dictionary<string, string> { { "__EVENTTARGET", d + "ctl10" }, { d + "cmbLinkAction", "Attach" }, { d + "cmbLinkType", "B" },
-					{ d + "ctl01", strName }, { d + "ctl02", "Attach a file" }, { d + "cmbLinkObject", "IXROVIK__Parent__c" }, { d + "ctl03", SiteClient.Url }, { d + "edFolder", "" }, { d + "ctl04", "attach003 ftp" } });
+					{ d + "ctl09", strName }, { d + "ctl02", "Attach a file" }, { d + "cmbLinkObject", "IXROVIK__Parent__c" }, { d + "ctl03", SiteClient.Url }, { d + "edFolder", "" }, { d + "ctl04", "attach003 ftp" } });
 				Assert.Contains("Updated Successfully.", html);
 				landevo.sforce.webapp.Sforce.QueryResult links = landevo.sforce.webapp.code.sforce.SFService.GetServiceFromSession("https://test.my.salesforce.com/services/Soap/u/51.0/00D000000000001", org.SessionID, null)
-					.Service.query("Select Id, Url, PageOrSObjectType, DisplayType From WebLink Where Name = '" + strName + "'");
+					.Service.query("Select Id, Url, PageOrSObjectType, DisplayType From WebLink Where Name = 'IXROVIK_AttachFTP_" + strName + "'");
 				Assert.Equal(1, links.size);
 				Assert.Equal("Account", SFBusiness.GetValue(links.records[0].Any, "PageOrSObjectType"));
 				Assert.Contains("ftp/Attach.aspx", SFBusiness.GetValue(links.records[0].Any, "Url"));
