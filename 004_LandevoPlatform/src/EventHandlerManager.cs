@@ -1261,6 +1261,8 @@ namespace Landevo.Platform
 			finally
 			{
 				reader.Close();
+				// The claim's parameters go before the actions run on the same command (ODBC binds by position).
+				command.ClearParameters();
 			}
 
 			if (error.Success)

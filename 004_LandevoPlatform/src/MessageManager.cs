@@ -109,8 +109,10 @@ namespace Landevo.Platform
                 "Where Id in (Select TOP(@SendMessageQueueBatchSize) Id From [OutboundMessage] Where Status = 'Pending' Or (Status = 'Failed' And SendAttempts < @MaxSendAttempts And NextSendAttemptOn < getdate()) Order By [CreatedOn] asc)";
             DataReader reader = command.ExecuteReader();
             Objects.Error err = Data.Reader2Object( Identity.SystemUser, reader, OutboundMessage.TBName );
-            // The reader must be closed before the same command runs the per-message updates.
+            // The reader must be closed before the same command runs the per-message updates, and the claim's
+            // parameters go (ODBC binds by position).
             reader.Close();
+            command.ClearParameters();
             if ( err.Success ) {
                 OutboundMessage[] messages = (OutboundMessage[])err.Data;
                 if ( messages.Length == 0 )
