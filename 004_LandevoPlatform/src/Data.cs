@@ -683,7 +683,8 @@ namespace Landevo.Platform
                 {
                     try
                     {
-                        error["TotalRecords"] = command.ExecuteScalar(strCountQuery);
+                        // An int, as SQL Server's count gives it (MariaDB's is a bigint).
+                        error["TotalRecords"] = Convert.ToInt32(command.ExecuteScalar(strCountQuery));
                     }
                     catch (Exception ex)
                     {

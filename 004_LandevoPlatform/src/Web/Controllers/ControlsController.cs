@@ -181,8 +181,12 @@ namespace Landevo.Platform.Web.Controllers {
 
             HtmlDocument htmlDoc = new HtmlDocument();
             htmlDoc.LoadHtml(strHTML);
+            // One line a table row, its header and data cells quoted and comma-separated.
+            foreach (HtmlNode row in htmlDoc.DocumentNode.SelectNodes("//tr") ?? Enumerable.Empty<HtmlNode>()) {
+                temp.Add(String.Join(",", row.Elements("th").Concat(row.Elements("td")).Select(cell => "\"" + HtmlEntity.DeEntitize(cell.InnerText).Trim().Replace("\"", "\"\"") + "\"")));
+            }
             
-            cr.Content = String.Join( " ", temp.ToArray() );
+            cr.Content = String.Join( "\r\n", temp.ToArray() );
             cr.ContentType = "text/csv";
             return cr;
         }
