@@ -130,7 +130,17 @@ namespace Landevo.Platform.AttachmentsProfileClass
 
                 var doc = new XmlDocument();
 
-                HttpWebResponse resp = req.GetResponse() as HttpWebResponse;
+                // GetResponse throws on an error status, so the answer of a missing container is
+                // taken from the exception for the NotFound check below.
+                HttpWebResponse resp;
+                try
+                {
+                    resp = req.GetResponse() as HttpWebResponse;
+                }
+                catch (WebException ex) when (ex.Response is HttpWebResponse && ((HttpWebResponse)ex.Response).StatusCode == HttpStatusCode.NotFound)
+                {
+                    resp = (HttpWebResponse)ex.Response;
+                }
 
                 if (resp.StatusCode != HttpStatusCode.OK)
                 {
@@ -150,6 +160,10 @@ namespace Landevo.Platform.AttachmentsProfileClass
                         req.Method = sig.HttpMethod;
                         foreach (NameValuePair header in sig.HttpHeaders)
                         {
+                            // HttpWebRequest takes the length through its property only.
+                            if (header.Name.Equals("Content-length", StringComparison.InvariantCultureIgnoreCase))
+                                req.ContentLength = long.Parse(header.Value);
+                            else
                             req.Headers.Add(header.Name, header.Value);
                         }
 
