@@ -169,9 +169,12 @@ namespace Landevo.Platform.AttachmentsProfileClass
 
                         doc = null;
 
+                        resp.Close();
                         resp = req.GetResponse() as HttpWebResponse;
                     }
                 }
+                // Each answer is closed once read: an open one holds one of the host's few connections.
+                resp.Close();
 
                 doc = new XmlDocument();
                 XmlDeclaration xmldecl;
@@ -226,6 +229,7 @@ namespace Landevo.Platform.AttachmentsProfileClass
                     throw (new Exception(strResult2));
                 }
 
+                resp.Close();
                 return Error.Successful;
             }
             catch (WebException ex)

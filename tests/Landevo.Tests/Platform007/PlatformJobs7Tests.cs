@@ -22,17 +22,17 @@ namespace Landevo.Tests.Platform007
 		static readonly string s_tag = Guid.NewGuid().ToString("N").Substring(0, 8);
 		static readonly HttpClient s_http = new HttpClient(new HttpClientHandler { AllowAutoRedirect = false, UseCookies = false }) { Timeout = TimeSpan.FromMinutes(3) };
 
-		static HttpResponseMessage Send(HttpMethod method, string path, string sid = null, HttpContent content = null)
+		internal static HttpResponseMessage Send(HttpMethod method, string path, string sid = null, HttpContent content = null, string uid = null)
 		{
 			var request = new HttpRequestMessage(method, Site.Url + path) { Content = content };
 			if (sid != null)
-				request.Headers.Add("Cookie", "sid=" + sid);
+				request.Headers.Add("Cookie", "sid=" + sid + (uid == null ? "" : "; uid=" + uid));
 			return s_http.SendAsync(request).Result;
 		}
 
-		static string Body(HttpResponseMessage response) => response.Content.ReadAsStringAsync().Result;
+		internal static string Body(HttpResponseMessage response) => response.Content.ReadAsStringAsync().Result;
 
-		static FormUrlEncodedContent Form(params string[] pairs)
+		internal static FormUrlEncodedContent Form(params string[] pairs)
 		{
 			var list = new List<KeyValuePair<string, string>>();
 			for (int i = 0; i < pairs.Length; i += 2)

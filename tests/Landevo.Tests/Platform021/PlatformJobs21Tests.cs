@@ -1,0 +1,229 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Http;
+using System.Security.Cryptography;
+using System.Text;
+using System.Threading;
+using Newtonsoft.Json.Linq;
+using Xunit;
+using static Landevo.Tests.Platform006.PlatformSite;
+using Web = Landevo.Tests.Platform007.PlatformJobs7Tests;
+
+namespace Landevo.Tests.Platform021
+{
+	// The platform's screens, reports, pages, classes, files, storage signatures and outbound mail
+	// on MariaDB, over HTTP on the served /platform, on data the tests make.
+	public class PlatformJobs21Tests
+	{
+		static readonly string s_tag = Guid.NewGuid().ToString("N").Substring(0, 8);
+		const string Admin = "aaaaaaaaaaaaaaaaaa", OrgId = "aaabaaaaaaaaaaaaab";
+
+		static JToken Ok(JToken result)
+		{
+			Assert.True((bool)result["Success"], result.ToString());
+			return result["Data"];
+		}
+
+		static string Screen(string sid, string path) => Web.Body(Web.Send(HttpMethod.Get, path, sid, null, Admin));
+
+		static string NewAccount(string sid, string name, string phone) => (string)Ok(Post("data", "Create", sid, new { ObjType = "Account", Name = name, Phone1 = phone }))["Id"];
+
+		[Fact]
+		public void RecordScreensViewEditAndDeleteARecord()
+		{
+			string sid = Sid(SignIn()), name = "Screen " + s_tag, id = NewAccount(sid, name, "100");
+			Assert.Contains("data-action=\"View\">Account</h1>", Screen(sid, "r/" + id));
+			Assert.Contains("<tr><th>Name</th><td>" + name + "</td></tr>", Screen(sid, "r/" + id));
+			Assert.Contains("data-action=\"Update\">Account</h1>", Screen(sid, "r/" + id + "/e"));
+			Ok(Post("data", "Save", sid, new { ObjType = "Account", Id = id, Name = name, Phone1 = "200" }));
+			Assert.Contains("<tr><th>Phone1</th><td>200</td></tr>", Screen(sid, "r/" + id));
+			Assert.Contains("data-action=\"Delete\">Account</h1>", Screen(sid, "r/" + id + "/d"));
+			Ok(Post("data", "Delete", sid, new { ObjType = "Account", Id = id }));
+			Assert.Contains("<h1 class=\"error-code\">", Screen(sid, "r/" + id));
+			Assert.Contains("<h1 class=\"error-code\">DoesNotExist</h1>", Screen(sid, "r/aaaczzzzzzzzzzzzzz"));
+		}
+
+		[Fact]
+		public void ListAndTableViewsQueryTheRecordsAndRefuseCriteriaTheParserLacks()
+		{
+			string sid = Sid(SignIn()), phone = "L" + s_tag;
+			NewAccount(sid, "List " + s_tag, phone);
+			JObject list = JObject.Parse(Screen(sid, "Controls/ListView?fields=Name,Phone1&objectName=Account&pageSize=10&page=1&criteria=" + Uri.EscapeDataString("Phone1 = '" + phone + "'")));
+			Assert.Equal("List " + s_tag, (string)Ok(list)[0]["Name"]);
+			Assert.Equal(1, (int)list["TotalRecords"]);
+			JObject table = JObject.Parse(Screen(sid, "Controls/TableView?fields=Name,Phone1&objectName=Account&searchkeyword=ist+" + s_tag + "&criteria=" + Uri.EscapeDataString("Phone1 = '" + phone + "'")));
+			Assert.Single(Ok(table));
+			Assert.Equal("ParsingError", (string)JObject.Parse(Screen(sid, "Controls/TableView?fields=Name&objectName=Account&searchkeyword=x&criteria=" + Uri.EscapeDataString("Phone1 is not null")))["Code"]);
+		}
+
+		[Fact]
+		public void ReportRunsPrintsAndExportsToCsvAndXls()
+		{
+			string sid = Sid(SignIn()), phone = "R" + s_tag;
+			NewAccount(sid, "Report " + s_tag, phone);
+			string criteria = "{\"FilterLogic\":\"1\",\"Filters\":[{\"Field\":\"Phone1\",\"Operator\":{\"Value\":\"= '{0}'\"},\"Value\":\"" + phone + "\"}]}";
+			string id = (string)Ok(Post("data", "Create", sid, new { ObjType = "Report", Name = "Rep" + s_tag, Type = "Simple", ObjectName = new { ObjType = "ObjectDef", Name = "Account" }, DisplayFields = "Name,Phone1", Criteria = criteria }))["Id"];
+			string html = (string)Ok(JObject.Parse(Web.Body(Web.Send(HttpMethod.Post, "Controls/ReportView", sid, Web.Form("Type", "Simple", "ObjectName.Name", "Account", "DisplayFields", "Name,Phone1", "Criteria", criteria), Admin))));
+			Assert.Contains(">Report " + s_tag + "</td>", html);
+			Assert.Contains("<h1>Rep" + s_tag + "</h1>", Screen(sid, "Controls/PrintView?Id=" + id));
+			HttpResponseMessage csv = Web.Send(HttpMethod.Get, "Controls/Export?format=csv&exportallpages=true&Id=" + id, sid, null, Admin);
+			string[] lines = Encoding.Unicode.GetString(csv.Content.ReadAsByteArrayAsync().Result).TrimStart('\uFEFF').Split(new[] { "\r\n" }, StringSplitOptions.None);
+			Assert.Equal(new[] { "\"Name\",\"Phone1\"", "\"Report " + s_tag + "\",\"" + phone + "\"" }, lines.Take(2));
+			Assert.Contains(">Report " + s_tag + "</td>", Encoding.Unicode.GetString(Web.Send(HttpMethod.Get, "Controls/Export?format=xls&exportallpages=true&Id=" + id, sid, null, Admin).Content.ReadAsByteArrayAsync().Result));
+			Assert.False((bool)JObject.Parse(Web.Body(Web.Send(HttpMethod.Post, "Controls/ReportView", sid, Web.Form("Type", "Simple", "ObjectName.Name", "Nope" + s_tag, "DisplayFields", "Name"), Admin)))["Success"]);
+		}
+
+		[Fact]
+		public void MatrixReportGroupsRowsByColumns()
+		{
+			string sid = Sid(SignIn()), phone = "M" + s_tag;
+			NewAccount(sid, "Matrix A " + s_tag, phone);
+			NewAccount(sid, "Matrix B " + s_tag, phone);
+			string criteria = "{\"FilterLogic\":\"1\",\"Filters\":[{\"Field\":\"Phone1\",\"Operator\":{\"Value\":\"= '{0}'\"},\"Value\":\"" + phone + "\"}]}";
+			string html = (string)Ok(JObject.Parse(Web.Body(Web.Send(HttpMethod.Post, "Controls/ReportView", sid, Web.Form("Type", "Matrix", "ObjectName.Name", "Account", "DisplayFields", "Name", "Criteria", criteria,
+				"Columns", "[{\"Field\":\"Phone1\",\"FieldLabel\":\"Phone\"}]", "Rows", "[{\"Field\":\"Name\",\"FieldLabel\":\"Name\"}]"), Admin))));
+			Assert.Contains("<td colspan=\"0\">" + phone + "</td>", html);
+			Assert.Contains("Matrix A " + s_tag, html);
+			Assert.Contains("Matrix B " + s_tag, html);
+		}
+
+		const string Members = "\n public override Error TestGetModel() { return GetModel(); }\n public override Error GetSampleModel() { return GetModel(); }";
+
+		// ClassManager compiles the class and runs its test model; only then is it stored.
+		[Fact]
+		public void ClassSaveStoresTheClassOnlyWhenItsTestModelAnswers()
+		{
+			string sid = Sid(SignIn());
+			Ok(Post("class", "Save", sid, new { ObjType = "Class", Name = "Store" + s_tag, Type = "Controller", SourceCode = "public override Error GetModel() { return Error.SuccessWithData(new JsonObject()); }" + Members }));
+			Assert.Equal(1L, Convert.ToInt64(Scalar("Select count(*) From Class Where Name = 'Store" + s_tag + "'")));
+			Assert.Equal("Failed " + s_tag, (string)Post("class", "Save", sid, new { ObjType = "Class", Name = "Fail" + s_tag, Type = "Controller", SourceCode = "public override Error GetModel() { return new Error(ErrorCode.Exception, \"Failed " + s_tag + "\"); }" + Members })["ErrorMessage"]);
+			Assert.Equal(0L, Convert.ToInt64(Scalar("Select count(*) From Class Where Name = 'Fail" + s_tag + "'")));
+		}
+
+		// The page is compiled against the class's sample model when saved and rendered with the
+		// class's running model.
+		[Fact]
+		public void PageSaveStoresAPageThatRendersItsClassModel()
+		{
+			string sid = Sid(SignIn());
+			JToken cls = Ok(Post("class", "Save", sid, new { ObjType = "Class", Name = "Greet" + s_tag, Type = "Controller", SourceCode = "public override Error GetModel() { var o = new JsonObject(); o[\"Greeting\"] = \"Hello from \" + Constants.OrgId; return Error.SuccessWithData(o); }" + Members }));
+			var classRef = new { ObjType = "Class", Id = (string)cls["Id"], Name = (string)cls["Name"] };
+			Ok(Post("page", "Save", sid, new { ObjType = "Page", Name = "greet" + s_tag, Class = classRef, SourceCode = "<p>@Model[\"Greeting\"]</p>" }));
+			Assert.Equal("<p>Hello from " + OrgId + "</p>", Screen(sid, "page/greet" + s_tag));
+			Assert.Equal("Complilation", (string)Post("page", "Save", sid, new { ObjType = "Page", Name = "broken" + s_tag, Class = classRef, SourceCode = "<p>@Model.Nope</p>" })["Code"]);
+		}
+
+		static JToken Upload(string sid, byte[] body, params string[] headers)
+		{
+			var content = new ByteArrayContent(body);
+			content.Headers.ContentType = new System.Net.Http.Headers.MediaTypeHeaderValue("application/octet-stream");
+			var request = new HttpRequestMessage(HttpMethod.Post, Url + "api/file") { Content = content };
+			request.Headers.Add("Cookie", "sid=" + sid);
+			request.Headers.Add("action", "Save");
+			for (int i = 0; i < headers.Length; i += 2)
+				request.Headers.Add(headers[i], headers[i + 1]);
+			return JObject.Parse(Web.Body(new HttpClient().SendAsync(request).Result));
+		}
+
+		[Fact]
+		public void FileUploadsANewVersionAndDownloadsEachByteForByte()
+		{
+			string sid = Sid(SignIn());
+			var random = new Random();
+			byte[] first = new byte[3000], second = new byte[2000];
+			random.NextBytes(first);
+			random.NextBytes(second);
+			string id = (string)Ok(Upload(sid, first, "Name", "f" + s_tag + ".bin", "Storage", "LocalDatabase"))["File"]["Id"];
+			Assert.Equal(2, (int)Ok(Upload(sid, second, "Name", "f" + s_tag + ".bin", "Storage", "LocalDatabase", "Id", id, "NewVersion", "true"))["Version"]);
+			Func<string, byte[]> download = query => Web.Send(HttpMethod.Get, "api/file?Id=" + id + query, sid).Content.ReadAsByteArrayAsync().Result;
+			Assert.Equal(first, download("&Version=1"));
+			Assert.Equal(second, download("&Version=2"));
+			Assert.Equal(second, download(""));
+			Assert.False((bool)Upload(sid, first, "Name", "f" + s_tag + ".bin")["Success"]);
+		}
+
+		static JObject Signature(string sid, object request) => JObject.Parse(Web.Body(Web.Send(HttpMethod.Get, "api/attachments/GetSignature?strRequest=" + Uri.EscapeDataString(JObject.FromObject(request).ToString()), sid)));
+
+		// Runs a signed request as given (HttpWebRequest keeps the signed Content-Type as written).
+		static HttpStatusCode Run(JObject signature, string contentType = null, string body = null)
+		{
+			var request = (HttpWebRequest)WebRequest.Create((string)signature["HttpUrl"]);
+			request.Method = (string)signature["HttpMethod"];
+			foreach (JToken header in signature["HttpHeaders"])
+				request.Headers.Add((string)header["Name"], (string)header["Value"]);
+			if (body != null)
+			{
+				request.ContentType = contentType;
+				byte[] bytes = Encoding.UTF8.GetBytes(body);
+				using (Stream stream = request.GetRequestStream())
+					stream.Write(bytes, 0, bytes.Length);
+			}
+			try
+			{
+				using (var response = (HttpWebResponse)request.GetResponse())
+					return response.StatusCode;
+			}
+			catch (WebException e) when (e.Response != null)
+			{
+				return ((HttpWebResponse)e.Response).StatusCode;
+			}
+		}
+
+		static void SaveStorage(string sid, object settings)
+		{
+			var content = new StringContent(JObject.FromObject(settings).ToString(), Encoding.UTF8, "application/json");
+			Assert.True((bool)JObject.Parse(Web.Body(Web.Send(HttpMethod.Post, "api/settings/SaveStorageSettings", sid, content)))["Success"]);
+		}
+
+		// Storage settings are saved and read back; GetSignature signs for the local s3rver (its
+		// signed delete is run), for Azurite (the test upload first sets CORS there, then its
+		// signed upload is run) and for an AttachmentsExpert service (HMAC-SHA512).
+		[Fact]
+		public void SettingsAndGetSignatureSignForS3AzureAndAttachmentsExpert()
+		{
+			string sid = Sid(SignIn()), s3 = "s3" + s_tag, azure = "az" + s_tag, expert = "ae" + s_tag;
+			SaveStorage(sid, new { Name = s3, Type = "AmazonS3", BaseFolder = "landevo", Username = "S3RVER", Password = "S3RVER", Class = "STANDARD" });
+			SaveStorage(sid, new { Name = azure, Type = "AzureBlob", BaseFolder = "landevo", Username = "devstoreaccount1", Server = "http://{!account-name}.blob.localhost:10000/",
+				Password = "Eby8vdM02xNOcqFlqUwJPLlmEtlCDXJ1OUzFT50uSRZ6IFsuFq2UVErCz4I6tq/K1SZFPTOtr/KBHBeksoGMGw==" }); // Azurite's published development key
+			SaveStorage(sid, new { Name = expert, Type = "LocalDisk", BaseFolder = "files", ServiceUrl = "https://files.example/" });
+			Assert.Contains(s3, JArray.Parse(Web.Body(Web.Send(HttpMethod.Get, "api/settings/GetStorageSettingsNames", sid))).Select(n => (string)n));
+			JObject stored = JObject.Parse(Web.Body(Web.Send(HttpMethod.Get, "api/settings/GetStorageSettings?strProfile=" + s3, sid)));
+			Assert.Equal("landevo", (string)stored["BaseFolder"]);
+			Assert.Null((string)stored["Password"]);
+
+			Assert.Equal(HttpStatusCode.OK, new HttpClient().PutAsync("http://127.0.0.1:4568/landevo/test.txt", new StringContent("to delete")).Result.StatusCode);
+			JObject delete = Signature(sid, new { Action = "deletetest", ProfileName = s3, StorageType = "AmazonS3", BaseFolder = "landevo", AccessKey = "S3RVER", SecretKey = "S3RVER", File = "test.txt" });
+			Assert.Equal(HttpStatusCode.NoContent, Run(delete));
+			Assert.Equal(HttpStatusCode.NotFound, new HttpClient().GetAsync("http://127.0.0.1:4568/landevo/test.txt").Result.StatusCode);
+
+			JObject upload = Signature(sid, new { Action = "testupload", ProfileName = azure, StorageType = "AzureBlob", File = "test" + s_tag + ".txt" });
+			Assert.True((bool)upload["Success"], upload.ToString());
+			Assert.Equal(HttpStatusCode.Created, Run(upload, "text/plain;charset=UTF-8", (string)upload["HttpBody"]));
+
+			JObject signed = Signature(sid, new { Action = "testupload", ProfileName = expert, StorageType = "LocalDisk", File = "test.txt" });
+			Assert.Equal("https://files.example/api/v1/" + OrgId + "/" + expert + "/?file=test.txt&test=true", (string)signed["HttpUrl"]);
+			Assert.StartsWith("PUT\n/api/v1/" + OrgId + "/" + expert + "/?file=test.txt&test=true", (string)signed["Request"]);
+			Assert.Equal(64, Convert.FromBase64String(((string)signed["Sign"]).Substring(3)).Length);
+
+			Assert.False((bool)Signature(sid, new { Action = "testupload", ProfileName = "none" + s_tag, StorageType = "AmazonS3", File = "test.txt" })["Success"]);
+		}
+
+		// The outbound-message worker claims due messages (a MariaDB form of the batch claim),
+		// sends each to the SMTP sink and marks it Sent; a message it can't send is marked Failed.
+		[Fact]
+		public void MessageManagerSendsQueuedMailToTheSinkAndFailsABadAddress()
+		{
+			string sid = Sid(SignIn()), to = "out" + s_tag + "@i21.example";
+			DateTime dtQueued = DateTime.Now.AddSeconds(-2);
+			string sent = (string)Ok(Post("data", "Create", sid, new { ObjType = "OutboundMessage", Name = "Out " + s_tag, Type = "Email", Status = "Pending", To = to, Subject = "Queued " + s_tag, PlainTextBody = "plain", HtmlBody = "<p>html</p>" }))["Id"];
+			string bad = (string)Ok(Post("data", "Create", sid, new { ObjType = "OutboundMessage", Name = "Bad " + s_tag, Type = "Email", Status = "Pending", To = "not an address", Subject = "Bad " + s_tag, PlainTextBody = "plain", HtmlBody = "<p>html</p>" }))["Id"];
+			for (int i = 0; i < 90 && (string)Scalar("Select Status From OutboundMessage Where Id = '" + bad + "'") == "Pending"; i++)
+				Thread.Sleep(1000);
+			Assert.Equal("Sent", (string)Scalar("Select Status From OutboundMessage Where Id = '" + sent + "'"));
+			Assert.Contains(Admin003.AdminPagesTests.MailFolder(), f => File.GetLastWriteTime(f) >= dtQueued && File.ReadAllText(f).Contains("Subject: Queued " + s_tag));
+			Assert.Equal("Failed", (string)Scalar("Select Status From OutboundMessage Where Id = '" + bad + "'"));
+		}
+	}
+}
