@@ -1370,6 +1370,16 @@ namespace Landevo.Platform
                         }
                     }
 
+                    // The workflows (event handlers) of the object run on the inserted records.
+                    if (!bIsSystemCall)
+                    {
+                        error = EventHandlerManager.FireEventHandlerAction(command, userLoggedIn, DatabaseAction.Create, insertItems);
+                        if (!error.Success)
+                        {
+                            return error;
+                        }
+                    }
+
                     //Create has the same source of final data and success as errorFinal so no need to set it.
                     errorFinal.Data = insertItems;
                 }
@@ -1693,6 +1703,16 @@ namespace Landevo.Platform
                 if (!finalError.Success)
                 {
                     return finalError;
+                }
+
+                // The workflows (event handlers) of the object run on the updated records.
+                if (!bIsSystemCall)
+                {
+                    finalError = EventHandlerManager.FireEventHandlerAction(command, userLoggedIn, DatabaseAction.Update, updateItems);
+                    if (!finalError.Success)
+                    {
+                        return finalError;
+                    }
                 }
 
                 return Error.SuccessWithData(updateItems);

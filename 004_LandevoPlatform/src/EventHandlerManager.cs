@@ -389,6 +389,8 @@ namespace Landevo.Platform
 
 					foreach (string strField in dictFieldData.Keys)
 						queryGenerator.AddField(recordData[strField], strField);
+					// The update is of this record only.
+					queryGenerator.AddWhereCriteria(new Criteria("Id", Operator.Equals, queryGenerator.GetStringValue(recordData.Id)));
 
 					selectQuery = queryGenerator.GenerateUpdateQuery();
 
