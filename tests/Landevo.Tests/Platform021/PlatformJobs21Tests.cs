@@ -225,5 +225,63 @@ namespace Landevo.Tests.Platform021
 			Assert.Contains(Admin003.AdminPagesTests.MailFolder(), f => File.GetLastWriteTime(f) >= dtQueued && File.ReadAllText(f).Contains("Subject: Queued " + s_tag));
 			Assert.Equal("Failed", (string)Scalar("Select Status From OutboundMessage Where Id = '" + bad + "'"));
 		}
+
+		static string Q(string sid) => Uri.EscapeDataString(sid);
+
+		// An event handler on Account whose condition matches the records of one phone number,
+		// with one scheduler (Immediate, or an expression giving the time).
+		static string NewWorkflow(string sid, string action, string phone, string scheduleOn)
+		{
+			string handler = (string)Ok(Post("data", "Create", sid, new { ObjType = "EventHandler", Name = "wf" + phone, ObjectName = new { ObjType = "ObjectDef", Name = "Account" }, Action = action, IsActive = true, Condition = "CASE WHEN Phone1 = '" + phone + "' THEN 1 ELSE 0 END" }))["Id"];
+			return (string)Ok(Post("data", "Create", sid, new { ObjType = "EventHandlerScheduler", Name = "at" + phone, EventHandler = new { ObjType = "EventHandler", Id = handler }, ScheduleOn = scheduleOn }))["Id"];
+		}
+
+		static void UpdatesField(string sid, string scheduler, string field, string value)
+		{
+			string fieldId = (string)Ok(Get("api/data?sid=" + Q(sid) + "&query=" + Uri.EscapeDataString("Select Id, Name From FieldDef Where ObjectName = 'Account' And Name = '" + field + "'")))[0]["Id"];
+			Ok(Post("data", "Create", sid, new { ObjType = "EventHandlerUpdateField", Name = "uf" + scheduler, EventHandlerScheduler = new { ObjType = "EventHandlerScheduler", Id = scheduler }, Field = new { ObjType = "FieldDef", Id = fieldId, Name = field }, Value = value }));
+		}
+
+		static JToken Account(string sid, string id) => Ok(Get("api/data?sid=" + Q(sid) + "&query=" + Uri.EscapeDataString("Select Id, Name, Phone2 From Account Where Id = '" + id + "'")))[0];
+
+		// On insert, an Immediate rule updates a field, creates a record of another object and
+		// queues an email from a template, which the outbound worker sends to the sink.
+		[Fact]
+		public void WorkflowOnInsertUpdatesAFieldCreatesARecordAndSendsAnEmail()
+		{
+			string sid = Sid(SignIn()), phone = "wi" + s_tag, to = "wf" + s_tag + "@i21.example";
+			string scheduler = NewWorkflow(sid, "Create", phone, "Immediate");
+			var schedulerRef = new { ObjType = "EventHandlerScheduler", Id = scheduler };
+			UpdatesField(sid, scheduler, "Phone2", "'updated'");
+			Ok(Post("data", "Create", sid, new { ObjType = "EventHandlerCreateRecord", Name = "cr" + s_tag, EventHandlerScheduler = schedulerRef, ObjectName = new { ObjType = "ObjectDef", Name = "Folder" }, Fields = "[{\"Field\":\"Name\",\"Value\":\"CONCAT('Folder of ', Name)\"}]" }));
+			string template = (string)Ok(Post("data", "Create", sid, new { ObjType = "EmailTemplate", Name = "tpl" + s_tag, Subject = "Welcome {!Name}", PlainTextBody = "Hello {!Name}", HTMLBody = "<p>Hello {!Name}</p>" }))["Id"];
+			Ok(Post("data", "Create", sid, new { ObjType = "EventHandlerSendEmail", Name = "se" + s_tag, EventHandlerScheduler = schedulerRef, To = "[{\"EmailType\":\"Email\",\"Email\":\"" + to + "\"}]", Template = new { ObjType = "EmailTemplate", Id = template } }));
+			DateTime dtCreated = DateTime.Now.AddSeconds(-2);
+
+			string id = NewAccount(sid, "Wf " + s_tag, phone);
+			Assert.Equal("updated", (string)Account(sid, id)["Phone2"]);
+			Assert.Equal(1L, Convert.ToInt64(Scalar("Select count(*) From Folder Where Name = 'Folder of Wf " + s_tag + "'")));
+			Assert.Equal("Welcome Wf " + s_tag, (string)Scalar("Select Subject From OutboundMessage Where RecordId = '" + id + "'"));
+			for (int i = 0; i < 90 && (string)Scalar("Select Status From OutboundMessage Where RecordId = '" + id + "'") == "Pending"; i++)
+				Thread.Sleep(1000);
+			Assert.Contains(Admin003.AdminPagesTests.MailFolder(), f => File.GetLastWriteTime(f) >= dtCreated && File.ReadAllText(f).Contains("To: " + to));
+			Assert.Null((string)Account(sid, NewAccount(sid, "Other " + s_tag, "no" + s_tag))["Phone2"]);
+		}
+
+		// A rule with a time (here the record's CreatedOn, already past) queues a job that the
+		// event-handler worker claims (the MariaDB form of its batch claim) and runs.
+		[Fact]
+		public void TimedWorkflowOnUpdateRunsFromTheScheduler()
+		{
+			string sid = Sid(SignIn()), phone = "wt" + s_tag;
+			UpdatesField(sid, NewWorkflow(sid, "EveryCreateOrUpdate", phone, "CreatedOn"), "Phone2", "'timed'");
+			string id = NewAccount(sid, "Timed " + s_tag, "x" + s_tag);
+			Ok(Post("data", "Update", sid, new { ObjType = "Account", Id = id, Phone1 = phone }));
+			Assert.Equal("Pending", (string)Scalar("Select Status From EventHandlerActionJobs Where RecordId = '" + id + "'"));
+			for (int i = 0; i < 90 && (string)Account(sid, id)["Phone2"] != "timed"; i++)
+				Thread.Sleep(1000);
+			Assert.Equal("timed", (string)Account(sid, id)["Phone2"]);
+			Assert.Equal("Success", (string)Scalar("Select Status From EventHandlerActionJobs Where RecordId = '" + id + "'"));
+		}
 	}
 }
