@@ -1287,6 +1287,9 @@ namespace Landevo.Platform
                     {
                         command.CommandText = arrInsertQueries[i];
                         command.ExecuteNonQuery();
+                        // ODBC binds by position: the statement's binary values go once it has run.
+                        if (Data.DBConType == DatabaseType.Odbc)
+                            command.ClearParameters();
                         arrErrors[i] = Error.SuccessWithData(insertItems[i]);
                         insertItems[i].IsCreated = true;
                     }
@@ -1602,6 +1605,9 @@ namespace Landevo.Platform
                         command.CommandText = strUpdateQuery;
 
                         command.ExecuteNonQuery();
+                        // ODBC binds by position: the statement's binary values go once it has run.
+                        if (Data.DBConType == DatabaseType.Odbc)
+                            command.ClearParameters();
                         copyInst.IsCreated = false;
                     }
                     catch (System.Data.SqlClient.SqlException ex)
