@@ -683,7 +683,8 @@ namespace Landevo.Platform
                 {
                     try
                     {
-                        error["TotalRecords"] = command.ExecuteScalar(strCountQuery);
+                        // An int, as SQL Server's count gives it (MariaDB's is a bigint).
+                        error["TotalRecords"] = Convert.ToInt32(command.ExecuteScalar(strCountQuery));
                     }
                     catch (Exception ex)
                     {
@@ -1037,6 +1038,10 @@ namespace Landevo.Platform
                     {
                         if (objValue is byte[])
                         {
+                            // ODBC binds by position: the marker there is '?', bound in the order the parameters are added.
+                            if (Data.DBConType == DatabaseType.Odbc)
+                                queryGen.AddField("?", field.Name, true);
+                            else
                             queryGen.AddField("@" + field.Name + "_" + iRecordIndex, field.Name, true);
                             command.AddParameter("@" + field.Name + "_" + iRecordIndex, objValue);
                         }
@@ -1282,6 +1287,9 @@ namespace Landevo.Platform
                     {
                         command.CommandText = arrInsertQueries[i];
                         command.ExecuteNonQuery();
+                        // ODBC binds by position: the statement's binary values go once it has run.
+                        if (Data.DBConType == DatabaseType.Odbc)
+                            command.ClearParameters();
                         arrErrors[i] = Error.SuccessWithData(insertItems[i]);
                         insertItems[i].IsCreated = true;
                     }
@@ -1362,6 +1370,16 @@ namespace Landevo.Platform
                         if (!errorFinal.Success)
                         {
                             return errorFinal;
+                        }
+                    }
+
+                    // The workflows (event handlers) of the object run on the inserted records.
+                    if (!bIsSystemCall)
+                    {
+                        error = EventHandlerManager.FireEventHandlerAction(command, userLoggedIn, DatabaseAction.Create, insertItems);
+                        if (!error.Success)
+                        {
+                            return error;
                         }
                     }
 
@@ -1587,6 +1605,9 @@ namespace Landevo.Platform
                         command.CommandText = strUpdateQuery;
 
                         command.ExecuteNonQuery();
+                        // ODBC binds by position: the statement's binary values go once it has run.
+                        if (Data.DBConType == DatabaseType.Odbc)
+                            command.ClearParameters();
                         copyInst.IsCreated = false;
                     }
                     catch (System.Data.SqlClient.SqlException ex)
@@ -1688,6 +1709,16 @@ namespace Landevo.Platform
                 if (!finalError.Success)
                 {
                     return finalError;
+                }
+
+                // The workflows (event handlers) of the object run on the updated records.
+                if (!bIsSystemCall)
+                {
+                    finalError = EventHandlerManager.FireEventHandlerAction(command, userLoggedIn, DatabaseAction.Update, updateItems);
+                    if (!finalError.Success)
+                    {
+                        return finalError;
+                    }
                 }
 
                 return Error.SuccessWithData(updateItems);
