@@ -219,7 +219,8 @@ namespace Landevo.Tests.Platform021
 			DateTime dtQueued = DateTime.Now.AddSeconds(-2);
 			string sent = (string)Ok(Post("data", "Create", sid, new { ObjType = "OutboundMessage", Name = "Out " + s_tag, Type = "Email", Status = "Pending", To = to, Subject = "Queued " + s_tag, PlainTextBody = "plain", HtmlBody = "<p>html</p>" }))["Id"];
 			string bad = (string)Ok(Post("data", "Create", sid, new { ObjType = "OutboundMessage", Name = "Bad " + s_tag, Type = "Email", Status = "Pending", To = "not an address", Subject = "Bad " + s_tag, PlainTextBody = "plain", HtmlBody = "<p>html</p>" }))["Id"];
-			for (int i = 0; i < 90 && (string)Scalar("Select Status From OutboundMessage Where Id = '" + bad + "'") == "Pending"; i++)
+			Func<string, string> status = id => (string)Scalar("Select Status From OutboundMessage Where Id = '" + id + "'");
+			for (int i = 0; i < 90 && (status(sent) != "Sent" || status(bad) != "Failed"); i++)
 				Thread.Sleep(1000);
 			Assert.Equal("Sent", (string)Scalar("Select Status From OutboundMessage Where Id = '" + sent + "'"));
 			Assert.Contains(Admin003.AdminPagesTests.MailFolder(), f => File.GetLastWriteTime(f) >= dtQueued && File.ReadAllText(f).Contains("Subject: Queued " + s_tag));
@@ -282,6 +283,31 @@ namespace Landevo.Tests.Platform021
 				Thread.Sleep(1000);
 			Assert.Equal("timed", (string)Account(sid, id)["Phone2"]);
 			Assert.Equal("Success", (string)Scalar("Select Status From EventHandlerActionJobs Where RecordId = '" + id + "'"));
+		}
+
+		// The mapping is an ImportLog record's Mappings (a JsonObject of CSV column to field); the
+		// rows are imported in the background and the log completes with an output file.
+		[Fact]
+		public void ImportCreatesARecordForEachCsvRow()
+		{
+			string sid = Sid(SignIn());
+			string mappings = "{\"$type\":\"Landevo.Platform.Objects.JsonObject, Landevo.Platform\",\"Company\":\"Name\",\"Tel\":\"Phone1\"}";
+			string mapping = (string)Ok(Post("data", "Create", sid, new { ObjType = "ImportLog", Name = "map" + s_tag, Object = "Account", Mappings = mappings }))["Id"];
+			Func<string, string, JToken> import = (mappingId, csv) =>
+			{
+				var request = new HttpRequestMessage(HttpMethod.Post, Url + "api/import") { Content = new StringContent(csv, Encoding.UTF8, "text/csv") };
+				request.Headers.Add("Cookie", "sid=" + sid);
+				request.Headers.Add("action", "Save");
+				request.Headers.Add("objectName", "Account");
+				request.Headers.Add("mappingId", mappingId);
+				return JObject.Parse(Web.Body(new HttpClient().SendAsync(request).Result));
+			};
+			string log = (string)Ok(import(mapping, "Company,Tel\r\nImport A " + s_tag + ",I" + s_tag + "\r\nImport B " + s_tag + ",I" + s_tag + "\r\n"))["Id"];
+			for (int i = 0; i < 30 && (string)Scalar("Select Status From ImportLog Where Id = '" + log + "'") == "In Progress"; i++)
+				Thread.Sleep(1000);
+			Assert.Equal("Completed", (string)Scalar("Select Status From ImportLog Where Id = '" + log + "'"));
+			Assert.Equal(new[] { "Import A " + s_tag, "Import B " + s_tag }, Ok(Get("api/data?sid=" + Q(sid) + "&query=" + Uri.EscapeDataString("Select Name From Account Where Phone1 = 'I" + s_tag + "'"))).Select(r => (string)r["Name"]).OrderBy(n => n));
+			Assert.False((bool)import(mapping.Substring(0, 4) + "zzzzzzzzzzzzzz", "Company\r\nX\r\n")["Success"]);
 		}
 	}
 }
