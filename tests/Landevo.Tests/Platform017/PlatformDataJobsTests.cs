@@ -54,9 +54,13 @@ namespace Landevo.Tests.Platform017
 			Ok(Post("identity", "ChangePassword", sidUser, new { oldpassword = "Cy#" + s_tag, change.newpassword, change.SecurityQuestion, change.SecurityAnswer }));
 			Sid(SignIn(user, "Cy2#" + s_tag));
 
+			// The reset mail's link sets a new password.
 			DateTime dtSent = DateTime.Now.AddSeconds(-2);
 			Ok(Post("identity", "ResetUserPassword", sid, new { userid = userId }));
-			Assert.Contains(Admin003.AdminPagesTests.MailFolder(), f => File.GetLastWriteTime(f) >= dtSent && File.ReadAllText(f).Contains("To: " + user));
+			string mail = Admin003.AdminPagesTests.MailFolder().Where(f => File.GetLastWriteTime(f) >= dtSent).Select(File.ReadAllText).Single(m => m.Contains("To: " + user) && m.Contains("Subject: Reset Password"));
+			string link = System.Text.RegularExpressions.Regex.Match(mail, "SetPassword\\?sid=([^&\"]+)").Groups[1].Value;
+			Ok(Post("identity", "SetPassword", null, new { sid = Uri.UnescapeDataString(link), username = user, newpassword = "Cy3#" + s_tag, SecurityQuestion = "Pet?", SecurityAnswer = "Rex" }));
+			Sid(SignIn(user, "Cy3#" + s_tag));
 		}
 
 		// Create, Update, Save, Delete, Undelete and Erase of one record, checked through Query.
@@ -89,6 +93,21 @@ namespace Landevo.Tests.Platform017
 			Assert.Single(Ok(Get("api/data?sid=" + Q(sid) + "&query=" + Uri.EscapeDataString("Select Id, Name From Account Where Name = 'Find " + s_tag + "'"))));
 			Assert.Equal("Find " + s_tag, (string)Ok(Get("api/data?sid=" + Q(sid) + "&search=Name&object=Account&keyword=" + Uri.EscapeDataString("Find " + s_tag)))[0]["Name"]);
 			Assert.Equal("ParsingError", (string)Get("api/data?sid=" + Q(sid) + "&query=" + Uri.EscapeDataString("Select Id, Nope From Account"))["Code"]);
+		}
+
+		// A batch keeps its good records unless AllOrNone is set.
+		[Fact]
+		public void DataBatchKeepsTheGoodRecordsUnlessAllOrNone()
+		{
+			string sid = Sid(SignIn());
+			foreach (bool allOrNone in new[] { false, true })
+			{
+				string name = "Batch " + allOrNone + " " + s_tag;
+				JToken result = Post("data", "Create", sid, new object[] { new { ObjType = "Account", Name = name }, new { ObjType = "Account", Name = name + " bad", Nope = 1 } }, new { AllOrNone = allOrNone });
+				Assert.Equal(new[] { "Success", "NonDatabaseFieldProvided" }, result["Data"].Select(e => (string)e["Code"]));
+				string query = "Select Id From Account Where Name = '" + name + "'";
+				Assert.Equal(allOrNone ? 0 : 1, Ok(Get("api/data?sid=" + Q(sid) + "&query=" + Uri.EscapeDataString(query))).Count());
+			}
 		}
 
 		[Fact]
