@@ -1038,10 +1038,6 @@ namespace Landevo.Platform
                     {
                         if (objValue is byte[])
                         {
-                            // ODBC binds by position: the marker there is '?', bound in the order the parameters are added.
-                            if (Data.DBConType == DatabaseType.Odbc)
-                                queryGen.AddField("?", field.Name, true);
-                            else
                             queryGen.AddField("@" + field.Name + "_" + iRecordIndex, field.Name, true);
                             command.AddParameter("@" + field.Name + "_" + iRecordIndex, objValue);
                         }
