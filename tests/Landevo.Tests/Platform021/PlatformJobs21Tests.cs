@@ -309,5 +309,18 @@ namespace Landevo.Tests.Platform021
 			Assert.Equal(new[] { "Import A " + s_tag, "Import B " + s_tag }, Ok(Get("api/data?sid=" + Q(sid) + "&query=" + Uri.EscapeDataString("Select Name From Account Where Phone1 = 'I" + s_tag + "'"))).Select(r => (string)r["Name"]).OrderBy(n => n));
 			Assert.False((bool)import(mapping.Substring(0, 4) + "zzzzzzzzzzzzzz", "Company\r\nX\r\n")["Success"]);
 		}
+
+		// Attachment records of a parent record, and the storage types of the saved profiles.
+		[Fact]
+		public void AttachmentsListsTheRecordsOfAParentAndTheStorageTypes()
+		{
+			string sid = Sid(SignIn()), account = NewAccount(sid, "Attach " + s_tag, "A" + s_tag);
+			Ok(Post("data", "Create", sid, new { ObjType = "Attachment", Name = "doc" + s_tag + ".txt", Account = new { ObjType = "Account", Id = account }, File = "docs/doc" + s_tag + ".txt", StorageProfile = "Default", Size = "1 KB", Bytes = 1024, LatestVersion = 1, Status = "Completed" }));
+			Func<object, HttpResponseMessage> list = options => Web.Send(HttpMethod.Get, "api/attachments/GetAttachments?strOptions=" + Uri.EscapeDataString(JObject.FromObject(options).ToString()), sid);
+			JArray attachments = JArray.Parse(Web.Body(list(new JObject { ["$type"] = "Landevo.Platform.Objects.JsonObject, Landevo.Platform", ["Fields"] = "Id, Name", ["ParentField"] = "Account", ["ParentId"] = account })));
+			Assert.Equal("docs/doc" + s_tag + ".txt", (string)attachments.Single()["File"]);
+			Assert.Equal(HttpStatusCode.InternalServerError, list(new JObject { ["$type"] = "Landevo.Platform.Objects.JsonObject, Landevo.Platform", ["ParentField"] = "Account" }).StatusCode);
+			Assert.Equal("amazons3", (string)JObject.Parse(JToken.Parse(Web.Body(Web.Send(HttpMethod.Get, "api/attachments/GetStorageTypes", sid))).ToObject<string>())["default"]);
+		}
 	}
 }

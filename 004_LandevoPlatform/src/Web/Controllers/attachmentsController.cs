@@ -232,7 +232,8 @@ namespace Landevo.Platform.Web.Controllers
                 throw new Exception(Err.DebugMessage);
             }
 
-            Dictionary<string, StorageSettings> storageProfiles = Err.Data as Dictionary<string, StorageSettings> ;
+            // The settings come keyed by name as DatabaseObjects, as GetStorageSettingsNames reads them.
+            Dictionary<string, DatabaseObject> storageProfiles = Err.Data as Dictionary<string, DatabaseObject> ;
 
             foreach (StorageSettings storageProfile in storageProfiles.Values.ToArray() )
             {
