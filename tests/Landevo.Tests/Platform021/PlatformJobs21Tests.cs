@@ -322,5 +322,18 @@ namespace Landevo.Tests.Platform021
 			Assert.Equal(HttpStatusCode.InternalServerError, list(new JObject { ["$type"] = "Landevo.Platform.Objects.JsonObject, Landevo.Platform", ["ParentField"] = "Account" }).StatusCode);
 			Assert.Equal("amazons3", (string)JObject.Parse(JToken.Parse(Web.Body(Web.Send(HttpMethod.Get, "api/attachments/GetStorageTypes", sid))).ToObject<string>())["default"]);
 		}
+
+		// A formula field is read through QueryMapper2's conversion of the formula (CAST on MariaDB);
+		// one without a formula is refused when queried.
+		[Fact]
+		public void FormulaFieldIsComputedInAQueryAndOneWithoutFormulaIsRefused()
+		{
+			string sid = Sid(SignIn()), field = "Answer" + s_tag;
+			Ok(Post("fielddef", "Create", sid, new { ObjType = "FieldDef", Name = field, Label = "Answer", ObjectName = new { ObjType = "ObjectDef", Name = "Account" }, DisplayAs = "FormulaNumeric", Formula = "6 * 7", Length = 18, Scale = 0 }));
+			string id = NewAccount(sid, "Formula " + s_tag, "F" + s_tag);
+			Assert.Equal(42m, (decimal)Ok(Get("api/data?sid=" + Q(sid) + "&query=" + Uri.EscapeDataString("Select Name, " + field + " From Account Where Id = '" + id + "'")))[0][field]);
+			Ok(Post("fielddef", "Create", sid, new { ObjType = "FieldDef", Name = "No" + field, Label = "No", ObjectName = new { ObjType = "ObjectDef", Name = "Account" }, DisplayAs = "FormulaNumeric", Length = 18, Scale = 0 }));
+			Assert.Equal("MissingRequiredFields", (string)Get("api/data?sid=" + Q(sid) + "&query=" + Uri.EscapeDataString("Select Name, No" + field + " From Account Where Id = '" + id + "'"))["Code"]);
+		}
 	}
 }
