@@ -219,7 +219,8 @@ namespace Landevo.Tests.Platform021
 			DateTime dtQueued = DateTime.Now.AddSeconds(-2);
 			string sent = (string)Ok(Post("data", "Create", sid, new { ObjType = "OutboundMessage", Name = "Out " + s_tag, Type = "Email", Status = "Pending", To = to, Subject = "Queued " + s_tag, PlainTextBody = "plain", HtmlBody = "<p>html</p>" }))["Id"];
 			string bad = (string)Ok(Post("data", "Create", sid, new { ObjType = "OutboundMessage", Name = "Bad " + s_tag, Type = "Email", Status = "Pending", To = "not an address", Subject = "Bad " + s_tag, PlainTextBody = "plain", HtmlBody = "<p>html</p>" }))["Id"];
-			for (int i = 0; i < 90 && (string)Scalar("Select Status From OutboundMessage Where Id = '" + bad + "'") == "Pending"; i++)
+			Func<string, string> status = id => (string)Scalar("Select Status From OutboundMessage Where Id = '" + id + "'");
+			for (int i = 0; i < 90 && (status(sent) != "Sent" || status(bad) != "Failed"); i++)
 				Thread.Sleep(1000);
 			Assert.Equal("Sent", (string)Scalar("Select Status From OutboundMessage Where Id = '" + sent + "'"));
 			Assert.Contains(Admin003.AdminPagesTests.MailFolder(), f => File.GetLastWriteTime(f) >= dtQueued && File.ReadAllText(f).Contains("Subject: Queued " + s_tag));
@@ -282,6 +283,57 @@ namespace Landevo.Tests.Platform021
 				Thread.Sleep(1000);
 			Assert.Equal("timed", (string)Account(sid, id)["Phone2"]);
 			Assert.Equal("Success", (string)Scalar("Select Status From EventHandlerActionJobs Where RecordId = '" + id + "'"));
+		}
+
+		// The mapping is an ImportLog record's Mappings (a JsonObject of CSV column to field); the
+		// rows are imported in the background and the log completes with an output file.
+		[Fact]
+		public void ImportCreatesARecordForEachCsvRow()
+		{
+			string sid = Sid(SignIn());
+			string mappings = "{\"$type\":\"Landevo.Platform.Objects.JsonObject, Landevo.Platform\",\"Company\":\"Name\",\"Tel\":\"Phone1\"}";
+			string mapping = (string)Ok(Post("data", "Create", sid, new { ObjType = "ImportLog", Name = "map" + s_tag, Object = "Account", Mappings = mappings }))["Id"];
+			Func<string, string, JToken> import = (mappingId, csv) =>
+			{
+				var request = new HttpRequestMessage(HttpMethod.Post, Url + "api/import") { Content = new StringContent(csv, Encoding.UTF8, "text/csv") };
+				request.Headers.Add("Cookie", "sid=" + sid);
+				request.Headers.Add("action", "Save");
+				request.Headers.Add("objectName", "Account");
+				request.Headers.Add("mappingId", mappingId);
+				return JObject.Parse(Web.Body(new HttpClient().SendAsync(request).Result));
+			};
+			string log = (string)Ok(import(mapping, "Company,Tel\r\nImport A " + s_tag + ",I" + s_tag + "\r\nImport B " + s_tag + ",I" + s_tag + "\r\n"))["Id"];
+			for (int i = 0; i < 30 && (string)Scalar("Select Status From ImportLog Where Id = '" + log + "'") == "In Progress"; i++)
+				Thread.Sleep(1000);
+			Assert.Equal("Completed", (string)Scalar("Select Status From ImportLog Where Id = '" + log + "'"));
+			Assert.Equal(new[] { "Import A " + s_tag, "Import B " + s_tag }, Ok(Get("api/data?sid=" + Q(sid) + "&query=" + Uri.EscapeDataString("Select Name From Account Where Phone1 = 'I" + s_tag + "'"))).Select(r => (string)r["Name"]).OrderBy(n => n));
+			Assert.False((bool)import(mapping.Substring(0, 4) + "zzzzzzzzzzzzzz", "Company\r\nX\r\n")["Success"]);
+		}
+
+		// Attachment records of a parent record, and the storage types of the saved profiles.
+		[Fact]
+		public void AttachmentsListsTheRecordsOfAParentAndTheStorageTypes()
+		{
+			string sid = Sid(SignIn()), account = NewAccount(sid, "Attach " + s_tag, "A" + s_tag);
+			Ok(Post("data", "Create", sid, new { ObjType = "Attachment", Name = "doc" + s_tag + ".txt", Account = new { ObjType = "Account", Id = account }, File = "docs/doc" + s_tag + ".txt", StorageProfile = "Default", Size = "1 KB", Bytes = 1024, LatestVersion = 1, Status = "Completed" }));
+			Func<object, HttpResponseMessage> list = options => Web.Send(HttpMethod.Get, "api/attachments/GetAttachments?strOptions=" + Uri.EscapeDataString(JObject.FromObject(options).ToString()), sid);
+			JArray attachments = JArray.Parse(Web.Body(list(new JObject { ["$type"] = "Landevo.Platform.Objects.JsonObject, Landevo.Platform", ["Fields"] = "Id, Name", ["ParentField"] = "Account", ["ParentId"] = account })));
+			Assert.Equal("docs/doc" + s_tag + ".txt", (string)attachments.Single()["File"]);
+			Assert.Equal(HttpStatusCode.InternalServerError, list(new JObject { ["$type"] = "Landevo.Platform.Objects.JsonObject, Landevo.Platform", ["ParentField"] = "Account" }).StatusCode);
+			Assert.Equal("amazons3", (string)JObject.Parse(JToken.Parse(Web.Body(Web.Send(HttpMethod.Get, "api/attachments/GetStorageTypes", sid))).ToObject<string>())["default"]);
+		}
+
+		// A formula field is read through QueryMapper2's conversion of the formula (CAST on MariaDB);
+		// one without a formula is refused when queried.
+		[Fact]
+		public void FormulaFieldIsComputedInAQueryAndOneWithoutFormulaIsRefused()
+		{
+			string sid = Sid(SignIn()), field = "Answer" + s_tag;
+			Ok(Post("fielddef", "Create", sid, new { ObjType = "FieldDef", Name = field, Label = "Answer", ObjectName = new { ObjType = "ObjectDef", Name = "Account" }, DisplayAs = "FormulaNumeric", Formula = "6 * 7", Length = 18, Scale = 0 }));
+			string id = NewAccount(sid, "Formula " + s_tag, "F" + s_tag);
+			Assert.Equal(42m, (decimal)Ok(Get("api/data?sid=" + Q(sid) + "&query=" + Uri.EscapeDataString("Select Name, " + field + " From Account Where Id = '" + id + "'")))[0][field]);
+			Ok(Post("fielddef", "Create", sid, new { ObjType = "FieldDef", Name = "No" + field, Label = "No", ObjectName = new { ObjType = "ObjectDef", Name = "Account" }, DisplayAs = "FormulaNumeric", Length = 18, Scale = 0 }));
+			Assert.Equal("MissingRequiredFields", (string)Get("api/data?sid=" + Q(sid) + "&query=" + Uri.EscapeDataString("Select Name, No" + field + " From Account Where Id = '" + id + "'"))["Code"]);
 		}
 	}
 }
