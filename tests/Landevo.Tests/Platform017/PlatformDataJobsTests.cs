@@ -140,6 +140,7 @@ namespace Landevo.Tests.Platform017
 			JToken layout = Ok(Get("api/layout?sid=" + Q(sid) + "&Id=" + layoutId));
 			Assert.Equal("Account", (string)layout["Object"]["Name"]);
 			Assert.Equal("First", (string)layout["Items"].Single()["Label"]);
+			Assert.Contains(layoutId, Ok(Get("api/layout?sid=" + Q(sid) + "&object=Account")).ToString());
 			Assert.Equal("NoSuchObject", (string)Post("layout", "Save", sid, new { ObjType = "Layout", Name = "Nope " + s_tag, Object = "Nope" + s_tag, Layout = "{}" })["Code"]);
 		}
 

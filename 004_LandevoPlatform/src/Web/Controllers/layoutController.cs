@@ -45,7 +45,7 @@ namespace Landevo.Platform.Web.Controllers
 				return Error.SuccessWithData(layout);
 			}
 
-			// The "object" filter returns every non-deleted Class record whose Object field equals
+			// The "object" filter returns every non-deleted Layout record whose Object field equals
 			// the given name.
 			if (parms["object"] != null)
 			{
@@ -54,11 +54,11 @@ namespace Landevo.Platform.Web.Controllers
 		            return err;
 				
 				// all layouts with an object attribute specified
-				return Engine.QueryRaw(sess.Id, "Id, Name, Object", "Class", "Object", (string)parms["object"], DeletedOption.NonDeletedOnly);
+				return Engine.QueryRaw(sess.Id, "Id, Name, Object", "Layout", "Object", (string)parms["object"], DeletedOption.NonDeletedOnly);
 			}
 
-			// otherwise get all classes
-			return Engine.QueryRaw(sess.Id, "Id, Name, Object", "Class");
+			// otherwise get all layouts
+			return Engine.QueryRaw(sess.Id, "Id, Name, Object", "Layout");
         }
 
 		// Example Post Data:
