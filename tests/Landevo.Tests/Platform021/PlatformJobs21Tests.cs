@@ -263,7 +263,7 @@ namespace Landevo.Tests.Platform021
 			Assert.Equal("updated", (string)Account(sid, id)["Phone2"]);
 			Assert.Equal(1L, Convert.ToInt64(Scalar("Select count(*) From Folder Where Name = 'Folder of Wf " + s_tag + "'")));
 			Assert.Equal("Welcome Wf " + s_tag, (string)Scalar("Select Subject From OutboundMessage Where RecordId = '" + id + "'"));
-			for (int i = 0; i < 90 && (string)Scalar("Select Status From OutboundMessage Where RecordId = '" + id + "'") == "Pending"; i++)
+			for (int i = 0; i < 90 && (string)Scalar("Select Status From OutboundMessage Where RecordId = '" + id + "'") != "Sent"; i++)
 				Thread.Sleep(1000);
 			Assert.Contains(Admin003.AdminPagesTests.MailFolder(), f => File.GetLastWriteTime(f) >= dtCreated && File.ReadAllText(f).Contains("To: " + to));
 			Assert.Null((string)Account(sid, NewAccount(sid, "Other " + s_tag, "no" + s_tag))["Phone2"]);
