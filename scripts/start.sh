@@ -7,8 +7,8 @@ source "$(dirname "$0")/env.sh"
 
 stop() {
   [ -f "$RUN/nginx.pid" ] && kill "$(cat "$RUN/nginx.pid")" 2>/dev/null || true
-  [ -f "$RUN/fastcgi.pid" ] && kill "$(cat "$RUN/fastcgi.pid")" 2>/dev/null || true
-  rm -f "$RUN/nginx.pid" "$RUN/fastcgi.pid"
+  for f in "$RUN"/fastcgi*.pid; do [ -f "$f" ] && kill "$(cat "$f")" 2>/dev/null || true; done
+  rm -f "$RUN/nginx.pid" "$RUN"/fastcgi*.pid
   "$ROOT/scripts/services.sh" stop
 }
 
@@ -17,12 +17,17 @@ if [ "$1" = "stop" ]; then stop; exit 0; fi
 [ -n "$NO_SERVICES" ] || "$ROOT/scripts/services.sh" start
 [ -n "$NO_BUILD" ] || (cd "$ROOT" && dotnet build landevo.sln -nologo -v q)
 
-# fastcgi-mono-server4 hosts the site roots; nginx passes every request to it.
-[ -f "$RUN/fastcgi.pid" ] && kill "$(cat "$RUN/fastcgi.pid")" 2>/dev/null || true
-APPS="/:$ROOT/003_landevo/web,/platform:$ROOT/004_LandevoPlatform/web"
-nohup fastcgi-mono-server4 /applications="$APPS" /socket=tcp:127.0.0.1:$FCGI_PORT \
-  /logfile="$RUN/fastcgi.log" /loglevels=Standard,Error >"$RUN/site.log" 2>&1 &
-echo $! > "$RUN/fastcgi.pid"
+# One fastcgi-mono-server4 per site root (in one host, Mono shares its thread pool between the two
+# applications and a platform redirect's abort resurfaced in the site's WCF code, ending the host);
+# nginx passes /platform to the second and every other request to the first.
+: > "$RUN/site.log"
+for app in "site /:$ROOT/003_landevo/web $FCGI_PORT" "platform /platform:$ROOT/004_LandevoPlatform/web $PLATFORM_FCGI_PORT"; do
+  set -- $app
+  [ -f "$RUN/fastcgi-$1.pid" ] && kill "$(cat "$RUN/fastcgi-$1.pid")" 2>/dev/null || true
+  nohup fastcgi-mono-server4 /applications="$2" /socket=tcp:127.0.0.1:$3 \
+    /logfile="$RUN/fastcgi-$1.log" /loglevels=Standard,Error >>"$RUN/site.log" 2>&1 &
+  echo $! > "$RUN/fastcgi-$1.pid"
+done
 
 cat > "$RUN/nginx.conf" <<CONF
 worker_processes 1;
@@ -38,12 +43,11 @@ http {
   server {
     listen 127.0.0.1:$WEB_PORT;
     root $ROOT/003_landevo/web;
-    location / {
-      include /etc/nginx/fastcgi_params;
-      fastcgi_param PATH_INFO "";
-      fastcgi_param SCRIPT_FILENAME \$document_root\$fastcgi_script_name;
-      fastcgi_pass 127.0.0.1:$FCGI_PORT;
-    }
+    include /etc/nginx/fastcgi_params;
+    fastcgi_param PATH_INFO "";
+    fastcgi_param SCRIPT_FILENAME \$document_root\$fastcgi_script_name;
+    location / { fastcgi_pass 127.0.0.1:$FCGI_PORT; }
+    location /platform { fastcgi_pass 127.0.0.1:$PLATFORM_FCGI_PORT; }
   }
 }
 CONF
@@ -58,4 +62,4 @@ for i in $(seq 120); do
 done
 echo "Site:     http://127.0.0.1:$WEB_PORT/"
 echo "Platform: http://127.0.0.1:$WEB_PORT/platform/"
-echo "Logs:     $RUN/site.log (Application_Start), $RUN/fastcgi.log, $RUN/nginx-error.log"
+echo "Logs:     $RUN/site.log (Application_Start), $RUN/fastcgi-site.log, $RUN/fastcgi-platform.log, $RUN/nginx-error.log"
