@@ -48,6 +48,8 @@ http {
     fastcgi_param SCRIPT_FILENAME \$document_root\$fastcgi_script_name;
     location / { fastcgi_pass 127.0.0.1:$FCGI_PORT; }
     location /platform { fastcgi_pass 127.0.0.1:$PLATFORM_FCGI_PORT; }
+    # LiveWebApplication is this site; its Licensing.asmx is the licensing stand-in's.
+    location = /Licensing.asmx { proxy_pass http://127.0.0.1:${LICENSING_PORT:-8091}/Licensing.asmx; }
   }
 }
 CONF

@@ -42,8 +42,8 @@ namespace Landevo.Tests.Customer003
 			string strOrgID = "00D" + Guid.NewGuid().ToString("N").Substring(0, 12), strUser = "new" + strOrgID + "@landevo.test";
 			var web = new SiteClient();
 			string url = "setup/Signup.aspx?OrgID=" + strOrgID, dv = P + "Signup$detailViewCustomer$";
-			var fields = new Dictionary<string, string> { { "__EVENTTARGET", dv + "ctl11" } };
-			string[] values = { strUser, strUser, "Org", "555", "Street", "City", "ST", "12345", "US", strOrgID };
+			var fields = new Dictionary<string, string> { { "__EVENTTARGET", dv + "ctl14" } };
+			string[] values = { strUser, strUser, "Org", "555", "", "", "Street", "", "City", "ST", "12345", "US", strOrgID };
 			for (int i = 0; i < values.Length; i++)
 				fields[dv + "ctl" + (i + 1).ToString("00")] = values[i];
 			string html = web.Post(url, web.Get(url), fields);
@@ -122,8 +122,8 @@ namespace Landevo.Tests.Customer003
 			string strOrgID = "00D" + Guid.NewGuid().ToString("N").Substring(0, 12), strUser = "eval" + strOrgID + "@landevo.test";
 			var web = new SiteClient();
 			string url = "setup/Evaluate.aspx?ProductCode=9&OrgID=" + strOrgID, dv = P + "Signup$detailViewCustomer$";
-			var fields = new Dictionary<string, string> { { "__EVENTTARGET", dv + "ctl11" } };
-			string[] values = { strUser, strUser, "Org", "555", "Street", "City", "ST", "12345", "US", strOrgID };
+			var fields = new Dictionary<string, string> { { "__EVENTTARGET", dv + "ctl14" } };
+			string[] values = { strUser, strUser, "Org", "555", "", "", "Street", "", "City", "ST", "12345", "US", strOrgID };
 			for (int i = 0; i < values.Length; i++)
 				fields[dv + "ctl" + (i + 1).ToString("00")] = values[i];
 			web.Post(url, web.Get(url), fields);

@@ -43,6 +43,16 @@ namespace landevo.sforce.webapp.code
 			return String.Compare(EncryptDecrypt.GenerateSHA256Hash(strPassword), customer.Password, true) == 0 ? customer : null;
 		}
 
+		/// <summary>
+		/// The customer of the ID as a list, empty when there is none, for a details view's data source:
+		/// Mono's ObjectDataSource hands on a null result as a one-row list that the view cannot bind.
+		/// </summary>
+		public static Customer[] GetCustomerListByID(string strID)
+		{
+			Customer customer = GetCustomerByID(strID);
+			return customer == null ? new Customer[0] : new Customer[] { customer };
+		}
+
 		#endregion
 
 		#region Form values to records
@@ -71,6 +81,13 @@ namespace landevo.sforce.webapp.code
 		public static Product GetProductById(string strID)
 		{
 			return (Product)QueryFirst(typeof(Product), "ID = ?", strID);
+		}
+
+		/// <summary>The product of the ID as a list, empty when there is none (see GetCustomerListByID).</summary>
+		public static Product[] GetProductListById(string strID)
+		{
+			Product product = GetProductById(strID);
+			return product == null ? new Product[0] : new Product[] { product };
 		}
 
 		/// <summary>Products whose name holds strSearch (and of code strCode); active ones unless bAll.</summary>
@@ -133,6 +150,7 @@ namespace landevo.sforce.webapp.code
 			subscription.CurrencyCode = product.CurrencyCode;
 			subscription.SettingPage = product.SettingPage;
 			subscription.InstructionEmail = product.InstructionEmail;
+			subscription.Data = Serialize.ConvertToXML(new FTPAttachmentsSettings());	// the settings that the product's pages read and save
 			error = Add(subscription, customer);
 			if (error.Success && error.Object == null)
 				error.Object = subscription;
@@ -172,9 +190,15 @@ namespace landevo.sforce.webapp.code
 
 		#region Orders
 
+		/// <summary>The customer's orders; with no ID, those of the signed-in customer, as OrderHistory lists them.</summary>
 		public static int GetOrderCountByID(string strCustomerID)
 		{
-			return string.IsNullOrEmpty(strCustomerID) ? Query(typeof(Order), "1 = 1").Length : Query(typeof(Order), "Customer = ?", strCustomerID).Length;
+			if (string.IsNullOrEmpty(strCustomerID) && System.Web.HttpContext.Current != null)
+			{
+				Customer user = Global.User(System.Web.HttpContext.Current);
+				strCustomerID = user == null ? null : user.ID;
+			}
+			return string.IsNullOrEmpty(strCustomerID) ? 0 : Query(typeof(Order), "Customer = ?", strCustomerID).Length;
 		}
 
 
