@@ -62,6 +62,14 @@ public partial class Attach : System.Web.UI.Page
         {
             string strSFSessionID, strSFApiUrl;
             FTPAttachment attachment = null;
+
+            // The post's own UploadID, in the query string where UploadProgressHttpModule and btnAttach_Click read it:
+            // a new one each time the page renders.
+            hdnUploadID.Value = Guid.NewGuid().ToString();
+            string strQuery = Request.RawUrl.Contains( "?" ) ? Request.RawUrl.Substring( Request.RawUrl.IndexOf( '?' ) + 1 ) : "";
+            strQuery = System.Text.RegularExpressions.Regex.Replace( strQuery, "(^|&)UploadID=[^&]*", "", System.Text.RegularExpressions.RegexOptions.IgnoreCase ).TrimStart( '&' );
+            Form.Action = Request.Path + "?" + ( strQuery.Length > 0 ? strQuery + "&" : "" ) + "UploadID=" + hdnUploadID.Value;
+
             if( !IsPostBack )
             {               
 

@@ -4,7 +4,7 @@
 <asp:HyperLink ID="lnkPoweredBy" runat="server" Text="lnkPoweredBy" />
 <asp:Label ID="lbNoAccess" runat="server" />
 <asp:Label ID="lbError" runat="server" />
-<asp:UpdatePanel ID="UpdatePanelViewAttachments" runat="server"><ContentTemplate>
+<asp:UpdatePanel ID="UpdatePanelViewAttachments" runat="server" Visible="false"><ContentTemplate>
     <asp:GridView ID="GridViewAttachments" runat="server" OnPreRender="GridViewAttachments_PreRender" AutoGenerateColumns="false" DataSourceID="XmlDataSource"><Columns>
         <asp:HyperLinkField Text="View" DataNavigateUrlFields="Id" DataNavigateUrlFormatString="Download.aspx?ID={0}" Target="_blank" />
         <asp:HyperLinkField Text="Update" DataNavigateUrlFields="Id" DataNavigateUrlFormatString="Attach.aspx?FieldName=Parent__c&amp;FieldValue={0}" Target="_blank" />

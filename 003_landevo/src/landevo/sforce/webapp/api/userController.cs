@@ -165,7 +165,7 @@ namespace landevo.sforce.webapp.api
 
                     wsResponse = m_ftpAttachment.DeleteAttachment(m_service, m_ftpAttachment.ID);
 
-                    if (wsResponse.Success)
+                    if (wsResponse.Success || wsResponse.ErrorCode == ErrorCode.Notification) // a delete done reports a Notification
                         wsResponse.ErrorMessage = Resources.Errors.SuccessAttachmentDelete;
                 }
                 return wsResponse;
@@ -179,7 +179,7 @@ namespace landevo.sforce.webapp.api
             }
             finally
             {
-                if (!wsResponse.Success)
+                if (!wsResponse.Success && wsResponse.ErrorCode != ErrorCode.Notification)
                 {
                     if (m_service != null && !string.IsNullOrEmpty(m_ftpAttachment.ID))
                         m_service.Service.undelete(new string[] { m_ftpAttachment.ID });
