@@ -429,6 +429,171 @@ namespace Landevo.Platform
             }
         }
 
+        /// <summary>Creates the object when no stored definition has its Id or Name, else updates it.</summary>
+        public static Error Upsert(Command command, User user, ObjectDef objectDef)
+        {
+            Error error = FindDefinition(command, user, objectDef);
+            return error.Success ? Update(command, user, objectDef) : Create(command, user, objectDef);
+        }
+
+        /// <summary>Writes the given values of an object definition, found by its Id or its Name.</summary>
+        public static Error Update(Command command, User user, ObjectDef objectDef)
+        {
+            try
+            {
+                Error error = FindDefinition(command, user, objectDef);
+                if (!error.Success)
+                    return error;
+                var objectOld = (ObjectDef)error.Data;
+                objectDef.Id = objectOld.Id;
+                error = Data.Update(command, user, objectDef, true, false, false);
+                Cache.ClearObjectDef(user, objectOld.Name);
+                if (error.Success)
+                    EnsureAllFieldDefsLoaded(command, user, true);
+                return error;
+            }
+            catch (Exception ex)
+            {
+                return new Error(ex);
+            }
+        }
+
+        /// <summary>
+        /// Changes a field, found by its Id or by its object and Name: the given values go onto the
+        /// stored definition, which goes through Upsert, so a label alone changes no column.
+        /// </summary>
+        public static Error Update(Command command, User user, FieldDef fieldDef)
+        {
+            Error error = FindDefinition(command, user, fieldDef);
+            if (!error.Success)
+                return error;
+            var fieldNew = (FieldDef)((FieldDef)error.Data).Clone(false);
+            fieldDef.CopyTo(fieldNew);
+            return Upsert(command, user, fieldNew);
+        }
+
+        public static Error Delete(Command command, User user, ObjectDef objectDef)
+        {
+            return Change(command, user, objectDef, FindDefinition(command, user, objectDef), Data.Delete, null);
+        }
+
+        public static Error Delete(Command command, User user, FieldDef fieldDef)
+        {
+            return Change(command, user, fieldDef, FindDefinition(command, user, fieldDef), Data.Delete, null);
+        }
+
+        public static Error Undelete(Command command, User user, ObjectDef objectDef)
+        {
+            return Change(command, user, objectDef, FindDefinition(command, user, objectDef), Data.Undelete, null);
+        }
+
+        public static Error Undelete(Command command, User user, FieldDef fieldDef)
+        {
+            return Change(command, user, fieldDef, FindDefinition(command, user, fieldDef), Data.Undelete, null);
+        }
+
+        /// <summary>Erases a deleted object definition, its fields' definitions and its table.</summary>
+        public static Error Erase(Command command, User user, ObjectDef objectDef)
+        {
+            return Change(command, user, objectDef, FindDefinition(command, user, objectDef), Data.Erase,
+                          record => string.Format("Drop Table [{0}];", record.Name));
+        }
+
+        /// <summary>Erases a deleted field definition and its column.</summary>
+        public static Error Erase(Command command, User user, FieldDef fieldDef)
+        {
+            return Change(command, user, fieldDef, FindDefinition(command, user, fieldDef), Data.Erase,
+                          record => string.Format("Alter Table [{0}] Drop Column [{1}];", ((FieldDef)record).ObjectName.Name, record.Name));
+        }
+
+        // api/data hands ObjectDef and FieldDef records here as DatabaseObjects (Engine.CallMultipleFunction),
+        // one at a time or as a batch; each goes to the member of its own type.
+        public static Error Create(Command command, User user, DatabaseObject record) { return ByType("Create", command, user, record); }
+        public static Error Update(Command command, User user, DatabaseObject record) { return ByType("Update", command, user, record); }
+        public static Error Upsert(Command command, User user, DatabaseObject record) { return ByType("Upsert", command, user, record); }
+        public static Error Delete(Command command, User user, DatabaseObject record) { return ByType("Delete", command, user, record); }
+        public static Error Undelete(Command command, User user, DatabaseObject record) { return ByType("Undelete", command, user, record); }
+        public static Error Erase(Command command, User user, DatabaseObject record) { return ByType("Erase", command, user, record); }
+        public static Error Create(Command command, User user, DatabaseObject[] records) { return ByType("Create", command, user, records); }
+        public static Error Update(Command command, User user, DatabaseObject[] records) { return ByType("Update", command, user, records); }
+        public static Error Upsert(Command command, User user, DatabaseObject[] records) { return ByType("Upsert", command, user, records); }
+        public static Error Delete(Command command, User user, DatabaseObject[] records) { return ByType("Delete", command, user, records); }
+        public static Error Undelete(Command command, User user, DatabaseObject[] records) { return ByType("Undelete", command, user, records); }
+        public static Error Erase(Command command, User user, DatabaseObject[] records) { return ByType("Erase", command, user, records); }
+
+        private static Error ByType(string strMethod, Command command, User user, DatabaseObject record)
+        {
+            var method = typeof(Metadata).GetMethod(strMethod, new[] { typeof(Command), typeof(User), record.GetType() });
+            if (method == null || method.GetParameters()[2].ParameterType == typeof(DatabaseObject))
+                return new Error(ErrorCode.OperationNotSupported, strMethod + " " + record.ObjType);
+            return (Error)method.Invoke(null, new object[] { command, user, record });
+        }
+
+        private static Error ByType(string strMethod, Command command, User user, DatabaseObject[] records)
+        {
+            return Error.CheckForMultipleErrors(records.Select(record => ByType(strMethod, command, user, record)).ToArray());
+        }
+
+        /// <summary>The stored object definition that the given one names by its Id or its Name, deleted ones included.</summary>
+        private static Error FindDefinition(Command command, User user, ObjectDef objectDef)
+        {
+            return GetObjectDef(command, user, ValidationHelper.IsValidId(objectDef.Id) ? objectDef.Id : objectDef.Name, DeletedOption.All);
+        }
+
+        /// <summary>The stored field definition that the given one names by its Id, or by its object and Name.</summary>
+        private static Error FindDefinition(Command command, User user, FieldDef fieldDef)
+        {
+            Error error = GetAllFields(command, user);
+            if (!error.Success)
+                return error;
+            bool bById = ValidationHelper.IsValidId(fieldDef.Id);
+            FieldDef fieldOld = ((FieldDef[])error.Data).FirstOrDefault(f => bById
+                ? string.Equals(f.Id, fieldDef.Id, StringComparison.InvariantCultureIgnoreCase)
+                : fieldDef.ObjectName != null && f.ObjectName != null
+                  && string.Equals(f.ObjectName.Name, fieldDef.ObjectName.Name, StringComparison.InvariantCultureIgnoreCase)
+                  && string.Equals(f.Name, fieldDef.Name, StringComparison.InvariantCultureIgnoreCase));
+            return fieldOld == null ? Error.NoSuchField(fieldDef.Name) : Error.SuccessWithData(fieldOld);
+        }
+
+        /// <summary>
+        /// Runs Data's delete, undelete or erase on the stored definition, then the given DDL (an
+        /// erased object's field rows go with it), and clears and reloads the cached definitions.
+        /// </summary>
+        private static Error Change(Command command, User user, DatabaseObject given, Error found,
+                                    Func<Command, User, DatabaseObject, Error> change, Func<DatabaseObject, string> ddl)
+        {
+            try
+            {
+                if (!found.Success)
+                    return found;
+                var record = (DatabaseObject)found.Data;
+                string strObjectName = record is ObjectDef ? record.Name : ((FieldDef)record).ObjectName.Name;
+                given.Id = record.Id;
+                Error error = change(command, user, given);
+                if (error.Success && ddl != null)
+                {
+                    command.ClearParameters();
+                    if (record is ObjectDef)
+                    {
+                        command.CommandText = "Delete From [FieldDef] Where [ObjectName] = " + Param("@name");
+                        command.AddParameter("@name", record.Name);
+                        command.ExecuteNonQuery();
+                        command.ClearParameters();
+                    }
+                    command.CommandText = ddl(record);
+                    command.ExecuteNonQuery();
+                }
+                Cache.ClearObjectDef(user, strObjectName);
+                if (error.Success)
+                    EnsureAllFieldDefsLoaded(command, user, true);
+                return error;
+            }
+            catch (Exception ex)
+            {
+                return new Error(ex);
+            }
+        }
+
         /// <summary>Writes a Constraint row and its index or type DDL (DatabaseGenerator.GenerateConstraintScript).</summary>
         public static Error Upsert(Command command, User user, Constraint constraint, bool bIsSystemCall, bool bOverwriteAuditInfo, bool bIsStandard)
         {

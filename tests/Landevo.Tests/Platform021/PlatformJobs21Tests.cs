@@ -333,7 +333,17 @@ namespace Landevo.Tests.Platform021
 			string id = NewAccount(sid, "Formula " + s_tag, "F" + s_tag);
 			Assert.Equal(42m, (decimal)Ok(Get("api/data?sid=" + Q(sid) + "&query=" + Uri.EscapeDataString("Select Name, " + field + " From Account Where Id = '" + id + "'")))[0][field]);
 			Ok(Post("fielddef", "Create", sid, new { ObjType = "FieldDef", Name = "No" + field, Label = "No", ObjectName = new { ObjType = "ObjectDef", Name = "Account" }, DisplayAs = "FormulaNumeric", Length = 18, Scale = 0 }));
-			Assert.Equal("MissingRequiredFields", (string)Get("api/data?sid=" + Q(sid) + "&query=" + Uri.EscapeDataString("Select Name, No" + field + " From Account Where Id = '" + id + "'"))["Code"]);
+			try
+			{
+				Assert.Equal("MissingRequiredFields", (string)Get("api/data?sid=" + Q(sid) + "&query=" + Uri.EscapeDataString("Select Name, No" + field + " From Account Where Id = '" + id + "'"))["Code"]);
+			}
+			finally
+			{
+				// Both fields go again, so that a query of all of Account's fields is not refused afterwards.
+				foreach (string name in new[] { field, "No" + field })
+					foreach (string action in new[] { "Delete", "Erase" })
+						Ok(Post("fielddef", action, sid, new { ObjType = "FieldDef", Name = name, ObjectName = new { ObjType = "ObjectDef", Name = "Account" } }));
+			}
 		}
 	}
 }
