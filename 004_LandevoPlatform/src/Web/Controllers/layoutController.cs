@@ -58,7 +58,7 @@ namespace Landevo.Platform.Web.Controllers
 			}
 
 			// otherwise get all layouts
-			return Engine.QueryRaw(sess.Id, "Id, Name, Object", "Layout");
+			return Engine.QueryRaw(sess.Id, "Id, Name, Object", "Layout", "");
         }
 
 		// Example Post Data:
