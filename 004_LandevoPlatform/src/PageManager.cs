@@ -53,9 +53,10 @@ namespace Landevo.Platform
 
                 // A Class takes precedence over an Object. With neither, the view bag stays null
                 // and the page renders with no data.
-                if (oPage.Class != null && !string.IsNullOrWhiteSpace(oPage.Class.Name))
+                // The stored page's Class reference carries its Id only; the class is read by it, as Render does.
+                if (oPage.Class != null && !string.IsNullOrWhiteSpace(oPage.Class.Id))
                 {
-                    oError = Data.RetrieveSingleByField(command, user, "Class", "Name", oPage.Class.Name);
+                    oError = Data.RetrieveById(command, user, oPage.Class.Id, "Class");
                     if (!oError.Success) return oError;
 
                     Class oClass = (Class)oError.Data;
