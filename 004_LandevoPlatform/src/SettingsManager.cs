@@ -122,6 +122,12 @@ namespace Landevo.Platform
                  (!(pRes.Data is AttachmentSettings)) )
             {
                 var objAttachmentSettings = new DatabaseObject("AttachmentSettings");
+                // Every extension is taken (an empty list excluded); a new attachment asks for its
+                // Comments, and the related list shows Name, Size and Comments.
+                objAttachmentSettings["ExcludeExtensions"] = true;
+                objAttachmentSettings["Extensions"] = "";
+                objAttachmentSettings["OnCreateFields"] = "Comments";
+                objAttachmentSettings["ListFields"] = "Name,Size,Comments";
 
                 pRes = Data.Create(command, userLoggedIn, objAttachmentSettings);
                 if (!pRes.Success) return pRes;

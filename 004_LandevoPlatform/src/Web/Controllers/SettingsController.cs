@@ -114,8 +114,19 @@ namespace Landevo.Platform.Web.Controllers
                 }
             }
 
-            // Save settings
-            return Engine.Create(Session.Id, setting);
+            // Save settings: the org default row that GetOrgDefaultsSetting reads is updated in place;
+            // the attachment jobs read it again at their next call.
+            Err = Engine.GetOrgDefaultsSetting(Session.Id, "AttachmentSettings");
+            if (Err.Success)
+            {
+                setting.Id = ((DatabaseObject)Err.Data).Id;
+                Err = Engine.Update(Session.Id, setting);
+            }
+            else
+                Err = Engine.Create(Session.Id, setting);
+            if (Err.Success)
+                AttachmentsManager.s_settings = new AttachmentSettings();
+            return Err;
         }
 
         // Get: api/settings/getstoragesettings?strProfile=
@@ -133,7 +144,7 @@ namespace Landevo.Platform.Web.Controllers
             Session Session = (Session)Err.Data;
 
             Err = Engine.GetNamedSetting(Session.Id, "StorageSettings", strProfile);
-            if (!Err.Success)
+            if (!Err.Success && Err.ErrorCode != ErrorCode.NoSuchSetting)
             {
                 throw new Exception(Err.DebugMessage);
             }
@@ -166,17 +177,8 @@ namespace Landevo.Platform.Web.Controllers
             byte[] key = crypto.Key;
             setting.SecretKey = AttachmentsUtils.Encrypt( Convert.ToBase64String(key));
             
-            Settings DBSetting = new Settings() { 
-                Name = strProfile, 
-                User = Session.LoggedInUser,  
-                Setting = JsonObject.Serialize(setting),
-                IsActive = true,
-                ClassName = "StorageSettings"
-            };
-
-            // The profile is stored through a generic Settings record, with the serialized profile
-            // in Setting and ClassName used as its type tag.
-            Err = Engine.Create(Session.Id, DBSetting );
+            // The profile is stored as a StorageSettings record, the table GetNamedSetting reads.
+            Err = Engine.Create(Session.Id, setting);
             if (!Err.Success)
             {
                 throw new Exception(Err.DebugMessage);
@@ -307,14 +309,14 @@ namespace Landevo.Platform.Web.Controllers
                 throw new Exception("Storage profile [" + strProfile + "] is already being used by one or more Attachments, hence can not be deleted.");
             }
 
-            strQuery = string.Format("Select Id From [{0}] Where ClassName = '{1}' AND Name = '{2}'", nameof(Settings), "StorageSettings", safeProfile);
+            strQuery = string.Format("Select Id From [{0}] Where Name = '{1}'", nameof(StorageSettings), safeProfile);
             Err = Engine.Query(Session.Id, strQuery,  DeletedOption.NonDeletedOnly);
             if (!Err.Success)
             {
                 return Err;
             }
 
-            Settings dbSettings = (Err.Data as Settings[])[0];
+            StorageSettings dbSettings = (Err.Data as StorageSettings[])[0];
 
             // Delete
             return Engine.Delete(Session.Id, dbSettings);

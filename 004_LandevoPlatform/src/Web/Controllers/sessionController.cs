@@ -55,9 +55,10 @@ namespace Landevo.Platform.Web.Controllers
             switch (HttpContext.Current.Request.HttpMethod.ToUpperInvariant())
             {
                 case "GET":
+                case "DELETE":
                 {
                     string strSessionId;
-                    // For GET, the sid parameter wins and the "sid" cookie is used only when that
+                    // For GET (and DELETE, which carries no body either), the sid parameter wins and the "sid" cookie is used only when that
                     // parameter is missing or blank.
                     if (string.IsNullOrWhiteSpace((string)@params["sid"]))
                     {
