@@ -816,7 +816,7 @@ namespace Landevo.Platform
                     return error;
                 }
                 
-                var Org = ((Organization[])error.Data)[0];
+                var Org = (Organization)error.Data;
                 if (!Org.IsActive.Value)
                 {
                     return new Error(ErrorCode.InactiveOrganization);
@@ -827,11 +827,17 @@ namespace Landevo.Platform
         
         public static Error RetrieveSSOProvider(string strId = null)
         {
-            if (strId != null)
+            // Single sign-on starts signed out: the provider is read as the system user, as the
+            // organization is (CallSystemFunction took the id for a session id).
+            User su = Identity.SystemUser;
+            using (Command cmd = Platform.Data.GetCommand(su, "Engine", "RetrieveSSOProvider"))
             {
-                return CallSystemFunction(typeof(Data), "RetrieveById", strId);
+                if (strId != null)
+                {
+                    return Platform.Data.RetrieveById(cmd, su, strId);
+                }
+                return Platform.Data.RetrieveSingleByField(cmd, su, "SSOProvider", "IsDefault", 1, DeletedOption.NonDeletedOnly);
             }
-            return CallSystemFunction(typeof(Data), "RetrieveSingleByField", "SSOProvider", "IsDefault", 1, DeletedOption.NonDeletedOnly);
         }
 
         public static Error RegisterOrganization(string strSessionId, Organization Org, User userNew, bool bSendEmail)

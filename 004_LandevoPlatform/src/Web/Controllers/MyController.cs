@@ -16,6 +16,16 @@ namespace Landevo.Platform.Web.Controllers
     {
         Landevo.Platform.Web.UI.PlatformPageContext PageContext;
 
+        // Its views are the platform's (there is no Views/My).
+        static readonly ViewEngineCollection Views = new ViewEngineCollection { new WebFormViewEngine { ViewLocationFormats = new[] { "~/Views/Platform/{0}.aspx", "~/Views/Shared/{0}.aspx" } } };
+
+        protected override ViewResult View(string viewName, string masterName, object model)
+        {
+            ViewResult result = base.View(viewName, masterName, model);
+            result.ViewEngineCollection = Views;
+            return result;
+        }
+
         #region "Standard endpoints"
         
         
@@ -163,7 +173,7 @@ namespace Landevo.Platform.Web.Controllers
         {
             JsonObject parms = new JsonObject();
 
-            foreach (string key in Request.Params)
+            foreach (string key in Request.Params.AllKeys)
             {
                 parms[key] = Request.Params[key];
             }
