@@ -9,7 +9,7 @@
   <label>User name <input type="text" id="username" /></label>
   <input type="submit" value="Next" />
 </form>
-<form id="answer" onsubmit="return reset()" style="display:none">
+<form id="answer" onsubmit="return resetPassword()" style="display:none">
   <p class="question" id="question"></p>
   <label>Answer <input type="text" id="securityanswer" /></label>
   <input type="submit" value="Reset password" />
@@ -31,7 +31,7 @@ function question() {
   });
   return false;
 }
-function reset() {
+function resetPassword() {
   identity("ResetMyPassword", { UserName: document.getElementById("username").value, SecurityAnswer: document.getElementById("securityanswer").value }, function () {
     document.getElementById("answer").style.display = "none";
     document.getElementById("message").textContent = "A link to set a new password has been mailed to you.";

@@ -26,7 +26,7 @@
 <% } %></table>
 <input type="submit" value="Save" />
 </form>
-<% } %><% if (action == "Delete") { %><button type="button" onclick="remove()">Delete</button><% } %>
+<% } %><% if (action == "Delete") { %><button type="button" onclick="deleteRecord()">Delete</button><% } %>
 <p class="error" id="error"></p>
 <p><a href="<%= Url.Content("~/r/" + objectDef.Prefix + "/v") %>">Back to the list</a></p>
 <script type="text/javascript">
@@ -38,7 +38,7 @@ function post(action, body) {
   x.onload = function () {
     var r = JSON.parse(x.responseText);
     if (r.Success) location.href = app + "r/<%: objectDef.Prefix %>/v";
-    else document.getElementById("error").textContent = r.Code + ": " + (r.ErrorMessage || "") + (r.Fields && r.Fields.length ? " (" + r.Fields.join(", ") + ")" : "");
+    else document.getElementById("error").textContent = r.Code + ": " + (r.ErrorMessage || "");
   };
   x.send(JSON.stringify({ Action: action, Data: body }));
 }
@@ -58,6 +58,6 @@ function save() {
   post("<%: action %>", body);
   return false;
 }
-function remove() { post("Delete", record); }
+function deleteRecord() { post("Delete", record); }
 </script>
 </body></html>
