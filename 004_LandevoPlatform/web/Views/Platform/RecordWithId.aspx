@@ -21,7 +21,7 @@
      string type = Convert.ToString(f.DisplayType), reference = f.ReferenceObjectName == null ? null : f.ReferenceObjectName.Name;
      if (f.IsSystemField == true || type == "Id" || type == "Blob" || type == "Lookup" || type.StartsWith("Formula") || type.StartsWith("Rollup")) continue;
      var token = values[f.Name];
-     string value = token == null ? null : token.Type == Newtonsoft.Json.Linq.JTokenType.Object ? (string)token[type == "ReferenceByName" ? "Name" : "Id"] : Convert.ToString(token); %>
+     string value = token == null ? null : token.Type == Newtonsoft.Json.Linq.JTokenType.Object ? (string)token[type == "ReferenceByName" ? "Name" : "Id"] : token.Type == Newtonsoft.Json.Linq.JTokenType.Date ? ((DateTime)token).ToString("yyyy-MM-ddTHH:mm:ss.FFFFFFFK") : Convert.ToString(token); %>
   <tr><th><label for="f_<%: f.Name %>"><%: f.Label %></label></th><td><% if (type == "LongText" || type == "TextArea" || type == "CodeEditor" || type == "RichText") { %><textarea id="f_<%: f.Name %>" name="<%: f.Name %>" data-type="<%: type %>"><%: value %></textarea><% } else { %><input id="f_<%: f.Name %>" name="<%: f.Name %>" data-type="<%: type %>" data-reference="<%: reference %>" type="<%: type == "CheckBox" ? "checkbox" : type == "Password" || type == "Encrypted" ? "password" : "text" %>" value="<%: type == "CheckBox" || type == "Password" || type == "Encrypted" ? "" : value %>"<%= type == "CheckBox" && value == "True" ? " checked" : "" %> /><% } %></td></tr>
 <% } %></table>
 <input type="submit" value="Save" />
