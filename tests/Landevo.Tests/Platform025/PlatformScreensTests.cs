@@ -29,6 +29,12 @@ namespace Landevo.Tests.Platform025
 		// The rows that the list's script loads.
 		static JToken Rows(string sid) => JObject.Parse(Screen(sid, "Controls/ListView?objectName=Account&fields=" + Uri.EscapeDataString("Id,IsDeleted,Name")))["Data"];
 
+		static JObject Ok(JObject result)
+		{
+			Assert.True((bool)result["Success"], result.ToString());
+			return result;
+		}
+
 		static string Value(string html, string pattern) => WebUtility.HtmlDecode(Regex.Match(html, pattern).Groups[1].Value);
 
 		[Fact]
@@ -41,20 +47,20 @@ namespace Landevo.Tests.Platform025
 			string create = Screen(sid, "r/aaac/c");
 			Assert.Contains("<input id=\"f_Name\" name=\"Name\" data-type=\"Name\"", create);
 			Assert.Contains("post(\"Create\", body)", create);
-			string a = (string)Script(sid, "api/data", new { Action = "Create", Data = new { ObjType = "Account", Name = "Screen A " + s_tag, Phone1 = "1" } })["Data"]["Id"];
-			string b = (string)Script(sid, "api/data", new { Action = "Create", Data = new { ObjType = "Account", Name = "Screen B " + s_tag, Phone1 = "2" } })["Data"]["Id"];
+			string a = (string)Ok(Script(sid, "api/data", new { Action = "Create", Data = new { ObjType = "Account", Name = "Screen A " + s_tag, Phone1 = "1" } }))["Data"]["Id"];
+			string b = (string)Ok(Script(sid, "api/data", new { Action = "Create", Data = new { ObjType = "Account", Name = "Screen B " + s_tag, Phone1 = "2" } }))["Data"]["Id"];
 			Assert.Equal(new[] { "Screen A " + s_tag, "Screen B " + s_tag }, Rows(sid).Where(r => ((string)r["Name"] ?? "").EndsWith(s_tag)).Select(r => (string)r["Name"]).OrderBy(n => n));
 
 			string edit = Screen(sid, "r/" + a + "/e");
 			Assert.Equal("Screen A " + s_tag, Value(edit, "id=\"f_Name\"[^>]* value=\"([^\"]*)\""));
 			Assert.Contains("post(\"Update\", body)", edit);
-			Assert.True((bool)Script(sid, "api/data", new { Action = "Update", Data = new { ObjType = "Account", Id = a, Name = "Screen A2 " + s_tag, Phone1 = "1" } })["Success"]);
+			Ok(Script(sid, "api/data", new { Action = "Update", Data = new { ObjType = "Account", Id = a, Name = "Screen A2 " + s_tag, Phone1 = "1" } }));
 			Assert.Contains(Rows(sid), r => (string)r["Id"] == a && (string)r["Name"] == "Screen A2 " + s_tag);
 
 			Assert.Contains("onclick=\"deleteRecord()\">Delete</button>", Screen(sid, "r/" + b + "/d"));
-			Assert.True((bool)Script(sid, "api/data", new { Action = "Delete", Data = new { ObjType = "Account", Id = b } })["Success"]);
+			Ok(Script(sid, "api/data", new { Action = "Delete", Data = new { ObjType = "Account", Id = b } }));
 			Assert.True((bool)Rows(sid).Single(r => (string)r["Id"] == b)["IsDeleted"]);
-			Assert.True((bool)Script(sid, "api/data", new { Action = "Erase", Data = new { ObjType = "Account", Id = b } })["Success"]);
+			Ok(Script(sid, "api/data", new { Action = "Erase", Data = new { ObjType = "Account", Id = b } }));
 			Assert.DoesNotContain(Rows(sid), r => (string)r["Id"] == b);
 		}
 
@@ -74,8 +80,8 @@ namespace Landevo.Tests.Platform025
 		}
 
 		// A new user's mailed link opens SETPASSWORD, whose post sets the password and question;
-		// RESETPASSWORD then shows that question. (The right answer is refused while the stored
-		// answer is the MD5 form that StandardObjects gives it; a wrong one is refused in any case.)
+		// RESETPASSWORD then shows that question, refuses a wrong answer and mails a reset for the
+		// right one (which needs User.SecurityAnswer stored in a form that can be compared: AES).
 		[Fact]
 		public void PasswordScreensSetByTheMailedLinkAndAskTheQuestion()
 		{
@@ -88,13 +94,13 @@ namespace Landevo.Tests.Platform025
 			string link = Regex.Match(mail, "/platform/(SetPassword\\?sid=[^\\s\"<]+)").Groups[1].Value;
 			string page = Screen(null, link);
 			Assert.Equal(user, Value(page, "data-username=\"([^\"]*)\""));
-			JObject set = Script(null, "api/identity", new { Action = "SetPassword", Data = new { sid = Value(page, "data-sid=\"([^\"]*)\""), username = user, NewPassword = "Lin#" + s_tag, SecurityQuestion = "Pet?", SecurityAnswer = "Rex" } });
-			Assert.True((bool)set["Success"], set.ToString());
+			Ok(Script(null, "api/identity", new { Action = "SetPassword", Data = new { sid = Value(page, "data-sid=\"([^\"]*)\""), username = user, NewPassword = "Lin#" + s_tag, SecurityQuestion = "Pet?", SecurityAnswer = "Rex" } }));
 			Sid(SignIn(user, "Lin#" + s_tag));
 
 			Assert.Contains("identity(\"ResetMyPassword\"", Screen(null, "resetpassword"));
 			Assert.Equal("Pet?", (string)Script(null, "api/identity", new { Action = "SecurityQuestion", Data = new { UserName = user } })["Data"]["SecurityQuestion"]);
 			Assert.Equal("PasswordMismatch", (string)Script(null, "api/identity", new { Action = "ResetMyPassword", Data = new { UserName = user, SecurityAnswer = "Cat" } })["Code"]);
+			Ok(Script(null, "api/identity", new { Action = "ResetMyPassword", Data = new { UserName = user, SecurityAnswer = "Rex" } }));
 		}
 
 		[Fact]
