@@ -29,6 +29,9 @@ for app in "site /:$ROOT/003_landevo/web $FCGI_PORT" "platform /platform:$ROOT/0
   echo $! > "$RUN/fastcgi-$1.pid"
 done
 
+# Debian's fastcgi_params sends CONTENT_LENGTH empty on a GET, after which a Response.Redirect
+# fails to end cleanly on this host (502): send it only when the request has a body, as IIS does.
+sed 's/^\(fastcgi_param *CONTENT_LENGTH *\$content_length\);/\1 if_not_empty;/' /etc/nginx/fastcgi_params > "$RUN/fastcgi_params"
 cat > "$RUN/nginx.conf" <<CONF
 worker_processes 1;
 pid $RUN/nginx.pid;
@@ -43,7 +46,7 @@ http {
   server {
     listen 127.0.0.1:$WEB_PORT;
     root $ROOT/003_landevo/web;
-    include /etc/nginx/fastcgi_params;
+    include $RUN/fastcgi_params;
     fastcgi_param PATH_INFO "";
     fastcgi_param SCRIPT_FILENAME \$document_root\$fastcgi_script_name;
     location / { fastcgi_pass 127.0.0.1:$FCGI_PORT; }

@@ -534,10 +534,25 @@ namespace Landevo.Platform
             return Error.CheckForMultipleErrors(records.Select(record => ByType(strMethod, command, user, record)).ToArray());
         }
 
-        /// <summary>The stored object definition that the given one names by its Id or its Name, deleted ones included.</summary>
+        /// <summary>
+        /// The stored object definition that the given one names by its Id or its Name, deleted ones
+        /// included. An Id is looked for among all definitions alone (a miss loads them again): an
+        /// ObjectDef record's Id starts with ObjectDef's own prefix, which GetObjectDef would take.
+        /// </summary>
         private static Error FindDefinition(Command command, User user, ObjectDef objectDef)
         {
-            return GetObjectDef(command, user, ValidationHelper.IsValidId(objectDef.Id) ? objectDef.Id : objectDef.Name, DeletedOption.All);
+            if (!ValidationHelper.IsValidId(objectDef.Id))
+                return GetObjectDef(command, user, objectDef.Name, DeletedOption.All);
+            for (int i = 0; i < 2; i++)
+            {
+                Error error = EnsureAllFieldDefsLoaded(command, user, i > 0);
+                if (!error.Success)
+                    return error;
+                ObjectDef objectOld = ((ObjectDef[])error.Data).FirstOrDefault(o => string.Equals(o.Id, objectDef.Id, StringComparison.InvariantCultureIgnoreCase));
+                if (objectOld != null)
+                    return Error.SuccessWithData(objectOld);
+            }
+            return Error.NoSuchObject(objectDef.Id);
         }
 
         /// <summary>The stored field definition that the given one names by its Id, or by its object and Name.</summary>

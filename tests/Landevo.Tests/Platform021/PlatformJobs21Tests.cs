@@ -278,11 +278,13 @@ namespace Landevo.Tests.Platform021
 			UpdatesField(sid, NewWorkflow(sid, "EveryCreateOrUpdate", phone, "CreatedOn"), "Phone2", "'timed'");
 			string id = NewAccount(sid, "Timed " + s_tag, "x" + s_tag);
 			Ok(Post("data", "Update", sid, new { ObjType = "Account", Id = id, Phone1 = phone }));
-			Assert.Equal("Pending", (string)Scalar("Select Status From EventHandlerActionJobs Where RecordId = '" + id + "'"));
-			for (int i = 0; i < 90 && (string)Account(sid, id)["Phone2"] != "timed"; i++)
+			Func<string> status = () => (string)Scalar("Select Status From EventHandlerActionJobs Where RecordId = '" + id + "'");
+			Assert.Equal("Pending", status());
+			// The job writes the field before it marks itself done: wait until it has left Processing too.
+			for (int i = 0; i < 90 && ((string)Account(sid, id)["Phone2"] != "timed" || status() == "Processing"); i++)
 				Thread.Sleep(1000);
 			Assert.Equal("timed", (string)Account(sid, id)["Phone2"]);
-			Assert.Equal("Success", (string)Scalar("Select Status From EventHandlerActionJobs Where RecordId = '" + id + "'"));
+			Assert.Equal("Success", status());
 		}
 
 		// The mapping is an ImportLog record's Mappings (a JsonObject of CSV column to field); the

@@ -72,6 +72,21 @@ namespace Landevo.Tests.Platform024
 			Assert.Equal(0L, Convert.ToInt64(Scalar("Select count(*) From FieldDef Where ObjectName = '" + obj + "'")));
 		}
 
+		// A definition named by its Id is that object's, also after a refused call has cleared the
+		// cache (an ObjectDef record's Id starts with the prefix of ObjectDef itself).
+		[Fact]
+		public void ObjectDefinitionNamedByItsIdIsThatObject()
+		{
+			string sid = Sid(SignIn()), obj = "Id" + s_tag + "__c";
+			Ok(Post("objectdef", "Create", sid, new { ObjType = "ObjectDef", Name = obj, Label = "By Id" }));
+			var def = new { ObjType = "ObjectDef", Id = (string)Ok(Get("api/objectdef?sid=" + Q(sid) + "&name=" + obj))["Id"] };
+			Assert.Equal("CanUndeleteOnlyDeletedRecords", (string)Post("objectdef", "Undelete", sid, def)["Code"]);
+			Ok(Post("objectdef", "Delete", sid, def));
+			Assert.Contains(Ok(Get("api/objectdef?sid=" + Q(sid) + "&deleted=deleted")), o => (string)o["Name"] == obj);
+			Assert.Equal("ObjectDef", (string)Ok(Get("api/objectdef?sid=" + Q(sid) + "&name=ObjectDef"))["Name"]);
+			Ok(Post("objectdef", "Erase", sid, def));
+		}
+
 		// api/data hands definitions to Metadata one by one and as a batch; a standard field is not changed.
 		[Fact]
 		public void DataApiChangesDefinitionsSingleAndInBatches()
