@@ -7,7 +7,7 @@ const PORT = +(process.env.LICENSING_PORT || 8091);
 const NS = 'http://tempuri.org/';
 const env = (body) => '<?xml version="1.0" encoding="utf-8"?><soap:Envelope xmlns:soap="http://schemas.xmlsoap.org/soap/envelope/" ' +
   'xmlns:xsi="http://www.w3.org/2001/XMLSchema-instance" xmlns:xsd="http://www.w3.org/2001/XMLSchema"><soap:Body>' + body + '</soap:Body></soap:Envelope>';
-http.createServer((req, res) => {
+const server = http.createServer((req, res) => {
   const chunks = [];
   req.on('data', (c) => chunks.push(c));
   req.on('end', () => {
@@ -24,4 +24,7 @@ http.createServer((req, res) => {
     res.writeHead(200, { 'Content-Type': 'text/xml; charset=utf-8' });
     res.end(out);
   });
-}).listen(PORT, '127.0.0.1', () => console.log(`licensing stand-in on http://127.0.0.1:${PORT}/Licensing.asmx`));
+});
+// Keeps an idle connection longer than the 100 s that the site's HttpWebRequest does, so the client closes it first.
+server.keepAliveTimeout = 120000;
+server.listen(PORT, '127.0.0.1', () => console.log(`licensing stand-in on http://127.0.0.1:${PORT}/Licensing.asmx`));

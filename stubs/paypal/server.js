@@ -6,7 +6,7 @@
 const http = require('http');
 const PORT = +(process.env.PAYPAL_PORT || 8090);
 const esc = (s) => String(s == null ? '' : s).replace(/[&<>"']/g, (c) => '&#' + c.charCodeAt(0) + ';');
-http.createServer((req, res) => {
+const server = http.createServer((req, res) => {
   const chunks = [];
   req.on('data', (c) => chunks.push(c));
   req.on('end', () => {
@@ -22,4 +22,7 @@ http.createServer((req, res) => {
       ' to <span id="business">' + esc(form.get('business')) + '</span></p>' +
       (cancel ? '<p><a id="cancel_return" href="' + esc(cancel) + '">Return</a></p>' : '') + '</body></html>');
   });
-}).listen(PORT, '127.0.0.1');
+});
+// Keeps an idle connection longer than the 100 s that the site's HttpWebRequest does, so the client closes it first.
+server.keepAliveTimeout = 120000;
+server.listen(PORT, '127.0.0.1');

@@ -672,8 +672,11 @@ function handle(req, res, body) {
   }
 }
 load();
-https.createServer({ key: fs.readFileSync(path.join(CERT, 'server.key')), cert: fs.readFileSync(path.join(CERT, 'server.crt')) }, (req, res) => {
+const server = https.createServer({ key: fs.readFileSync(path.join(CERT, 'server.key')), cert: fs.readFileSync(path.join(CERT, 'server.crt')) }, (req, res) => {
   const chunks = [];
   req.on('data', c => chunks.push(c));
   req.on('end', () => handle(req, res, Buffer.concat(chunks)));
-}).listen(PORT, BIND, () => console.log(`salesforce stand-in on https://${HOST}:${PORT} (${BIND})`));
+});
+// Keeps an idle connection longer than the 100 s that the site's HttpWebRequest does, so the client closes it first.
+server.keepAliveTimeout = 120000;
+server.listen(PORT, BIND, () => console.log(`salesforce stand-in on https://${HOST}:${PORT} (${BIND})`));
