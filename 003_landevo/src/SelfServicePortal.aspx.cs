@@ -304,7 +304,7 @@ public partial class SelfServicePortal : System.Web.UI.Page
                 if (IsUserAuthorized(out strError))
                 {
                     //Save all data in a session
-                    string newUrl = Request.RawUrl + "&OrgID=" + Session["OrgID"] + "&SelfServicePortal=true&SSPParams="+ SFBusiness.GetEncryptedSFSession(Session);
+                    string newUrl = Request.RawUrl + "&OrgID=" + Session["OrgID"] + "&SelfServicePortal=true&SSPParams="+ HttpUtility.UrlEncode(SFBusiness.GetEncryptedSFSession(Session));
                     Response.Redirect(newUrl, true);
                 }
                 else
