@@ -101,6 +101,8 @@ namespace landevo.db
 		public void refreshConnectionPool()
 		{
 			Monitor.Enter(m_conPool);
+			try
+			{
 			ArrayList al= new ArrayList();
 			foreach (DictionaryEntry de in m_conPool) 
 			{
@@ -121,7 +123,11 @@ namespace landevo.db
 				m_conPool.Remove(dbc);
 				((DBConnection)dbc).Close();
 			}
-			Monitor.Exit(m_conPool);
+			}
+			finally
+			{
+				Monitor.Exit(m_conPool);
+			}
 		}
 
 		private string DebugLog
