@@ -84,14 +84,6 @@ namespace landevo.db
 					break;
 			}
 		}
-
-		/// <summary>
-		/// The finalizer closes the wrapped connection when the object is collected.
-		/// </summary>
-		~DBConnection()
-		{
-			Close();
-		}
 		#endregion
 
 		#region other useful common methods and variables
@@ -138,25 +130,39 @@ namespace landevo.db
 				case DBConType.OleDB:
 					m_conOleDb = new OleDbConnection();
 					m_conOleDb.ConnectionString = "Provider=" + strProvOrDriver + ";"
-						+ "Location=" + strAddress + ";" + "Port=" + strPort + ";" + "User=" + strLogin + ";"
-						+ "Password=" + strPass + ";" + "Data source=" + strDatabase + ";"
+						+ "Location=" + strAddress + ";" + "Port=" + strPort + ";" + "User=" + QuoteConValue( strLogin ) + ";"
+						+ "Password=" + QuoteConValue( strPass ) + ";" + "Data source=" + strDatabase + ";"
 						+ "Database=" + strDatabase + ";" + "Connect Timeout=60;";
 					break;
 				case DBConType.Sql:
 					m_conSql = new SqlConnection();
 					m_conSql.ConnectionString = "Data Source=" + strAddress + ";"
-						+ "Database=" + strDatabase + ";" + "User id=" + strLogin + ";"
-						+ "pwd=" + strPass + ";" + "Connect Timeout=60;";
+						+ "Database=" + strDatabase + ";" + "User id=" + QuoteConValue( strLogin ) + ";"
+						+ "pwd=" + QuoteConValue( strPass ) + ";" + "Connect Timeout=60;";
 
 					break;
 				case DBConType.Odbc:
 					m_conOdbc = new OdbcConnection();
 					m_conOdbc.ConnectionString = "Driver={" + strProvOrDriver + "};"
 						+ "Server=" + strAddress + ";" + "Port=" + strPort + ";"
-						+ "UID=" + strLogin + ";" + "PWD=" + strPass + ";"
+						+ "UID=" + QuoteOdbcValue( strLogin ) + ";" + "PWD=" + QuoteOdbcValue( strPass ) + ";"
 						+ "Database=" + strDatabase + ";" + "Connect Timeout=60;";
 					break;
 			}
+		}
+
+		private static string QuoteConValue( string s )
+		{
+			if( s == null || ( s.IndexOfAny( new char[] { ';', '=' } ) == -1 && !s.StartsWith( "\"" ) && !s.StartsWith( "'" ) ) )
+				return s;
+			return "\"" + s.Replace( "\"", "\"\"" ) + "\"";
+		}
+
+		private static string QuoteOdbcValue( string s )
+		{
+			if( s == null || ( s.IndexOfAny( new char[] { ';', '=' } ) == -1 && !s.StartsWith( "{" ) ) )
+				return s;
+			return "{" + s.Replace( "}", "}}" ) + "}";
 		}
 
 		#endregion
