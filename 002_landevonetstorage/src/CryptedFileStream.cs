@@ -30,7 +30,7 @@ namespace landevo.net.storage
                 if (mode == OpenMode.Read)
                     local_file = new FileStream(strFile, FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
                 else
-                    local_file = new FileStream(strFile, FileMode.OpenOrCreate, FileAccess.Write, FileShare.None);
+                    local_file = new FileStream(strFile, FileMode.Create, FileAccess.Write, FileShare.None);
                 current_mode = mode;
                 bHeaderRead = false;
                 bDecrypt = false;
