@@ -216,6 +216,8 @@ namespace landevo.net.storage
 
                 //Trying alternate way of creating directories recursively
                 string[] arrFolders = strFolder.Split(new char[] { Path.DirectorySeparatorChar, Path.AltDirectorySeparatorChar });
+                if (strFolder.StartsWith("/") || strFolder.StartsWith("\\"))
+                    FTPSClient.SetCurrentDirectory("/");
                 foreach (string strSubFolder in arrFolders)
                 {
                     if(string.IsNullOrEmpty(strSubFolder) == false)
@@ -266,12 +268,12 @@ namespace landevo.net.storage
                     throw new Exception(Resources.Messages.UnableToChangeDirectory + " : '" + strRemoteDirectory + "' From Current Working Dir : '" + FTPSClient.GetCurrentDirectory() + "'");
             }
 
-            OpenFile(strRemoteFile);
+            OpenFile(FTPSClient.GetFileName(strRemoteFile));
 
             MemoryStream stream = new MemoryStream(arrChunk);
-            // The full remote path is passed after changing into its directory, so a relative path
-            // is resolved from inside that directory.
-            FTPSClient.UploadFile(stream, strRemoteFile, m_lCurrentLength, arrChunk.Length);
+            // Only the file name is passed after changing into its directory, so it is resolved
+            // from inside that directory.
+            FTPSClient.UploadFile(stream, FTPSClient.GetFileName(strRemoteFile), m_lCurrentLength, arrChunk.Length);
 
             m_lCurrentLength += arrChunk.Length;
 
@@ -303,7 +305,7 @@ namespace landevo.net.storage
             strDir1 = strDir1.Trim(new char[] { '/' });
             strDir2 = strDir2.Trim(new char[] { '/' });
 
-            if (strDir1.EndsWith(strDir2))
+            if (strDir2.Length == 0 || strDir1 == strDir2 || strDir1.EndsWith("/" + strDir2))
                 return true;
             return false;
         }
