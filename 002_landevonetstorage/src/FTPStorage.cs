@@ -155,7 +155,7 @@ namespace landevo.net.storage
             public int nFileSizeLow = 0;
             public int dwReserved0 = 0;
             public int dwReserved1 = 0;
-            [MarshalAs(UnmanagedType.ByValTStr, SizeConst = 256)]
+            [MarshalAs(UnmanagedType.ByValTStr, SizeConst = 260)]
             public string fileName = null;
             [MarshalAs(UnmanagedType.ByValTStr, SizeConst = 14)]
             public string alternateFileName = null;
@@ -457,13 +457,14 @@ namespace landevo.net.storage
 
             IntPtr pMem = Marshal.AllocCoTaskMem(bChunkBody.Length);
             int iWritten = 0;
+            bool bRetVal = false;
             try
             {
                 Marshal.Copy(bChunkBody, 0, pMem, bChunkBody.Length);
 
-                // The written count is reported as progress, but a short or failed write does not
-                // change the returned value.
-                InternetWriteFile(remote_file, pMem, bChunkBody.Length, ref iWritten);
+                // The written count is reported as progress; a short or failed write makes the
+                // method return false.
+                bRetVal = InternetWriteFile(remote_file, pMem, bChunkBody.Length, ref iWritten) && iWritten == bChunkBody.Length;
                 OnTransferProgress(new FtpEventArgs(iWritten, 0, m_iTransferBufferSize));
             }
             catch
@@ -475,7 +476,7 @@ namespace landevo.net.storage
                 Marshal.FreeCoTaskMem(pMem);
             }
 
-            return true;
+            return bRetVal;
         }
         #endregion IStorage Members
 
@@ -504,12 +505,15 @@ namespace landevo.net.storage
                 if (strFullPath == string.Empty) return true;
 
                 // A rooted path is first tried in one call; if that fails, the code walks it
-                // segment by segment from the current directory.
+                // segment by segment from the root.
                 if (strFullPath[0] == Path.DirectorySeparatorChar || strFullPath[0] == Path.AltDirectorySeparatorChar)
                     bRetVal = FtpSetCurrentDirectory(m_hFTPSession, strFullPath);
 
                 if (!bRetVal)
                 {
+                    if ((strFullPath[0] == Path.DirectorySeparatorChar || strFullPath[0] == Path.AltDirectorySeparatorChar)
+                        && !FtpSetCurrentDirectory(m_hFTPSession, strFullPath[0].ToString()))
+                        return false;
                     string[] strDirs = strFullPath.Split(new Char[] { Path.DirectorySeparatorChar, Path.AltDirectorySeparatorChar });
                     foreach (string strDir in strDirs)
                         if (strDir != string.Empty)
@@ -795,6 +799,7 @@ namespace landevo.net.storage
                 CryptedFileStream objLocalFile = new CryptedFileStream(strLocalPath, OpenMode.Write, m_bEncryptData);
                 do
                 {
+                    iReadLength = 0;
                     InternetReadFile(iFile, pMem, m_iTransferBufferSize, ref iReadLength);
                     if (iReadLength > 0)
                     {
@@ -804,7 +809,7 @@ namespace landevo.net.storage
                         OnTransferProgress(new FtpEventArgs(bytesWrittenTotal, iSize_Low, m_iTransferBufferSize));
                     }
                 }
-                while (iReadLength == m_iTransferBufferSize && !IsTerminated()); //loop while there's still stuff there to read.
+                while (iReadLength > 0 && !IsTerminated()); //loop while there's still stuff there to read.
 
                 Marshal.FreeCoTaskMem(pMem);
                 objLocalFile.Close();
@@ -882,10 +887,11 @@ namespace landevo.net.storage
                     {
                         Marshal.Copy(bReadData, 0, pMem, iReadLength);
 
-                        // The same variable receives the count actually written, so if a write
-                        // comes up short, the loop condition below sees less than the buffer size
-                        // and stops.
-                        InternetWriteFile(remote_file, pMem, iReadLength, ref iReadLength);
+                        // The same variable receives the count actually written; a failed or
+                        // short write throws.
+                        int iToWrite = iReadLength;
+                        if (!InternetWriteFile(remote_file, pMem, iToWrite, ref iReadLength) || iReadLength != iToWrite)
+                            ThrowLastErrorException();
                         bytesWrittenTotal += iReadLength;
                         OnTransferProgress(new FtpEventArgs(bytesWrittenTotal, lTotalLength, m_iTransferBufferSize));
                     }
@@ -975,6 +981,8 @@ namespace landevo.net.storage
                 strRemoteFile = Path.GetFileName(strRemoteFile);
             }
 
+            if (!bRetVal)
+                ThrowLastErrorException();
 
             //Open the remote file.
             if (remote_file == 0)

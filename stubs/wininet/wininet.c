@@ -59,7 +59,7 @@ typedef struct {
 
 typedef struct { /* FTPStorage.FindData, CharSet.Auto: 1-byte characters on Mono/Linux */
     int32_t fileAttributes, ctLow, ctHigh, laLow, laHigh, lwLow, lwHigh, sizeHigh, sizeLow, res0, res1;
-    char fileName[256];
+    char fileName[260];
     char alternateFileName[14];
 } FindData;
 
