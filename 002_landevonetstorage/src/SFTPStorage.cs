@@ -299,13 +299,13 @@ namespace landevo.net.storage
                     throw new Exception(Resources.Messages.UnableToChangeDirectory + " : '" + strRemotePath + "' From Current Working Dir : '" + SFTPClient.GetCurrentDirectory() + "'");
             }
 
-            OpenFile(strRemoteFile);
+            OpenFile(SFTPClient.GetFileName(strRemoteFile));
 
             // Convert the byte[] in to a stream.
             MemoryStream mStream = new MemoryStream(arrChunk);
-            // The full remote path is passed after the working directory has already been changed
-            // into its folder, unlike CompleteMultipartUpload, which passes only the name.
-            SFTPClient.UploadFile(mStream, strRemoteFile, m_lCurrentLength, arrChunk.Length);
+            // Only the file name is passed, since the working directory has already been changed
+            // into its folder, as in CompleteMultipartUpload.
+            SFTPClient.UploadFile(mStream, SFTPClient.GetFileName(strRemoteFile), m_lCurrentLength, arrChunk.Length);
             // Advanced only after the write returns, so a failed write keeps the old offset for a
             // retry.
             m_lCurrentLength += arrChunk.Length;
@@ -360,7 +360,7 @@ namespace landevo.net.storage
             strDir2 = strDir2.Trim(new char[] { '/' });
 
 
-            if (strDir1.EndsWith(strDir2))
+            if (strDir2.Length == 0 || strDir1 == strDir2 || strDir1.EndsWith("/" + strDir2))
                 return true;
 
             return false;
