@@ -87,6 +87,7 @@ namespace landevo.net.storage
             m_strStatus = strStatus;
             m_strStatusDetails = strStatusDetails;
             m_bSuccess = bSuccess;
+            m_bComplete = true;
             if (OnStatusUpdated != null)
                 OnStatusUpdated(this);
         }
