@@ -23,14 +23,14 @@ public partial class AdminOrderHistory : System.Web.UI.Page
         Customer = landevo.sforce.webapp.code.Global.User(Context);
         if (User != null)
         {
+            if (Customer == null || !Customer.IsAdmin)
+            {
+                Response.Redirect(Request.ApplicationPath + "/Login.aspx?action=timedout", true);
+
+            }
+
             if (!IsPostBack)
             {
-                if (Customer == null || !Customer.IsAdmin)
-                {
-                    Response.Redirect(Request.ApplicationPath + "/Login.aspx?action=timedout", true);
-
-                }
-
                 hdnCustomerID.Value = "All";
 
                 gridOrders.EmptyDataText = string.Format(Resources.Errors.NoRecordsFound);
@@ -81,6 +81,8 @@ public partial class AdminOrderHistory : System.Web.UI.Page
         {
             sTotal += landevo.sforce.webapp.code.business.Ordering.FormatCurrency((decimal)hashTotals[key], key) + " +";
         }
+        this.lbMsg.Text += sTotal.TrimEnd('+', ' ') + "</b>";
+        hashTotals.Clear();
     }
 
     protected void gridOrders_RowDataBound(object sender, System.Web.UI.WebControls.GridViewRowEventArgs e)
