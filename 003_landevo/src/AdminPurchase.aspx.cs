@@ -311,7 +311,8 @@ public partial class AdminPurchase : System.Web.UI.Page
                     else
                         btnPayment.Enabled = false;
                 }
-                action = actions[0];
+                if (actions.Length > 0)
+                    action = actions[0];
             }
             else
                 lbError.Text = Resources.Errors.SubscriptionNotFound;
