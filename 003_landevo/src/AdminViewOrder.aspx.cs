@@ -62,6 +62,11 @@ public partial class AdminViewOrder : System.Web.UI.Page
         if (m_Order != null)
         {
             Customer c = Global.User(Context);
+            if (c == null || (m_Order.Customer != c.ID && c.IsAdmin == false)) // if the order belongs to the other user
+            {
+                Response.Redirect(Request.ApplicationPath + "/Login.aspx?action=timedout", true);
+                return;
+            }
             string errMessage = SFOpportunity.SaveToSalesforce(c, m_Order);
             if (errMessage == null || errMessage == "")
                 lbError.Text = Resources.Errors.OrderHistoryUpdate;
