@@ -288,6 +288,8 @@ public partial class AllDownload : System.Web.UI.Page
                 }
 
                 Response.Flush();
+                Response.SuppressContent = true;
+                Context.ApplicationInstance.CompleteRequest();
             }
         }
         catch (Exception ex)
