@@ -378,6 +378,17 @@ public partial class Attach : System.Web.UI.Page
         return null;
     }
 
+    private bool IsLocalUrl( string strUrl )
+    {
+        if( string.IsNullOrEmpty( strUrl ) || strUrl.StartsWith( "//" ) || strUrl.StartsWith( "/\\" ) || strUrl.StartsWith( "\\" ) ) return false;
+        if( strUrl.StartsWith( "/" ) ) return true;
+        Uri uri;
+        if( !Uri.TryCreate( strUrl , UriKind.Absolute , out uri ) ) return strUrl.IndexOf( ':' ) < 0 && Uri.TryCreate( strUrl , UriKind.Relative , out uri );
+        // this site, or back to Salesforce (the hosts that SFService.IsValidSFURL accepts)
+        return ( uri.Scheme == Uri.UriSchemeHttp || uri.Scheme == Uri.UriSchemeHttps ) && ( string.Compare( uri.Host , Request.Url.Host , true ) == 0
+            || System.Text.RegularExpressions.Regex.IsMatch( uri.Host , @"\.(sales|visual\.|)(force|site)\.com$" , System.Text.RegularExpressions.RegexOptions.IgnoreCase ) );
+    }
+
     protected void AttachFile( bool bSaveAndNew )
     {
         string strIPAddress = GetVisitorIpAddress();
@@ -510,7 +521,7 @@ public partial class Attach : System.Web.UI.Page
                         }
                         else if( !bSaveAndNew )
                         {
-                            if( Request.Params["retURL"] != null && ( Request.Params["retURL"].Length > 0 ) )
+                            if( Request.Params["retURL"] != null && ( Request.Params["retURL"].Length > 0 ) && IsLocalUrl( HttpUtility.UrlDecode( Request.Params["retURL"] ) ) )
                                 Response.Redirect( HttpUtility.UrlDecode( Request.Params["retURL"] ) , false );
                         }
                     }
