@@ -195,6 +195,7 @@ public partial class ftp_AttachMultipleFiles : System.Web.UI.Page
                 else
                     lbError.Text = "[File 1]" + Resources.Errors.NoFileToUpload;
 
+                bool bFailed = !(error.Success || error.ErrorCode == landevo.platform.ErrorCode.Notification);
                 int iTotalFileNo = 0;
                 iTotalFileNo = int.Parse(request.Params["hdnLastIndex"]);
 
@@ -217,7 +218,13 @@ public partial class ftp_AttachMultipleFiles : System.Web.UI.Page
 
                         file.SaveAs(strFileSave);
                         error = AttachFile(strFileSave, sComment, bIsPublic);
-                        lbError.Text = error.ErrorMessage;                    
+                        if (!(error.Success || error.ErrorCode == landevo.platform.ErrorCode.Notification))
+                        {
+                            lbError.Text = (bFailed ? lbError.Text + " " : "") + error.ErrorMessage;
+                            bFailed = true;
+                        }
+                        else if (!bFailed)
+                            lbError.Text = error.ErrorMessage;
 
                     }
                 }
