@@ -13,9 +13,9 @@ using landevo.sforce.webapp.code.business;
 public class help_FTPAttachments_CreateCustomLink : System.Web.UI.Page
 {
     private SFService m_service = null;
-    public static int[] m_arrHideRows = new int[] { 8,9,10,11 }; 
-    public static string m_strAction = "Attach";
-    public static AttachFTPLink linkToSendEmail = new AttachFTPLink();
+    public int[] m_arrHideRows = new int[] { 8,9,10,11 }; 
+    public string m_strAction = "Attach";
+    public AttachFTPLink linkToSendEmail = new AttachFTPLink();
 
     protected ScriptManager ScriptManager;
     protected UpdatePanel panelPage;

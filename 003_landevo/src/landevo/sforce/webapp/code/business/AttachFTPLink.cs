@@ -265,10 +265,9 @@ namespace landevo.sforce.webapp.code.business
                             break;
                             case "Send Mail":
                                 // For a List Button there is no single record to merge. The ID
-                                // comes from the FieldValue of the shared linkToSendEmail
-                                // instance, not from this record's Object.
-                                if (help_FTPAttachments_CreateCustomLink.linkToSendEmail.DisplayTypeText == "List Button") url = string.Format("{0}/apex/IXROVIK__LightningEval?URLToBeRedirect={1}ftp/SendEMail.aspx&ID={2}&OrgID={{!Organization.Id}}&SFUrl={{!API.Partner_Server_URL_510}}{3}{4}{5}{6}"
-                                , salesforceUrl, Server, help_FTPAttachments_CreateCustomLink.linkToSendEmail.FieldValue
+                                // comes from this link's FieldValue, not from its Object.
+                                if (DisplayTypeText == "List Button") url = string.Format("{0}/apex/IXROVIK__LightningEval?URLToBeRedirect={1}ftp/SendEMail.aspx&ID={2}&OrgID={{!Organization.Id}}&SFUrl={{!API.Partner_Server_URL_510}}{3}{4}{5}{6}"
+                                , salesforceUrl, Server, FieldValue
                                     , (ToAddress != null && ToAddress != "") ? "&To=" + ToAddress : ""
                                     , (CcAddress != null && CcAddress != "") ? "&Cc=" + CcAddress : ""
                                     , (BccAddress != null && BccAddress != "") ? "&Bcc=" + BccAddress : ""
@@ -303,8 +302,8 @@ namespace landevo.sforce.webapp.code.business
                                 , Package.GetAPIName(landevo.sforce.webapp.code.business.FieldName.LastVersionID, packageName));
                             break;
                             case "Send Mail":
-                                if (help_FTPAttachments_CreateCustomLink.linkToSendEmail.DisplayTypeText == "List Button") url = string.Format("{0}ftp/SendEMail.aspx?ID={1}&OrgID={{!Organization.Id}}&SFUrl={{!API.Partner_Server_URL_510}}&SFSessionID={{!API.Session_ID}}{2}{3}{4}{5}"
-                                , Server, help_FTPAttachments_CreateCustomLink.linkToSendEmail.FieldValue
+                                if (DisplayTypeText == "List Button") url = string.Format("{0}ftp/SendEMail.aspx?ID={1}&OrgID={{!Organization.Id}}&SFUrl={{!API.Partner_Server_URL_510}}&SFSessionID={{!API.Session_ID}}{2}{3}{4}{5}"
+                                , Server, FieldValue
                                     , (ToAddress != null && ToAddress != "") ? "&To=" + ToAddress : ""
                                     , (CcAddress != null && CcAddress != "") ? "&Cc=" + CcAddress : ""
                                     , (BccAddress != null && BccAddress != "") ? "&Bcc=" + BccAddress : ""
