@@ -61,7 +61,7 @@ public partial class Download : System.Web.UI.Page
                 objAttachment.SSPUser = Request.Params["SSPUser"];
                 objAttachment.IsSelfServicePortal = Global.IsSelfServicePortal(this.Context);
                 objAttachment.ServerProfile = Request.Params["ServerProfile"];
-                objAttachment.Version = Convert.ToInt32(Char.GetNumericValue(Convert.ToChar(Request["VersionID"])));
+                objAttachment.Version = Convert.ToInt32(Request["VersionID"]);
                 objAttachment.ID = Request.Params["ID"];
                 SFSessionID = Request["SFSessionID"];
                 SFSServerURL = Request["SFUrl"];
