@@ -214,6 +214,7 @@ public class FTPServers : System.Web.UI.Page
                 s.Data = landevo.utils.Serialize.ConvertToXML(ftps);
 
                 eError er1 = Business.Update(s, ixrovikUser);
+                er = er1;
 
                 lbError.Text = Business.ErrorText(er1, Resources.Errors.SuccessAdd);
                 if (lbError.Text != "")
@@ -236,7 +237,7 @@ public class FTPServers : System.Web.UI.Page
         }
         
         // This check runs whether or not the add above succeeded. er then holds the result of
-        // either the test or AddFTPServer.
+        // the test, AddFTPServer or the save of the subscription.
         if (er.Success)
         {
             lbError.Text = Resources.Errors.SuccessAdd;
