@@ -50,6 +50,7 @@ public partial class GenerateLink : System.Web.UI.UserControl
         try
         {
             dateTime = DateTime.ParseExact(edDate.Text, m_strDateFormat, m_formatProvider);
+            hdnExpiryDate.Value = dateTime.ToString(m_strDateFormat);
         }
         catch (Exception)
         {
