@@ -104,9 +104,9 @@ public class LoginControl : System.Web.UI.UserControl
                     {
                         bInvalidPassword = false;
                     }
-                    else if( (customer.UseEncryptedPassword && customer.EncryptedPassword != "") || customer.EncryptedPassword != null )
+                    else if( customer.UseEncryptedPassword && customer.EncryptedPassword != null && customer.EncryptedPassword != "" )
                     {
-                        if( String.Compare(edPassword.Text, landevo.utils.EncryptDecrypt.Decrypt(customer.Password, Global.arrKey, Global.arrIV), false) == 0 && String.Compare(customer.UserName, edUserName.Text.Trim(), true) == 0 )
+                        if( String.Compare(edPassword.Text, landevo.utils.EncryptDecrypt.Decrypt(customer.EncryptedPassword, Global.arrKey, Global.arrIV), false) == 0 && String.Compare(customer.UserName, edUserName.Text.Trim(), true) == 0 )
                             bInvalidPassword = false;
                     }
                     if( bInvalidPassword )
