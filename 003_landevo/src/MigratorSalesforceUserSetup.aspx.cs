@@ -51,9 +51,9 @@ public class MigratorSalesforceUserSetup : System.Web.UI.Page
         else
         {
             
-            // This throws if the session no longer holds "postid", for example after the session
-            // has expired.
-            if(this.ViewState["postids"].ToString() != Session["postid"].ToString())
+            // A missing "postid" in the session, for example after the session has expired,
+            // counts as a mismatch.
+            if(Convert.ToString(this.ViewState["postids"]) != Convert.ToString(Session["postid"]))
             {
                 IsPageRefresh = true;
             }
