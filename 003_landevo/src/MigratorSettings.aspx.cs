@@ -24,6 +24,7 @@ public partial class settings_MigratorSettings : System.Web.UI.Page
         {
             mergeFieldHelper.TargetControlClientID = edFolder.ClientID;
             hdnID.Value = Request.Params["ID"];
+            Security.RedirectIfNotAuthorized(Context, hdnID.Value);
             GetSearchableObjects();
             cmbObjects_SelectedIndexChanged(sender, e);
         }
