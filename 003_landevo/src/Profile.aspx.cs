@@ -31,7 +31,7 @@ public partial class ProfilePage : System.Web.UI.Page
         }
         else
         {
-            if (ViewState["postids"].ToString() != Session["postid"].ToString())
+            if (ViewState["postids"].ToString() != Convert.ToString(Session["postid"]))
             {
                 IsPageRefresh = true;
             }
@@ -46,7 +46,7 @@ public partial class ProfilePage : System.Web.UI.Page
         e.Cancel = true;
         Customer customer = (Customer)Business.View2Object(Global.User(Context), e.NewValues);
         Customer cust = Business.GetCustomerByUserName(customer.UserName);
-        if (cust == null && lbError.Text == "")
+        if (cust == null)
         {
             if (!IsPageRefresh)
             {
@@ -88,7 +88,7 @@ public partial class ProfilePage : System.Web.UI.Page
         {
             if (!IsPageRefresh)
             {
-                if (lbStatusMsg.Text != "")
+                if (lbStatusMsg.Text == "" || lbStatusMsg.Text == Resources.Status.ProfileFound)
                 {
                     lbStatusMsg.Text = Resources.Status.ProfileFound;
                     toastStatusMsg.Attributes.Add("style", "display:inline-block");
