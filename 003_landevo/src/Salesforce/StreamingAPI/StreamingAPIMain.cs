@@ -66,6 +66,8 @@ namespace Salesforce.StreamingAPI
             _UserName = username = settings.MigratorSettings.SalesforceUserProfile.Login;
             _Password = password = settings.MigratorSettings.SalesforceUserProfile.Password;
             _migratorSettings = settings;
+            _customer = cust;
+            _subscription = Business.GetSubscription(cust, 9);
             _token = ConfigurationManager.AppSettings["SforceAPIUrl"].Replace(new Uri(ConfigurationManager.AppSettings["SforceAPIUrl"]).AbsolutePath, "/services/oauth2/success");
             _PushTopics = "MigratorQueuePushTopic";
         }
@@ -92,8 +94,21 @@ namespace Salesforce.StreamingAPI
                     {
                         this.PushTopicResponseArrived(channel, attachmentObject, streamingClient);
                     }, StreamingClient)); //Must be write down (channel, message, StreamingClient) in generic way don't remove
-                    // Keyed by user name. A second start for the same user replaces the entry
-                    // without stopping the earlier client.
+                    // Keyed by user name. A second start for the same user stops the earlier
+                    // client and replaces the entry.
+                    IStreamingAPIClient oldClient;
+                    if (streamingClients.TryGetValue(_UserName, out oldClient) && oldClient != null)
+                    {
+                        try
+                        {
+                            oldClient.UnsubscribeTopic(_PushTopics, null);
+                            oldClient.Disconnect();
+                        }
+                        finally
+                        {
+                            ((IDisposable)oldClient).Dispose();
+                        }
+                    }
                     streamingClients[_UserName] = StreamingClient;
                     errRetServer.ErrorMessage = "FTP Advance Migrator Tool is Started.";
                 }
@@ -192,7 +207,7 @@ namespace Salesforce.StreamingAPI
         /// </summary>
         private static bool IsRecordValidForProcessing(StreamingRequest objRecord)
         {
-            lock (objRecord)
+            lock (hashSet)
             {
                 // Holds at most 200 Ids. At 200 the whole set is emptied, so an Id seen before the
                 // clear is accepted again.
