@@ -19,10 +19,18 @@ public partial class tools_SalesforceLogin : System.Web.UI.Page
 
     private void SalesforceLogin_OnSuccess(bool bIsAlreadyLoggedIn)
     {
-        if (Request.Params["ReturnUrl"] != null && Request.Params["ReturnUrl"].Length > 0)
+        if (Request.Params["ReturnUrl"] != null && Request.Params["ReturnUrl"].Length > 0 && IsLocalUrl(Request.Params["ReturnUrl"]))
         {
             lbSuccess.Text = String.Format(Resources.Messages.SalesforceLoginSuccessNowRedirect, Request.Params["ReturnUrl"]);
             Response.Redirect(Request.Params["ReturnUrl"]);
         }
+    }
+
+    private static bool IsLocalUrl(string url)
+    {
+        if (url.StartsWith("//") || url.StartsWith("/\\") || url.StartsWith("\\"))
+            return false;
+        Uri uri;
+        return (url.StartsWith("/") || url.IndexOf(':') < 0) && Uri.TryCreate(url, UriKind.Relative, out uri);
     }
 }
