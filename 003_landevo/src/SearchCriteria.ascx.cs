@@ -167,7 +167,9 @@ public partial class controls_SearchCriteria : System.Web.UI.UserControl
         case landevo.sforce.webapp.Sforce.fieldType.date:      // dates
         case landevo.sforce.webapp.Sforce.fieldType.datetime:
           { // we assume value is per culture
-            DateTime dt = DateTime.Parse(strValue);
+            DateTime dt;
+            if (!DateTime.TryParse(strValue, out dt))
+              return strCriteria;
             if (fld.type == landevo.sforce.webapp.Sforce.fieldType.date)
               newValue = dt.ToString("yyyy-MM-dd");
             else
