@@ -25,7 +25,7 @@ public partial class settings_SelfServicePortalSettings : System.Web.UI.Page
         {
             string subscriptionid = hdnID.Value;
             Subscription mSubscription = Business.GetSubscriptionByID(subscriptionid);
-            
+            Security.RedirectIfNotAuthorized(Context, mSubscription);
             FTPAttachmentsSettings formSettings = (FTPAttachmentsSettings)Business.GetSettingsByID(subscriptionid, typeof(FTPAttachmentsSettings));
             Customer customer = Global.User(Context);
 
