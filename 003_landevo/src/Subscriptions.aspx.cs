@@ -18,9 +18,9 @@ using WebForm = landevo.web.controls.Form;
 using System.Data.OleDb;
 public partial class Subscriptions : Page
 {
-    protected static Customer m_loggedinUser = null;
+    protected Customer m_loggedinUser = null;
     public Subscription subscription = null;
-    public static string custId = null;
+    public static string custId { get { return (string)HttpContext.Current.Session["custId"]; } set { HttpContext.Current.Session["custId"] = value; } }
     protected void Page_Load(object sender, EventArgs e)
     {
         m_loggedinUser = Global.User(this.Context);
@@ -243,9 +243,13 @@ public partial class Subscriptions : Page
     public static Dictionary<String, Object> getSubscriptions()
     {
         Dictionary<String, Object> Result = new Dictionary<string, object>();
-        Customer customer = Business.GetCustomerByID(Subscriptions.custId);
+        Customer user = Global.User(HttpContext.Current);
+        if (user == null) return Result;
+        string id = (user.IsAdmin && !string.IsNullOrEmpty(Subscriptions.custId)) ? Subscriptions.custId : user.ID;
+        Customer customer = Business.GetCustomerByID(id);
+        if (customer == null) return Result;
 
-        Result.Add("isAdmin", m_loggedinUser.IsAdmin);
+        Result.Add("isAdmin", user.IsAdmin);
         Result.Add("subscriptions", customer.Subscription);
         Result.Add("orgid", customer.OrgID);
         return Result;
