@@ -54,7 +54,13 @@ public partial class UpdateExpiration : System.Web.UI.Page
       
         if (s != null)
         {
-            s.ExpiresOn = DateTime.ParseExact(edDate.Text, m_strDateFormat, m_formatProvider);
+            DateTime expiresOn;
+            if (!DateTime.TryParseExact(edDate.Text, m_strDateFormat, m_formatProvider, DateTimeStyles.None, out expiresOn))
+            {
+                lbError.Text = "Invalid date. Expected format: " + m_strDateFormat;
+                return;
+            }
+            s.ExpiresOn = expiresOn;
             s.IsEval = chkIsEval.Checked;
 
             eError error = Business.Update(s, Global.User(Context));
@@ -78,7 +84,9 @@ public partial class UpdateExpiration : System.Web.UI.Page
     
     protected void btnCalander_Click(object sender, EventArgs e)
     {
-        calExpiresOn.VisibleDate = calExpiresOn.SelectedDate =  DateTime.ParseExact(edDate.Text, m_strDateFormat, m_formatProvider);
+        DateTime selected;
+        if (DateTime.TryParseExact(edDate.Text, m_strDateFormat, m_formatProvider, DateTimeStyles.None, out selected))
+            calExpiresOn.VisibleDate = calExpiresOn.SelectedDate = selected;
         calExpiresOn.Visible = !calExpiresOn.Visible;
     }
     
