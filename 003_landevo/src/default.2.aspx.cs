@@ -68,7 +68,9 @@ public partial class SetupDefault : System.Web.UI.Page
         {
             if (customer != null && sOrgID != customer.OrgID)
             {
+                object sfInstance = Session["SFInstance"];
                 Session.Clear();                
+                Session["SFInstance"] = sfInstance;
                 FormsAuthentication.SignOut();
             }
             cust = landevo.sforce.webapp.code.Business.GetCustomerByOrgID(sOrgID);
