@@ -45,7 +45,7 @@ public partial class ftp_EmailTemplate : System.Web.UI.Page
                 if (Name != "" && Name != null)
                 {
                     cmbTemplateFolder.Items.Add(Name);
-                    cmbTemplateFolder.Items[i].Value = ID;
+                    cmbTemplateFolder.Items[cmbTemplateFolder.Items.Count - 1].Value = ID;
                 }
             }   
 
@@ -59,6 +59,11 @@ public partial class ftp_EmailTemplate : System.Web.UI.Page
     {
         EmailTemplate[] templateResult = null;
         SFService sfService = SFService.GetService(Request);
+        if (cmbTemplateFolder.SelectedItem == null)
+        {
+            cmbTemplate.Items.Clear();
+            return;
+        }
         templateResult = sendMail.GetTemplates(sfService, cmbTemplateFolder.SelectedItem.Value);
         if (templateResult != null && templateResult.Length >0)
         {
@@ -70,14 +75,14 @@ public partial class ftp_EmailTemplate : System.Web.UI.Page
                 if (Name != "" && Name != null)
                 {
                     cmbTemplate.Items.Add(Name);
-                    cmbTemplate.Items[i].Value = templateResult[i].ID;
+                    cmbTemplate.Items[cmbTemplate.Items.Count - 1].Value = templateResult[i].ID;
                 }
             }
            
             string emailBody = templateResult[0].HtmlValue;
             // Replace the ixrovik-link node value with a test link placeholder.
 
-            if (emailBody != "")
+            if (!string.IsNullOrEmpty(emailBody))
             {
                 int stringStartPosition = emailBody.IndexOf("<ixrovik-link>");
                 int stringEndPosition = emailBody.IndexOf("</ixrovik-link>");
