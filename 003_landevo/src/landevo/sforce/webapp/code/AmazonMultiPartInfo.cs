@@ -13,7 +13,7 @@ namespace landevo.sforce.webapp.code
         /// Shared by all requests and keyed by the local upload id; entries stay until
         /// CompletedMultipartUpload removes them.
         /// </summary>
-        private static Hashtable s_hashAmazonMultiPartInfo = null;
+        private static Hashtable s_hashAmazonMultiPartInfo = Hashtable.Synchronized(new Hashtable());
 
         private string m_strUploadId;
         private AmazonS3Storage m_amazoneS3Storage;
