@@ -543,7 +543,7 @@ namespace landevo.sforce.webapp.code
             Log(string.Format("[{0}] ********End*********", strLastErrorId));
             if (strAllowException == "true")
             {
-                return string.Format(strCatchMessage, strLastErrorId);
+                return strCatchMessage;
             }
             else
             {
@@ -744,7 +744,7 @@ namespace landevo.sforce.webapp.code
             {
                 if (s_iMailServerPort <= 0)
                 {
-                    s_iMailServerPort = Int16.Parse(WebConfigurationManager.AppSettings["MailServerPort"]);
+                    s_iMailServerPort = Convert.ToInt16(WebConfigurationManager.AppSettings["MailServerPort"]);
                     if (s_iMailServerPort == 0)
                         s_iMailServerPort = 25;
                 }
