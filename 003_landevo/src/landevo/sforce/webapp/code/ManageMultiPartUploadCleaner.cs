@@ -91,12 +91,13 @@ namespace landevo.sforce.webapp.code
                     }
 
                     // The upload id starts as an empty string and is never null here, so a record
-                    // without the field still reaches RemoveCachedMultiPart with an empty id.
+                    // without the field still reaches this block, but an empty id clears no folder.
                     if (strResuploadId != null && strAttachmentVersionId != null)
                     {
                         // The local temp folder is cleared before the record is deleted, so a
                         // failed record delete still leaves no temp files behind.
-                        RemoveCachedMultiPart(strResuploadId);
+                        if (!string.IsNullOrEmpty(strResuploadId))
+                            RemoveCachedMultiPart(strResuploadId);
 
                         //delete the attachment version only when force is true
                         if (bForce)
