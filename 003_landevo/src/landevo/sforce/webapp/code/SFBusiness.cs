@@ -22,6 +22,7 @@ namespace landevo.sforce.webapp.code {
 		#region Private fields
 		static XmlDocument s_xmlDoc = new XmlDocument();
 		static private Hashtable m_hashOrgDataModel;
+		static private readonly object s_lockOrgDataModel = new object();
 		#endregion
 		/// <summary>
 		/// An ID passes only if it is 15 or 18 characters long, has no SQL words and is purely
@@ -671,18 +672,20 @@ namespace landevo.sforce.webapp.code {
 			// This cache is static, so it is shared by every request in the application. It is
 			// keyed first by OrgID and then by UserID, and each user gets an independent set of
 			// models.
-			m_hashOrgDataModel = m_hashOrgDataModel ?? new Hashtable();
-			Hashtable hashOrgModel = (Hashtable)m_hashOrgDataModel[service.OrgID];
-			if (hashOrgModel == null) {
-				hashOrgModel = new Hashtable();
-				m_hashOrgDataModel[service.OrgID] = hashOrgModel;
+			lock (s_lockOrgDataModel) {
+				m_hashOrgDataModel = m_hashOrgDataModel ?? new Hashtable();
+				Hashtable hashOrgModel = (Hashtable)m_hashOrgDataModel[service.OrgID];
+				if (hashOrgModel == null) {
+					hashOrgModel = new Hashtable();
+					m_hashOrgDataModel[service.OrgID] = hashOrgModel;
+				}
+				if (!hashOrgModel.ContainsKey(service.UserID)) {
+					Hashtable hashUserModel = Hashtable.Synchronized(new Hashtable());
+					hashOrgModel[service.UserID] = hashUserModel;
+					return hashUserModel;
+				} else
+					return (Hashtable)hashOrgModel[service.UserID];
 			}
-			if (!hashOrgModel.ContainsKey(service.UserID)) {
-				Hashtable hashUserModel = new Hashtable();
-				hashOrgModel[service.UserID] = hashUserModel;
-				return hashUserModel;
-			} else
-				return (Hashtable)hashOrgModel[service.UserID];
 		}
 
 		/// <summary>
