@@ -10,6 +10,7 @@ namespace landevo.sforce.webapp.code
         //Static memeber , for re-using the memeber in the session
         // Hashtable,key is the user session , value is  ServiceMember
         private static Hashtable m_hashCachedService = new Hashtable();
+        private static readonly object m_cacheLock = new object();
 
         /// <summary>
         /// These fields are filled by the validation methods, not by the constructors.
@@ -115,6 +116,8 @@ namespace landevo.sforce.webapp.code
         /// </summary>
         public static void  ClearExpiredService()
         {
+            lock (m_cacheLock)
+            {
             if ( m_hashCachedService == null )
             {
                 m_hashCachedService = new Hashtable();
@@ -140,11 +143,14 @@ namespace landevo.sforce.webapp.code
                     }
                 }
             }
+            }
         }
 
         //remove the cache contents that related to the session
         public static void RemoveCompletedService(string session)
         {
+            lock (m_cacheLock)
+            {
             //after clear the expired service
             ClearExpiredService();
 
@@ -157,11 +163,14 @@ namespace landevo.sforce.webapp.code
             {
                 m_hashCachedService.Remove(session);
             }
+            }
         }
 
         //cached the service member
         public static void CachedServiceMember(ServiceMember serviceMember, string session)
         {
+            lock (m_cacheLock)
+            {
             //after clear the expired service
             ClearExpiredService();
 
@@ -173,11 +182,14 @@ namespace landevo.sforce.webapp.code
                 {
                     m_hashCachedService[session] = serviceMember;
                 }
+            }
         }
 
         //get the cached Service Member from cache
         public static ServiceMember GetCachedServiceMember(string session)
         {
+            lock (m_cacheLock)
+            {
             //after clear the expired service
             ClearExpiredService();
 
@@ -192,6 +204,7 @@ namespace landevo.sforce.webapp.code
                     serviceMember = (ServiceMember)m_hashCachedService[session];
                 }
             return serviceMember;
+            }
         }
 
 
