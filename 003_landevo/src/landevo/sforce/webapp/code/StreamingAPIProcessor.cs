@@ -19,11 +19,13 @@ namespace landevo.sforce.webapp.code
     {
         #region private members
         /// <summary>
-        /// These fields are static, so every instance shares them, and each constructor call
-        /// replaces the customer and subscription for all instances.
+        /// These static fields keep the customer and subscription of the last constructor call;
+        /// each instance works with its own customer and subscription.
         /// </summary>
         public static Customer _customer;
         public static Subscription _subscription;
+        private Customer _instanceCustomer;
+        private Subscription _instanceSubscription;
         private FTPAutomatedMigratorTool _streamingData;
         public FTPAttachmentsSettings _settings;
         private SFService _service;
@@ -32,12 +34,12 @@ namespace landevo.sforce.webapp.code
 
         Customer customer
         {
-            get { return _customer; }
+            get { return _instanceCustomer; }
         }
 
         Subscription subscription
         {
-            get { return _subscription; }
+            get { return _instanceSubscription; }
         }
 
         #endregion
@@ -52,8 +54,10 @@ namespace landevo.sforce.webapp.code
         {
             _customer = customer;
             _subscription = subscription;
+            _instanceCustomer = customer;
+            _instanceSubscription = subscription;
 
-            _settings = (FTPAttachmentsSettings)Business.GetSettingsByID(_subscription.ID, typeof(FTPAttachmentsSettings));
+            _settings = (FTPAttachmentsSettings)Business.GetSettingsByID(subscription.ID, typeof(FTPAttachmentsSettings));
             _service = SFService.GetServiceByLogin(_settings.MigratorSettings.SalesforceUserProfile.Login,
                 _settings.MigratorSettings.SalesforceUserProfile.Password);
             IdleTimeInSec = 300;
@@ -178,7 +182,7 @@ namespace landevo.sforce.webapp.code
 
                 ArrayList attachmentCollectionLists = new ArrayList();
 
-                Subscription subscription = Business.GetSubscription(_customer.ID, 9);
+                Subscription subscription = Business.GetSubscription(customer.ID, 9);
                 FTPAttachmentsSettings ftpSettings = (FTPAttachmentsSettings)Business.GetSettingsByID(subscription.ID, typeof(FTPAttachmentsSettings));
                 
                 PushTopicObject.ThreadProgressPercent = "15";
@@ -206,14 +210,16 @@ namespace landevo.sforce.webapp.code
 
                 SFAttachment[] attachmentCollection = (SFAttachment[])attachmentCollectionLists.ToArray(typeof(SFAttachment));
                 MigratorData data = new MigratorData();
-                data.SetData(_service, _service.OrgID, attachmentCollection, _customer, null);
+                data.SetData(_service, _service.OrgID, attachmentCollection, customer, null);
                 PushTopicObject.ThreadProgressPercent = "27";
                 try
                 {
                     Error = data.StartMigrationProcess( PushTopicObject);
                 }
-                catch (Exception)
+                catch (Exception ex)
                 {
+                    Error.ErrorCode = ErrorCode.Error;
+                    Error.ErrorMessage = ex.Message;
                     PushTopicObject.ThreadProgressPercent = "100 Error";
                 }
                 PushTopicObject.ThreadProgressPercent = "75";
