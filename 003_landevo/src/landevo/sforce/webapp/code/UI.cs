@@ -71,7 +71,7 @@ namespace landevo.sforce.webapp.code
                         // several match, the last one wins.
                         if (
                             cinfo.IsNeutralCulture == false &&
-                            String.Compare(cinfo.Name, (ci.Name + "-" + ci.Name), false) == 0)
+                            String.Compare(cinfo.Name, (ci.Name + "-" + ci.Name), true) == 0)
                         {
                             cultureString = cinfo.Name;
                             ci = new CultureInfo(cultureString);
