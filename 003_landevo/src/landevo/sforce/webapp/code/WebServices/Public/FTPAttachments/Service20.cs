@@ -378,6 +378,12 @@ namespace landevo.sforce.webapp.code.WebServices.Public.FTPAttachments
                 string folder = serverProfile.DefaultFolder + completeFileRequest.Folder;
                 if (folder != null && !folder.EndsWith("/")) folder += "/";
                 if (Global.ApplicationType == landevo.platform.ApplicationType.Hosted && serverProfile.StorageType == StorageType.Local) folder = Global.HostedBaseFolder + folder;
+                if (serverProfile.StorageType == StorageType.Local)
+                {
+                    string baseFolder = (Global.ApplicationType == landevo.platform.ApplicationType.Hosted) ? Global.HostedBaseFolder + serverProfile.DefaultFolder : serverProfile.DefaultFolder;
+                    if (!IsInsideFolder(baseFolder, folder + fileName))
+                        throw new ArgumentException("Invalid folder.");
+                }
                 IProfile ftpAttProfile = null;
                 IStorage iStorage = null;
                 if (serverProfile != null)
@@ -406,6 +412,11 @@ namespace landevo.sforce.webapp.code.WebServices.Public.FTPAttachments
                             CompleteMultipartUploadResult uploadResult = iStorage.CompleteMultipartUpload(fileName, toFolder, completeFileRequest.TotalPart, completeFileRequest.PartETags, completeFileRequest.ServerUploadId);
                             completeResult.Message = uploadResult.Message;
                             completeResult.Success = uploadResult.Success;
+                        }
+                        else
+                        {
+                            completeResult.Success = false;
+                            completeResult.Message = Resources.Errors.UnableToConnect + " " + ftpAttProfile.StorageType;
                         }
                     }
                     catch (Exception ex)
@@ -617,7 +628,7 @@ namespace landevo.sforce.webapp.code.WebServices.Public.FTPAttachments
                                 string baseurl = (custSettings != null && custSettings.BaseUrl != null && custSettings.BaseUrl != "") ? custSettings.BaseUrl : Global.LiveWebApplication;
                                 if (baseurl != null && !baseurl.EndsWith("/")) baseurl += "/";
 
-                                downResult.AttachmentLink = HttpUtility.UrlEncode(baseurl + "download/download.aspx?seed=" + seedstr);
+                                downResult.AttachmentLink = baseurl + "download/download.aspx?seed=" + HttpUtility.UrlEncode(seedstr);
                             }
 
                             downResult.Message = Resources.FTPAttachmentsWebService10.DownloadLinkSuccess;
