@@ -216,6 +216,8 @@ namespace landevo.sforce.webapp.code.WebServices.Public.FTPAttachments.v10
 
                     while (i < arrFtpAttachments.Length)
                     {
+                        try
+                        {
                         Result res = new Result();
                         arrResult[i] = res;
 
@@ -267,15 +269,41 @@ namespace landevo.sforce.webapp.code.WebServices.Public.FTPAttachments.v10
                         }
 
                         i++;
+                        }
+                        catch (Exception ex)
+                        {
+                            arrResult[i] = new Result();
+                            arrResult[i].ErrorMsg = Global.Log(ex, true);
+                            arrResult[i].ErrorCode = ErrorCode.Exception;
+                            arrResult[i].ID = null;
+                            i++;
+                        }
+                        finally
+                        {
+                            try
+                            {
+                                if (System.IO.File.Exists(strFile))
+                                    System.IO.File.Delete(strFile);
+                            }
+                            catch (Exception e)
+                            {
+                                Global.Log("Exception occured while deleteing the file from temp. ");
+                                Global.Log(e, true);
+                            }
+                        }
 
                     }
                 }
                 catch (Exception ex)
                 {
-                    arrResult[i] = new Result();
-                    arrResult[i].ErrorMsg = Global.Log(ex, true);
-                    arrResult[i].ErrorCode = ErrorCode.Exception;
-                    arrResult[i].ID = null;
+                    string strError = Global.Log(ex, true);
+                    for (; i < arrResult.Length; i++)
+                    {
+                        arrResult[i] = new Result();
+                        arrResult[i].ErrorMsg = strError;
+                        arrResult[i].ErrorCode = ErrorCode.Exception;
+                        arrResult[i].ID = null;
+                    }
                 }
                 finally
                 {
