@@ -209,6 +209,8 @@ namespace landevo.sforce.webapp.code.WebServices.Public.FTPAttachments.v20
                     Customer customer = Global.User(objServive.OrgID);
                     while (i < arrFtpAttachments.Length)
                     {
+                        try
+                        {
                         Result r = new Result();
                         arrResult[i] = r;
                         strFileName = Global.ApplicationTempPath + DateTime.Now.Ticks + "~" + GetTempPathPart(arrFtpAttachments[i].FileName);
@@ -256,6 +258,16 @@ namespace landevo.sforce.webapp.code.WebServices.Public.FTPAttachments.v20
                             if (objErr.Object != null) r.ID = objErr.Object.ID;
                         }
                         i++;
+                        }
+                        catch (Exception ex)
+                        {
+                            arrResult[i] = new Result();
+                            arrResult[i].ErrorMsg = ex.Message;
+                            arrResult[i].ErrorCode = ErrorCode.Exception;
+                            arrResult[i].ID = null;
+                            Global.Log(ex, true);
+                            i++;
+                        }
                     }
                 }
                 catch (Exception swaEx)
