@@ -44,13 +44,18 @@ namespace landevo.sforce.webapp.code.business.ChunkUploader
         #region members
         private Hashtable m_hashChunkQueue;
         private long m_iLastSuccessfulChunkIndex = -1;
+        private readonly object m_oUploadLock = new object();
         
         #endregion members
 
         #region constructor
         public IChunkUploader()
         {
-            TimerCallback checkConnectivity = new TimerCallback(CheckConnectivity);
+            TimerCallback checkConnectivity = new TimerCallback(delegate(object o)
+            {
+                try { CheckConnectivity(o); }
+                catch (Exception) { }
+            });
             Timer chunkTimer = new Timer(checkConnectivity, null, Global.StorageTimer, -1);
         }
         #endregion constructor
@@ -143,6 +148,8 @@ namespace landevo.sforce.webapp.code.business.ChunkUploader
         #region public methods
         public void Upload(Chunk Chunk, FTPAttachment attachment)
         {
+          lock (m_oUploadLock)
+          {
             if (ChunkQueue.ContainsKey(Chunk.Index)
                 || Chunk.Index <= LastSuccessfulChunkIndex)
                 throw new System.Exception(Resources.Errors.ChunkAlreadyUploaded + " Chunk.Index : " + Chunk.Index);
@@ -156,16 +163,29 @@ namespace landevo.sforce.webapp.code.business.ChunkUploader
                 throw new System.Exception(Resources.Errors.UploadTimedOut);
             }
 
+            try
+            {
             CheckConnectivity(null);
             if (Chunk.Index == LastSuccessfulChunkIndex + 1)
             {
                 while (ChunkQueue.ContainsKey(LastSuccessfulChunkIndex + 1))
                 {
-                    if (!WriteChunkToStorage((Chunk)ChunkQueue[LastSuccessfulChunkIndex + 1], attachment)) break;
+                    if (!WriteChunkToStorage((Chunk)ChunkQueue[LastSuccessfulChunkIndex + 1], attachment))
+                    {
+                        ChunkQueue.Remove(LastSuccessfulChunkIndex + 1);
+                        break;
+                    }
                     LastUploadedOn = DateTime.Now;
                     ChunkQueue.Remove(++LastSuccessfulChunkIndex);
                 }
             }
+            }
+            catch
+            {
+                ChunkQueue.Remove(Chunk.Index);
+                throw;
+            }
+          }
         }
 
         #endregion public methods
