@@ -152,6 +152,7 @@ namespace landevo.sforce.webapp.code.business
 			if ( strFolder != null && strFolder.Length > 0 )
 			{
 				strFolder = System.Text.RegularExpressions.Regex.Replace (strFolder, @"[^ .\\&/a-zA-Z0-9_\\-]", "");
+				strFolder = System.Text.RegularExpressions.Regex.Replace (strFolder, @"\.{2,}", "");
 				strFolder = strFolder.Trim();
 				if ( strFolder.Length > 0 )
 				{
@@ -918,7 +919,7 @@ namespace landevo.sforce.webapp.code.business
                     {
                         Field fieldCreatedDate = objectModel["CreatedDate"];
                         if (fieldCreatedDate != null && fieldCreatedDate.createable)
-                            arrTemp.Add(SFBusiness.GetNewXmlElement("CreatedDate", m_timeCreatedDate.ToString("yyyy-MM-ddThh:mm:sszzz")));
+                            arrTemp.Add(SFBusiness.GetNewXmlElement("CreatedDate", m_timeCreatedDate.ToString("yyyy-MM-ddTHH:mm:sszzz")));
                     }
                     if (m_timeLastModifiedDate > DateTime.MinValue)
                     {
@@ -927,7 +928,7 @@ namespace landevo.sforce.webapp.code.business
                         {
                             if (m_timeCreatedDate >= m_timeLastModifiedDate)
                                 m_timeLastModifiedDate = m_timeCreatedDate;
-                            arrTemp.Add(SFBusiness.GetNewXmlElement("LastModifiedDate", m_timeLastModifiedDate.ToString("yyyy-MM-ddThh:mm:sszzz")));
+                            arrTemp.Add(SFBusiness.GetNewXmlElement("LastModifiedDate", m_timeLastModifiedDate.ToString("yyyy-MM-ddTHH:mm:sszzz")));
                         }
                     }
                 }
@@ -1045,7 +1046,7 @@ namespace landevo.sforce.webapp.code.business
                     {
                         Field fieldCreatedDate = objectModel["CreatedDate"];
                         if (fieldCreatedDate != null && fieldCreatedDate.createable)
-                            arrFilelds.Add(SFBusiness.GetNewXmlElement("CreatedDate", m_timeCreatedDate.ToString("yyyy-MM-ddThh:mm:sszzz")));
+                            arrFilelds.Add(SFBusiness.GetNewXmlElement("CreatedDate", m_timeCreatedDate.ToString("yyyy-MM-ddTHH:mm:sszzz")));
                     }
                     if (m_timeLastModifiedDate > DateTime.MinValue)
                     {
@@ -1054,7 +1055,7 @@ namespace landevo.sforce.webapp.code.business
                         {
                             if (m_timeCreatedDate >= m_timeLastModifiedDate)
                                 m_timeLastModifiedDate = m_timeCreatedDate;
-                            arrFilelds.Add(SFBusiness.GetNewXmlElement("LastModifiedDate", m_timeLastModifiedDate.ToString("yyyy-MM-ddThh:mm:sszzz")));
+                            arrFilelds.Add(SFBusiness.GetNewXmlElement("LastModifiedDate", m_timeLastModifiedDate.ToString("yyyy-MM-ddTHH:mm:sszzz")));
                         }
                     }
                 }
@@ -1575,7 +1576,7 @@ namespace landevo.sforce.webapp.code.business
                     }
                     else
                     {
-                        DeleteResult deleteResult = SFBusiness.DeleteObject(Service, objResult.SFAttachSaveResult.id);
+                        DeleteResult deleteResult = SFBusiness.DeleteObject(Service, isFileUpdate ? objResult.SFAttachVersionSaveResult.id : objResult.SFAttachSaveResult.id);
                         if (!deleteResult.success)
                             error.ErrorMessage = error.ErrorMessage + "\n" +SFBusiness.GetErrorMessage(deleteResult.errors);
                     }
@@ -1741,7 +1742,7 @@ namespace landevo.sforce.webapp.code.business
                 string strObjectName = Package.GetAPIName(ObjectName.FTPAttachmentVersion, Service.Package.Name);
                 string strQuery = string.Format("Select {1} From {3} Where {0} = 'InProgress' and CreatedDate <= {2}", Package.GetAPIName(FieldName.Status,packageName), 
                     SFBusiness.GetQueryableFieldsList(Service,strOrgID,strObjectName),
-                    dtExpireDate.ToString("yyyy-MM-ddThh:mm:sszzz"),
+                    dtExpireDate.ToString("yyyy-MM-ddTHH:mm:sszzz"),
                     strObjectName);
                 
                 arrAttachmentVersion = SFBusiness.Query(Service, strQuery);
@@ -1879,7 +1880,7 @@ namespace landevo.sforce.webapp.code.business
                             {
                                 Field fieldCreatedDate = objectModel["CreatedDate"];
                                 if (fieldCreatedDate != null && fieldCreatedDate.createable)
-                                    arrFilelds.Add(SFBusiness.GetNewXmlElement("CreatedDate", m_timeCreatedDate.ToString("yyyy-MM-ddThh:mm:sszzz")));
+                                    arrFilelds.Add(SFBusiness.GetNewXmlElement("CreatedDate", m_timeCreatedDate.ToString("yyyy-MM-ddTHH:mm:sszzz")));
                             }
                             if (m_timeLastModifiedDate > DateTime.MinValue)
                             {
@@ -1888,7 +1889,7 @@ namespace landevo.sforce.webapp.code.business
                                 {
                                     if (m_timeCreatedDate >= m_timeLastModifiedDate)
                                         m_timeLastModifiedDate = m_timeCreatedDate;
-                                    arrFilelds.Add(SFBusiness.GetNewXmlElement("LastModifiedDate", m_timeLastModifiedDate.ToString("yyyy-MM-ddThh:mm:sszzz")));
+                                    arrFilelds.Add(SFBusiness.GetNewXmlElement("LastModifiedDate", m_timeLastModifiedDate.ToString("yyyy-MM-ddTHH:mm:sszzz")));
                                 }
                             }
                         }
@@ -2002,7 +2003,7 @@ namespace landevo.sforce.webapp.code.business
                     {
                         Field fieldCreatedDate = objectModel["CreatedDate"];
                         if (fieldCreatedDate != null && fieldCreatedDate.createable)
-                            arrFilelds.Add(SFBusiness.GetNewXmlElement("CreatedDate", m_timeCreatedDate.ToString("yyyy-MM-ddThh:mm:sszzz")));
+                            arrFilelds.Add(SFBusiness.GetNewXmlElement("CreatedDate", m_timeCreatedDate.ToString("yyyy-MM-ddTHH:mm:sszzz")));
                     }
                     if (m_timeLastModifiedDate > DateTime.MinValue)
                     {
@@ -2011,7 +2012,7 @@ namespace landevo.sforce.webapp.code.business
                         {
                             if (m_timeCreatedDate >= m_timeLastModifiedDate)
                                 m_timeLastModifiedDate = m_timeCreatedDate;
-                            arrFilelds.Add(SFBusiness.GetNewXmlElement("LastModifiedDate", m_timeLastModifiedDate.ToString("yyyy-MM-ddThh:mm:sszzz")));
+                            arrFilelds.Add(SFBusiness.GetNewXmlElement("LastModifiedDate", m_timeLastModifiedDate.ToString("yyyy-MM-ddTHH:mm:sszzz")));
                         }
                     }
                 }
@@ -2261,7 +2262,7 @@ namespace landevo.sforce.webapp.code.business
 
                     //Validate for invalid characters in folder. Else attackers can
                     //specify the folder as ..\ and access other data
-                    if (strFolderName.Contains(@"..\"))
+                    if (strFolderName.Contains(@"..\") || strFolderName.Contains("../"))
                     {
                         m_downloadInfo.Progress = 100;
                         errs.ErrorCode = ErrorCode.Error;
@@ -2672,7 +2673,7 @@ namespace landevo.sforce.webapp.code.business
 
                     //Validate for invalid characters in folder. Else attackers can
                     //specify the folder as ..\ and access other data
-                    if (strFolderName.Contains(@"..\"))
+                    if (strFolderName.Contains(@"..\") || strFolderName.Contains("../"))
                     {
                         m_downloadInfo.Progress = 100;
                         errs.ErrorCode = ErrorCode.Error;
@@ -3085,7 +3086,7 @@ namespace landevo.sforce.webapp.code.business
 
                         //Validate for invalid characters in folder. Else attackers can
                         //specify the folder as ..\ and access other data
-                        if (strFolderName.Contains(@"..\"))
+                        if (strFolderName.Contains(@"..\") || strFolderName.Contains("../"))
                         {
                             m_downloadInfo.Progress = 100;
                             errs.ErrorCode = ErrorCode.Error;
@@ -3290,6 +3291,9 @@ namespace landevo.sforce.webapp.code.business
                     {
                         string name = fileDownloadInfo.FileName + " : " + errs.ErrorMessage;
                         items.Add(name);
+                        fileDownloadInfo.LocalFileName = Global.ApplicationTempPath;
+                        errs.ErrorMessage = "";
+                        errs.ErrorCode = ErrorCode.Error;
                     }
                 }
             }
