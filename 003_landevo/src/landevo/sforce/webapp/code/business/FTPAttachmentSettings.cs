@@ -291,6 +291,11 @@ namespace landevo.sforce.webapp.code.business
                 err.ErrorCode = landevo.platform.ErrorCode.Warning;
                 err.ErrorMessage = Resources.Errors.FTPServerDoesNotExist;
             }
+            else if (string.Compare(strProfileName, profile.Name, true) != 0 && m_hashFTPServers.ContainsKey(profile.Name.ToLower()))
+            {
+                err.ErrorCode = landevo.platform.ErrorCode.Duplicate;
+                err.ErrorMessage = Resources.Errors.FTPServerAlreadyExists;
+            }
             else
             {
                 ServerProfile p = null;
