@@ -40,9 +40,8 @@ namespace landevo.sforce.webapp.code.business
 
         /// <summary>
         /// Runs once per AppDomain on first use of SFOperations. It reads the admin session cached
-        /// under the SFAdminLogin setting. If that entry is missing, service stays null and the
-        /// constructor throws, which surfaces as a TypeInitializationException on every later use
-        /// of the type.
+        /// under the SFAdminLogin setting. If that entry is missing, service stays null and Default
+        /// is built without a URL or session header; use GetResetSession once the session is cached.
         /// </summary>
         static SFOperations()
         {
@@ -63,17 +62,17 @@ namespace landevo.sforce.webapp.code.business
         /// </summary>
         private SFOperations(SFService service, string strUsername, string strPassword)
         {
-            _ApiUrl = service.Service.Url;
+            _ApiUrl = service != null ? service.Service.Url : null;
             _Username = strUsername;
             _Password = strPassword;
-            _ClientHeader = service.Service.SessionHeaderValue;
+            _ClientHeader = service != null ? service.Service.SessionHeaderValue : null;
         }
 
 
         /// <summary>
         /// Builds a fresh instance from whatever admin session is cached now, unlike Default, which
-        /// keeps the session captured at type initialization. Same null-service failure if the
-        /// cache entry is absent.
+        /// keeps the session captured at type initialization. If the cache entry is absent, the
+        /// instance has no URL or session header.
         /// </summary>
         public static SFOperations GetResetSession()
         {
@@ -269,8 +268,8 @@ namespace landevo.sforce.webapp.code.business
         {
             SFWebServiceFTPAttachment.Contact contact = new SFWebServiceFTPAttachment.Contact();
             contact.Id = customer.Contact_SFID__c == null ? "" : customer.Contact_SFID__c;
-            // Last space-separated token becomes LastName; earlier tokens are concatenated with no
-            // separator. Example: "Mary Ann Smith" gives FirstName "MaryAnn" and LastName "Smith".
+            // Last space-separated token becomes LastName; earlier tokens are joined with a single
+            // space. Example: "Mary Ann Smith" gives FirstName "Mary Ann" and LastName "Smith".
             // A one-word name gives an empty FirstName. A null or empty name leaves LastName
             // unset.
             string[] arrName = null; string firstName = "";
@@ -279,7 +278,7 @@ namespace landevo.sforce.webapp.code.business
             if (arrName != null && arrName.Length > 0)
                 contact.LastName = arrName[arrName.Length - 1];
             for (int i = 0; arrName != null && i < (arrName.Length - 1); i++)
-                firstName += arrName[i];
+                firstName += (i > 0 ? " " : "") + arrName[i];
             contact.FirstName = firstName;
             contact.Email = customer.Email;
             contact.Phone = customer.Phone;
