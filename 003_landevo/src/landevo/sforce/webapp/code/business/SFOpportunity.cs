@@ -244,12 +244,12 @@ namespace landevo.sforce.webapp.code.business
                             return error = error + Resources.Errors.SuccessUpdate + "<br/>";
 
                         // The deal is sent a second time only when it had no subscription link. It
-                        // is addressed by the ID saved on the order, and that ID is set only when
-                        // both the deal and the contact IDs were returned.
+                        // is addressed by the ID returned by the deal upsert in this run, or else
+                        // by the ID saved on the order.
                         if (string.IsNullOrWhiteSpace(sfOpportunity.Subscription__c))
                         {
                             sfOpportunity.Subscription__c = saveResults[0].id;
-                            sfOpportunity.ID = order.Opportunity_SFID__c;
+                            sfOpportunity.ID = string.IsNullOrWhiteSpace(sfOppId) ? order.Opportunity_SFID__c : sfOppId;
                             saveResults = SFOpportunity.UpsertOpportunity(sfOpportunity, service);
                         }
                            
