@@ -169,7 +169,7 @@ namespace landevo.sforce.webapp.code.business
         }
 
         /// <summary>
-        /// Always returns null; the subscription it looks up is not returned.
+        /// Returns the subscription looked up for the order's customer, or null when no order has that id.
         /// </summary>
         public static SFSubscription GetSFSubscriptionFromOrder(string strOrderId)
         {
@@ -178,7 +178,7 @@ namespace landevo.sforce.webapp.code.business
             if (order != null)
                 sfSubsciption = SFSubscription.GetSFSubscriptionFromCustomerId(order.Customer);
 
-            return null;
+            return sfSubsciption;
         }
 
 
