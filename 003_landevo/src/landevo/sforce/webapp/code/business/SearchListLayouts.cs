@@ -140,7 +140,7 @@ namespace landevo.sforce.webapp.code.business
         }
 
         /// <summary>
-        /// Returns null when nothing matches, unlike GetListLayout. This loop does not skip null
+        /// Returns null when nothing matches, unlike GetListLayout. This loop skips null
         /// entries.
         /// </summary>
         public ListLayout GetSearchLayoutByOrgID(string strOrgID, string strObjectName)
@@ -149,7 +149,7 @@ namespace landevo.sforce.webapp.code.business
             if (arrLayouts != null)
             {
                 for (int iCount = 0; iCount < arrLayouts.Length; iCount++)
-                    if (arrLayouts[iCount].ObjectName == strObjectName)
+                    if (arrLayouts[iCount] != null && arrLayouts[iCount].ObjectName == strObjectName)
                         return arrLayouts[iCount];
             }
             return null;
