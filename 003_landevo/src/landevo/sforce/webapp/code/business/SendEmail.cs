@@ -116,7 +116,7 @@ namespace landevo.sforce.webapp.code.business
         }
 
         /// <summary>
-        /// Throws if the id matches no template, because element 0 is read without a length check.
+        /// Returns null if the id matches no template.
         /// </summary>
         public EmailTemplate GetTemplateByID(SFService service, String strTemplateID)
         {
@@ -127,7 +127,8 @@ namespace landevo.sforce.webapp.code.business
                 String strSQL = String.Format("Select e.Body, e.Name, e.HtmlValue, e.Subject from EmailTemplate e where e.Id='{0}'", EscapeSOQL(strTemplateID));
                 arrSObjects = SFBusiness.Query(service, strSQL);
                 eObject[] arrObjs = SFBusiness.GetEObjects(arrSObjects, typeof(EmailTemplate), service.Package.Name);
-                template = (EmailTemplate)arrObjs[0];
+                if (arrObjs != null && arrObjs.Length > 0)
+                    template = (EmailTemplate)arrObjs[0];
             }
             return template;
         }
@@ -182,10 +183,9 @@ namespace landevo.sforce.webapp.code.business
                                 if (field.referenceTo[0].ToLower() == "case")
                                 {
                                     strTempValue = strField.Replace("__c", "__r.CaseNumber");
-                                    // Add throws if the same merge field appears twice in the
-                                    // content and looks up Case; the Name branch checks for
-                                    // duplicates first.
-                                    hsTbl.Add(lstMergeFields[i], strTempValue);
+                                    // The same merge field may appear twice in the content, so
+                                    // the entry is set rather than added.
+                                    hsTbl[lstMergeFields[i]] = strTempValue;
                                 }
                                 else if (!hsTbl.ContainsKey(strTempValue))
                                 {
@@ -248,7 +248,7 @@ namespace landevo.sforce.webapp.code.business
                 if (strFields == null || strFields == "")
                 {
 
-                    for (int i = 0; i < lstMergeFields.Length; i++)
+                    for (int i = 0; lstMergeFields != null && i < lstMergeFields.Length; i++)
                     {
                         String strVal = "";
                         String strFld = lstMergeFields[i].Replace(strObjectType + ".", "");
