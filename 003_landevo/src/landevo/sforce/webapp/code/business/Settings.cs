@@ -33,6 +33,8 @@ namespace landevo.sforce.webapp.code.business
             {
                 case "SelfServicePortalSettings":
                     FTPAttachmentsSettings ftpSettings = (FTPAttachmentsSettings)Business.GetSettingsByID(strID, typeof(FTPAttachmentsSettings));
+                    if (ftpSettings == null)
+                        return null;
                     return ftpSettings.SSPSetting;
                 default:
                     return null;
