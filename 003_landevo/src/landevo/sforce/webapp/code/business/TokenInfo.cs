@@ -80,10 +80,13 @@ namespace landevo.sforce.webapp.code.business
         public static void setToken(String strGuid,TokenInfo tokenInfo)
         {
 
+            lock (m_hashTokenInfo.SyncRoot)
+            {
                 if (m_hashTokenInfo.Contains(strGuid))
                      throw new Exception("Token with ID " + strGuid + " already registered.");
                 
                  m_hashTokenInfo[strGuid] = tokenInfo;
+            }
 
         }
         /// <summary>
