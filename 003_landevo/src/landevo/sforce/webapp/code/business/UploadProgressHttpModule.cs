@@ -54,7 +54,7 @@ namespace landevo.sforce.webapp.code.business
                             if (context.Request.ContentLength > 0)
                             {
                                 int fileUploadSize = context.Request.ContentLength;
-                                NameValueCollection requestQuery = HttpUtility.ParseQueryString(context.Request.RawUrl);
+                                NameValueCollection requestQuery = context.Request.QueryString;
                                 string progressKey = requestQuery["UploadID"];
                                 // Without an UploadID there is nothing to report progress to, so
                                 // the body is left for the page to read.
