@@ -43,7 +43,7 @@ namespace landevo.sforce.webapp.code.business.fileUpload
                     if (context.Request.ContentLength > 0)
                     {
                         int contentLength = context.Request.ContentLength;
-                        NameValueCollection queryString = HttpUtility.ParseQueryString(context.Request.RawUrl);
+                        NameValueCollection queryString = HttpUtility.ParseQueryString(context.Request.Url.Query);
                         string uploadID = queryString["UploadID"];
                         if (uploadID != null && uploadID.Length > 0)
                         {
@@ -88,7 +88,6 @@ namespace landevo.sforce.webapp.code.business.fileUpload
                             }
                             if (typeOfRequestWorker != null)
                             {
-                                typeOfRequestWorker = GetWorkerRequest(context).GetType();
                                 typeOfRequestWorker.GetField("_contentTotalLength", flags).SetValue(workerRequest, buffer.Length);
                                 typeOfRequestWorker.GetField("_preloadedContent", flags).SetValue(workerRequest, buffer);
                                 typeOfRequestWorker.GetField("_preloadedContentRead", flags).SetValue(workerRequest, true);
