@@ -31,8 +31,9 @@ namespace landevo.sforce.webapp.code.sforce {
                 if (s_sfAdminSession == null || s_sfAdminSession.Count < 0) // Admin hasn't logged in yet. So login.
                 {
                     service = GetServiceForAdimin();  // Loging into salesforce with admin credentials stored in config file.
-                    s_sfAdminSession = new Dictionary<string, object>();  // create new dictinary object
-                    s_sfAdminSession.Add(ConfigurationManager.AppSettings["SFAdminLogin"], service); // Add regay for admin to this dictionary.
+                    var adminSession = new Dictionary<string, object>();  // create new dictinary object
+                    adminSession.Add(ConfigurationManager.AppSettings["SFAdminLogin"], service); // Add regay for admin to this dictionary.
+                    s_sfAdminSession = adminSession;
                     return s_sfAdminSession;
                 }
                 else
@@ -40,9 +41,10 @@ namespace landevo.sforce.webapp.code.sforce {
                     service = (SFService)s_sfAdminSession[ConfigurationManager.AppSettings["SFAdminLogin"]]; // To, Get the service
                     if (service == null)  // If the sessionid expried in previous calls now, we should re-login
                     {
-                        s_sfAdminSession = new Dictionary<string, object>();   // create new dictinary object
+                        var adminSession = new Dictionary<string, object>();   // create new dictinary object
                         service = GetServiceForAdimin();    // Loging into salesforce with admin credentials stored in config file.
-                        s_sfAdminSession.Add(ConfigurationManager.AppSettings["SFAdminLogin"], service); // Add regay for admin to this dictionary.
+                        adminSession.Add(ConfigurationManager.AppSettings["SFAdminLogin"], service); // Add regay for admin to this dictionary.
+                        s_sfAdminSession = adminSession;
                     }
                     // even if the object is not null, sessionid may expired. so try calling something
                     // If it throws exception, then re-login.
@@ -52,9 +54,10 @@ namespace landevo.sforce.webapp.code.sforce {
                     }
                     catch (Exception)  // If exception, login again.
                     {
-                        s_sfAdminSession = new Dictionary<string, object>();  // create new dictinary object
+                        var adminSession = new Dictionary<string, object>();  // create new dictinary object
                         service = GetServiceForAdimin();    // Loging into salesforce with admin credentials stored in config file.
-                        s_sfAdminSession.Add(ConfigurationManager.AppSettings["SFAdminLogin"], service); // Add regay for admin to this dictionary.
+                        adminSession.Add(ConfigurationManager.AppSettings["SFAdminLogin"], service); // Add regay for admin to this dictionary.
+                        s_sfAdminSession = adminSession;
                     }
                     return s_sfAdminSession;
                 }
@@ -526,7 +529,7 @@ namespace landevo.sforce.webapp.code.sforce {
 
         public static bool IsValidSFURL(string strToCheck)
         {
-            Regex re = new Regex(@"https://[^/?]+.(sales|visual.|)(force|site).com/([^?]*/|)services/(S|s)(O|o)(A|a)(P|p)/(u|c)/.*");
+            Regex re = new Regex(@"^https://[A-Za-z0-9.-]+\.(sales|visual\.|)(force|site)\.com/([^?]*/|)services/(S|s)(O|o)(A|a)(P|p)/(u|c)/.*");
             return re.IsMatch(strToCheck);
         }
 
