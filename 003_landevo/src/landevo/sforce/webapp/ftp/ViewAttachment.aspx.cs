@@ -93,7 +93,8 @@ namespace landevo.sforce.webapp.ftp
 
 
                                             Response.AddHeader("Content-Length", fisize.ToString());
-                                            BinaryReader br = new System.IO.BinaryReader(new System.IO.FileStream(FilePath, System.IO.FileMode.Open, System.IO.FileAccess.Read));
+                                            using (BinaryReader br = new System.IO.BinaryReader(new System.IO.FileStream(FilePath, System.IO.FileMode.Open, System.IO.FileAccess.Read)))
+                                            {
 
                                             long bufferSzie = 256 * 1024;
 
@@ -104,6 +105,7 @@ namespace landevo.sforce.webapp.ftp
                                                 Response.OutputStream.Write(buff, 0, ba);
                                                 ba = br.Read(buff, 0, buff.Length);
                                                 Response.Flush();
+                                            }
                                             }
 
                                             try
