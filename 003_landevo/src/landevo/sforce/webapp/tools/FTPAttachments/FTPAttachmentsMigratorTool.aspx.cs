@@ -141,6 +141,8 @@ namespace landevo.sforce.webapp.tools.FTPAttachments
             catch (Exception ex)
             {
                 Global.Log("Unable to handshake with PushTopic salesforce instance " + ex.ToString());
+                err.ErrorMessage = "Unable to start FTP Attachments Migrator Tool, please try again.";
+                err.ErrorCode = ErrorCode.GENERIC;
             }
             return err;
         }
@@ -345,7 +347,7 @@ namespace landevo.sforce.webapp.tools.FTPAttachments
                 if (setting != null && setting.MigratorSettings.SalesforceUserProfile.Login != "" && setting.MigratorSettings.SalesforceUserProfile.Password != "" && isValidForDisplayRec == true )
                 {
                     string attachmentCount = GetAttachmentRecordCount("");
-                    if (Int16.Parse(attachmentCount) > offsetCount)
+                    if (int.Parse(attachmentCount) > offsetCount)
                         dictTestResult.Add("offsetCount", offsetCount.ToString());
                     else
                         dictTestResult.Add("offsetCount", attachmentCount);
@@ -391,13 +393,15 @@ namespace landevo.sforce.webapp.tools.FTPAttachments
                         oldSearch = search;
                     }
                     string escapedSearch = EscapeSoqlValue(search);
+                    if (!IsSoqlFieldList(fields) || (search == "" && !IsSoqlFieldList(sortOrder)) || !string.Equals(objtype, "IXROVIK__MigratorQueue__c", StringComparison.OrdinalIgnoreCase))
+                        throw new ArgumentException("Invalid query parameters.");
                     if (Int16.Parse(currentPage) == 0)
                     {
                         if (isSearchContents == true)
-                            query = string.Format("SELECT {0} FROM {1} where NAME Like '%{2}%' OR IXROVIK__ObjectName__c LIKE '%{2}%' OR IXROVIK__Status__c LIKE  '%{2}%' OR IXROVIK__RecordId__c LIKE  '%{2}%' LIMIT {3}", fields, objtype, escapedSearch, pageSize);
+                            query = string.Format("SELECT {0} FROM {1} where NAME Like '%{2}%' OR IXROVIK__ObjectName__c LIKE '%{2}%' OR IXROVIK__Status__c LIKE  '%{2}%' OR IXROVIK__RecordId__c LIKE  '%{2}%' LIMIT {3}", fields, objtype, escapedSearch, int.Parse(pageSize));
 
                         else
-                            query = string.Format("SELECT {0} FROM {1} order by {2} desc  LIMIT {3}", fields, objtype, sortOrder, pageSize);
+                            query = string.Format("SELECT {0} FROM {1} order by {2} desc  LIMIT {3}", fields, objtype, sortOrder, int.Parse(pageSize));
 
 
                         lstRecord = GetSForceRecordsFromQueryString(query);
@@ -407,9 +411,9 @@ namespace landevo.sforce.webapp.tools.FTPAttachments
                         if (lstRecords.Count == 0)
                         {
                             if (isSearchContents == true)
-                                query = string.Format("SELECT {0} FROM {1} where NAME Like '%{2}%' OR IXROVIK__ObjectName__c LIKE '%{2}%' OR IXROVIK__Status__c LIKE  '%{2}%' OR IXROVIK__RecordId__c LIKE  '%{2}%' LIMIT {3}", fields, objtype, escapedSearch, offset);
+                                query = string.Format("SELECT {0} FROM {1} where NAME Like '%{2}%' OR IXROVIK__ObjectName__c LIKE '%{2}%' OR IXROVIK__Status__c LIKE  '%{2}%' OR IXROVIK__RecordId__c LIKE  '%{2}%' LIMIT {3}", fields, objtype, escapedSearch, int.Parse(offset));
                             else
-                                query = string.Format("SELECT {0} FROM {1} order by {2} desc LIMIT {3}", fields, objtype, sortOrder, offset);
+                                query = string.Format("SELECT {0} FROM {1} order by {2} desc LIMIT {3}", fields, objtype, sortOrder, int.Parse(offset));
 
 
                             lstRecords = GetSForceRecordsFromQueryString(query);
@@ -439,8 +443,8 @@ namespace landevo.sforce.webapp.tools.FTPAttachments
                         int minCount = Int16.Parse(currentPage) * Int16.Parse(pageSize) + 1;
                         int maxCount = (Int16.Parse(currentPage) + 1) * Int16.Parse(pageSize);
 
-                        if (Int16.Parse(attachmentCount) < maxCount)
-                            maxCount = Int16.Parse(attachmentCount);
+                        if (int.Parse(attachmentCount) < maxCount)
+                            maxCount = int.Parse(attachmentCount);
 
 
                         for (int i = minCount - 1; i < maxCount; i++)
@@ -481,6 +485,13 @@ namespace landevo.sforce.webapp.tools.FTPAttachments
             if (value == null)
                 return value;
             return value.Replace("\\", "\\\\").Replace("'", "\\'");
+        }
+
+        private static bool IsSoqlFieldList(string value)
+        {
+            if (value == null)
+                return false;
+            return value.Split(',').All(f => f.Trim().Length > 0 && f.Trim().All(c => char.IsLetterOrDigit(c) || c == '_'));
         }
 
 
@@ -619,7 +630,7 @@ namespace landevo.sforce.webapp.tools.FTPAttachments
                 Global.Log(ex.ToString());
 
             }
-            return lstRecord.size.ToString();
+            return lstRecord == null ? "0" : lstRecord.size.ToString();
         }
 
         public static string ConvertToForceDateTime(DateTime dateTime)
