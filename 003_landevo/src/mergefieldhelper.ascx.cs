@@ -23,7 +23,20 @@ public class controls_SalesforceLogin : System.Web.UI.UserControl
     protected TextBox edPassword;
     protected Button btnLogin1;
 
-    static public SFService SfService = null;
+    static public SFService SfService
+    {
+        get
+        {
+            HttpContext ctx = HttpContext.Current;
+            return (ctx == null || ctx.Session == null) ? null : ctx.Session["SfService"] as SFService;
+        }
+        set
+        {
+            HttpContext ctx = HttpContext.Current;
+            if (ctx != null && ctx.Session != null)
+                ctx.Session["SfService"] = value;
+        }
+    }
     // =======================================
     //  Attributes
     // -------------------------
