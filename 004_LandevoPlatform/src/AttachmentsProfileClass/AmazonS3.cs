@@ -146,7 +146,21 @@ namespace Landevo.Platform.AttachmentsProfileClass
                 xmlDoc.XmlResolver = null;
                 Uri url = new Uri(SystemVars.ApplicationBaseUrl);
                 // executing http get for the current cors configuration of the bucket
-                HttpWebResponse response = webRequest.GetResponse() as HttpWebResponse;
+                HttpWebResponse response;
+                try
+                {
+                    response = webRequest.GetResponse() as HttpWebResponse;
+                }
+                catch (WebException wx)
+                {
+                    // a bucket without any cors configuration answers with not found
+                    HttpWebResponse errResponse = wx.Response as HttpWebResponse;
+                    if (errResponse == null || errResponse.StatusCode != HttpStatusCode.NotFound)
+                    {
+                        throw;
+                    }
+                    response = errResponse;
+                }
                 if (response.StatusCode == HttpStatusCode.OK)
                 {
                     xmlDoc.Load(response.GetResponseStream());
