@@ -106,7 +106,7 @@ namespace Landevo.Platform.AttachmentsProfileClass
 
                 DateTime end = new DateTime(2014, 12, 1);
                 DateTime start = DateTime.Now;
-                int diff = (end.Date - start.Date).Days * 24;
+                int diff = (start.Date - end.Date).Days * 24;
                 int exp = diff + DateTime.Now.Hour + 2;
                 timeStamp = exp.ToString();
 
@@ -123,11 +123,11 @@ namespace Landevo.Platform.AttachmentsProfileClass
 
             var req = sig.HttpMethod + '\n';
             var uri = new Uri(sig.HttpUrl);
-            req += HttpUtility.UrlDecode(uri.PathAndQuery);
+            req += HttpUtility.UrlDecode(uri.AbsolutePath);
 
             var querylist = new List<NameValuePair>();
             var queryArgs = new Dictionary<string, string>();
-            var query = uri.Query;
+            var query = uri.Query.TrimStart('?');
 
             if (!string.IsNullOrWhiteSpace(query))
             {
@@ -210,7 +210,7 @@ namespace Landevo.Platform.AttachmentsProfileClass
         public static Signature DeleteFiles(User userLoggedIn, string[] files, StorageSettings storageSettings, bool bDeleteFromStorage)
         {
             var sig = new Signature();
-            sig.TimeStamp = DateTime.Now.ToString("d MMM yyyy HH:mm:ss Z");
+            sig.TimeStamp = DateTime.UtcNow.ToString("d MMM yyyy HH:mm:ss Z", CultureInfo.InvariantCulture);
             sig.HttpUrl = storageSettings.ServiceUrl + "api/v1/" + userLoggedIn.Organization.Id + "/" + storageSettings.Name + "/";
             
             sig.HttpMethod = "DELETE";
