@@ -147,7 +147,10 @@ namespace Landevo.Platform
             }
             finally
             {
-                ClassManager.UnloadAppDomain(user, action);
+                if(action == Objects.Controller.Domain.Test)
+                {
+                    ClassManager.UnloadAppDomain(user, action);
+                }
             }
         }
 
@@ -215,7 +218,7 @@ namespace Landevo.Platform
                 
                 System.CodeDom.Compiler.CompilerResults compRes = codeProvider.CompileAssemblyFromDom(compilerParams, snippets.ToArray());
                 
-                if(compRes.Errors.Count > 0)
+                if(compRes.Errors.HasErrors)
                 {
                     StringBuilder sb = new StringBuilder();
                     foreach(System.CodeDom.Compiler.CompilerError error in compRes.Errors)
