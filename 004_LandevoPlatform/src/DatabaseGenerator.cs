@@ -831,7 +831,7 @@ namespace Landevo.Platform
                         case FieldOnParentDeleteAction.ClearThisField:
                             return
                                 fieldNew.GetMergedString(
-                                    "Alter Table [{!ObjectName.Name}] ADD CONSTRAINT FK_{!ObjectName.Name}_{!Name}_{!ReferenceObjectName.Name}_Name FOREIGN KEY ([{!Name}]) REFERENCES [{!ReferenceObjectName.Name}] ([Name]) ON DELETE NO ACTION UPDATE CASCADE;\n" );
+                                    "Alter Table [{!ObjectName.Name}] ADD CONSTRAINT FK_{!ObjectName.Name}_{!Name}_{!ReferenceObjectName.Name}_Name FOREIGN KEY ([{!Name}]) REFERENCES [{!ReferenceObjectName.Name}] ([Name]) ON DELETE NO ACTION ON UPDATE CASCADE;\n" );
                         case FieldOnParentDeleteAction.DeleteThisRecord:
                             return
                                 fieldNew.GetMergedString(
@@ -1063,7 +1063,7 @@ namespace Landevo.Platform
             switch (records[0].ObjType)
             {
                 case "ObjectDef":
-                    // Every permission in this branch uses the first record's Name.
+                    // Every permission in this branch uses its own record's Name.
                     string strObjectName = records[0].Name;
                     lstPermission.AddRange(from objectData in records
                                            select
@@ -1071,7 +1071,7 @@ namespace Landevo.Platform
                                                {
                                                    PermissionGroup = SysAdminPermissionGroup,
                                                    FeatureType = PermissionFeatureType.Object,
-                                                   ObjectName = new ObjectDef {Name = strObjectName},
+                                                   ObjectName = new ObjectDef {Name = objectData.Name},
                                                    Create = true,
                                                    Read = true,
                                                    Update = true,
@@ -1083,6 +1083,9 @@ namespace Landevo.Platform
 
                     // Portal users may only read Account and Organization; every other object gets
                     // create, read, update and delete, but never ViewAll or ModifyAll.
+                    foreach ( var objRecord in records )
+                    {
+                    strObjectName = objRecord.Name;
                     if ( strObjectName.Equals( "Account", StringComparison.InvariantCultureIgnoreCase )
                          || strObjectName.Equals( "Organization", StringComparison.InvariantCultureIgnoreCase ) )
                         lstPermission.Add(new Permission
@@ -1112,6 +1115,7 @@ namespace Landevo.Platform
                                                   ModifyAll = false,
                                                   RecordAccess = RecordAccess.A
                                               });
+                    }
                     break;
                 case "FieldDef":
                     lstPermission.AddRange(from field in records
@@ -1436,6 +1440,8 @@ namespace Landevo.Platform
                                          });
             Results = Data.UpsertWithKey( command, user, permissions.ToArray(), "PermissionGroup,FeatureType,Name", true, false,
                                          false );
+            if ( !Results.Success )
+                return Results;
             // The user is linked by Id, and the upsert key PermissionGroup plus UserOrGroupId
             // stops repeat runs from adding the membership twice.
             var permisssionGroupMembers = new PermissionGroupMember[]
