@@ -36,7 +36,7 @@ namespace Landevo.Platform
          // Only null falls back to the page label; an empty subject is kept.
          if (subject == null)
             subject = page.Label;
-         return EmailManager.SendEmail(to, cc, subject, (string) error.Data);
+         return EmailManager.SendEmail(from, to, cc, subject, (string) error.Data);
 
       }
 
@@ -70,15 +70,22 @@ namespace Landevo.Platform
 
       static public Error SendEmail(string to, String cc, String subject, String strBody)
       {
+         return SendEmail(null, to, cc, subject, strBody);
+      }
+
+      static private Error SendEmail(string from, string to, String cc, String subject, String strBody)
+      {
          try
          {
            
             SmtpClient objSmtpSecure = null;
             MailMessage objMailMessage = new MailMessage();
 
-            // No host or sender is set here, so both come from the application's mail
-            // configuration.
+            // No host is set here, so it comes from the application's mail configuration;
+            // the sender does too unless one is given.
             objSmtpSecure = new SmtpClient();
+            if (!String.IsNullOrEmpty(from))
+               objMailMessage.From = new MailAddress(from);
 
             /* To*/
             if ((to != null) && (to.Length > 0))
