@@ -53,9 +53,10 @@ namespace Landevo.Platform
             if (String.IsNullOrEmpty(file.MimeType))
             {
                 // Path.GetExtension keeps the leading dot, for example ".pdf", so the CSV keys
-                // must include it. An extension missing from the table throws
-                // KeyNotFoundException.
-                file.MimeType = MimeTypeByExtension[Path.GetExtension(file.Name)];
+                // must include it. An extension missing from the table falls back to
+                // application/octet-stream.
+                string strMimeType;
+                file.MimeType = MimeTypeByExtension.TryGetValue(Path.GetExtension(file.Name) ?? "", out strMimeType) ? strMimeType : "application/octet-stream";
             }
             // A new version is added when asked for, or when the file has no valid id yet. A file
             // without an id is inserted as version 1.
