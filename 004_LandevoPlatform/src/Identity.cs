@@ -121,7 +121,11 @@ namespace Landevo.Platform
                 Session session = Cache.GetSession(cachedSession);
                 if (session != null && !session.IsExpired)
                 {
-                    return new Error(session);
+                    Error pwdResult = Data.RetrieveSingleByField(cmdDBOrg, SystemUser, "User", "Username", strUserName);
+                    if (pwdResult.Success && (string.Compare(((User)pwdResult.Data).Password, EncryptMD5(strPassword)) == 0 || string.Compare(((User)pwdResult.Data).TempPassword, EncryptMD5(strPassword)) == 0))
+                    {
+                        return new Error(session);
+                    }
                 }
             }
 
@@ -232,11 +236,11 @@ namespace Landevo.Platform
                     if (userPassed)
                     {
                         userOrg.LastLoginOn = DateTimeOffset.Now;
+                        bool isTempAuth = string.Compare(userOrg.TempPassword, "md5:" + EncryptDecrypt.MD5(strPassword)) == 0;
 
                         UpdateUser(cmdDBOrg, user, userOrg);
 
                         Error successfulReturn = new Error();
-                        bool isTempAuth = string.Compare(userOrg.TempPassword, "md5:" + EncryptDecrypt.MD5(strPassword)) == 0;
 
                         userOrg.Password = null;
                         userOrg.TempPassword = null;
@@ -596,7 +600,7 @@ namespace Landevo.Platform
         public static string GetResetLink(User user)
         {
             string sid = EncryptDecrypt.AESEncrypt("{pwd:'" + user["TempPassword"] + "', date: '" + Date.Today + "'}", AESKey, AESIV);
-            return string.Format("{0}/SetPassword?sid={1}&username={2}", SystemVars.ApplicationBaseUrl, HttpUtility.UrlEncode(sid), user.Username);
+            return string.Format("{0}/SetPassword?sid={1}&username={2}", SystemVars.ApplicationBaseUrl, HttpUtility.UrlEncode(sid), HttpUtility.UrlEncode(user.Username));
         }
 
         public static Error SetPassword(Command command, User userLoggedIn, string sid, string strUserName, string strNewPassword, string strSecurityQuestion, string strSecurityAnswer)
