@@ -80,6 +80,7 @@ namespace Landevo.Platform
 				return error;
 			importLog = error.Data;
 			command.Connection.Commit();
+			Error result = error;
 
 			// Uses a fresh non-transaction command because the first one was committed; each row
 			// then saves independently, so a failure leaves earlier rows in place.
@@ -148,7 +149,7 @@ namespace Landevo.Platform
 							{
 								// Quotes are doubled and newlines turned into a literal \n so each
 								// result stays on one output line.
-								sbLine.AppendFormat(",[{0}] {1},", error.ErrorCode, error.ErrorMessage.Replace("\"", "\"\"").Replace("\n", "\\n"));
+								sbLine.AppendFormat(",\"[{0}] {1}\",", error.ErrorCode, error.ErrorMessage.Replace("\"", "\"\"").Replace("\n", "\\n"));
 							}
 							for (int i = 0; i < fieldCount; i++)
 							{
@@ -197,7 +198,7 @@ namespace Landevo.Platform
 
 			// Returns as soon as the input file and log are committed; the background task's
 			// result is never awaited, so row failures appear only in the log and output file.
-			return error;
+			return result;
 		}
 
 	}
