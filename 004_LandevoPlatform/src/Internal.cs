@@ -15,9 +15,11 @@ namespace Landevo.Platform
         /// </summary>
         public static void SystemExecute(String strQuery)
         {
-            Command command = Data.GetCommand(Identity.SystemUser, "Internal", "SystemExecute", false);
-            command.CommandText = strQuery;
-            command.ExecuteNonQuery();
+            using (Command command = Data.GetCommand(Identity.SystemUser, "Internal", "SystemExecute", false))
+            {
+                command.CommandText = strQuery;
+                command.ExecuteNonQuery();
+            }
         }
         #endregion
     }
