@@ -144,10 +144,11 @@ namespace Landevo.Platform
 				var dataResult = err.Data as DatabaseObject[];
 				DatabaseObject obj;
 				var mapResult = dataResult.ToDictionary(o => o.Id);
-				int iRecordIndex = 0;
+				int iRecordIndex = -1;
 				Error[] errs = new Error[records.Length];
 				foreach (var record in records)
 				{
+					iRecordIndex++;
 					iValidationCount = 0;
 					if (mapResult.ContainsKey(record.Id) == false)
 						continue;
@@ -156,7 +157,8 @@ namespace Landevo.Platform
 					{
 						if (Convert.ToInt32(obj["Validation_" + iValidationCount]) != 0)
 						{
-							errs[iRecordIndex] = Error.Successful;
+							if (errs[iRecordIndex] == null)
+								errs[iRecordIndex] = Error.Successful;
 						}
 						else
 						{
