@@ -155,15 +155,16 @@ namespace Landevo.Platform
             })
             .Select(r =>
             {
-                return new GroupedData() { Record = (JsonObject)(object)r };
+                return new GroupedData() { Record = r.First() };
             });
 
                 for (int iIndex = 1; iIndex < fields.Length; iIndex++)
                 {
+                int iField = iIndex;
                 // The first extra field starts the ordering with OrderBy and later ones add
                 // ThenBy, so the earlier fields take precedence.
-                if (query is IOrderedEnumerable<GroupedData>) query = (query as IOrderedEnumerable<GroupedData>).ThenBy(r => (r.Record[fields[iIndex].Name]));
-                else query = query.OrderBy(r => r.Record[fields[iIndex].Name]);
+                if (query is IOrderedEnumerable<GroupedData>) query = (query as IOrderedEnumerable<GroupedData>).ThenBy(r => (r.Record[fields[iField].Name]));
+                else query = query.OrderBy(r => r.Record[fields[iField].Name]);
             }
 
             return query.ToArray();
@@ -282,7 +283,7 @@ namespace Landevo.Platform
                             htmlTableColumHeader[j].AppendFormat("<td colspan=\"{0}\">{1}</td>\n", iMergingRow[j], Encode(strCurrentColum[j])); // one space between cell
 
                             // more than fields or more than two columnFields
-                            if (!String.Equals(strCurrentColum[j - 1], (String)record.Record[columnFields[j - 1].Name], StringComparison.InvariantCultureIgnoreCase) && columnFields.Length > 1)
+                            if (columnFields.Length > 1 && !String.Equals(strCurrentColum[j - 1], (String)record.Record[columnFields[j - 1].Name], StringComparison.InvariantCultureIgnoreCase))
                             {
                                 // A subtotal column is added when the parent value changes. Every
                                 // outer level's span grows by one so its header still covers that
@@ -326,6 +327,8 @@ namespace Landevo.Platform
             // Row groups come sorted by the row fields, so equal outer values sit next to each
             // other and can be merged with rowspan.
             GroupedData[] recordsForRows = GroupBy(records, rowFields);
+            if (recordsForRows.Length == 0)
+                return String.Format("<tr>{0}<td rowspan=\"1\">Drop a field here to create a row grouping.</td><td colspan=\"{1}\">Drop a field here to create a column grouping.</td></tr>", String.Join("", from r in rowFields select String.Format("<td>{0}</td>", Encode(r.Label))), recordsForColumns.Length);
 
             int[] iMergingRow = new int[rowFields.Length];
             String[] rowStr = new String[rowFields.Length];
@@ -355,11 +358,13 @@ namespace Landevo.Platform
                 htmlRow = new StringBuilder("<tr>");
 
                 // Row
+                bool bOuterChanged = false;
                 for (int j = 0; j < rowFields.Length; j++)
                 {
                     String strField = rowFields[j].Name;
-                    if (!String.Equals(rowStr[j], (String)recordsForRows[i - 1].Record[strField], StringComparison.InvariantCultureIgnoreCase))
+                    if (bOuterChanged || !String.Equals(rowStr[j], (String)recordsForRows[i - 1].Record[strField], StringComparison.InvariantCultureIgnoreCase))
                     {
+                        bOuterChanged = true;
                         if (rowStr[j] != null)
                         {
                             // Because the walk goes upward, this cell lands in the topmost row of
@@ -401,8 +406,8 @@ namespace Landevo.Platform
                                     {
                                         var wColumns = from c in strCurrentColum.Take(j) select c;
                                         // The lookup key is the leading column values followed by
-                                        // the row field values of recordsForRows[0].
-                                        var objKey = new NTuple<object>(wColumns.Concat(from f in rowFields select (string)recordsForRows[0].Record[f.Name]));
+                                        // the row field values of the current row group.
+                                        var objKey = new NTuple<object>(wColumns.Concat(from f in rowFields select (string)recordR.Record[f.Name]));
 
                                         // A record matches only when its tuple of all column
                                         // values followed by all row values equals the key
@@ -437,7 +442,7 @@ namespace Landevo.Platform
                                     // The key for a plain cell covers every column level up to and
                                     // including the innermost one.
                                     var wColumns = from c in strCurrentColum.Take(j + 1) select c;
-                                    var objKey = new NTuple<object>(wColumns.Concat(from f in rowFields select (string)recordsForRows[0].Record[f.Name]));
+                                    var objKey = new NTuple<object>(wColumns.Concat(from f in rowFields select (string)recordR.Record[f.Name]));
 
                                     var wRecords = from r in records
                                                    where new NTuple<object>(from f in listAllFormulaes
@@ -454,12 +459,12 @@ namespace Landevo.Platform
                                     }
 
                                     // more than fields or more than two columnFields
-                                    if (!String.Equals(strCurrentColum[j - 1], (String)recordC.Record[columnFields[j - 1].Name], StringComparison.InvariantCultureIgnoreCase) && columnFields.Length > 1)
+                                    if (columnFields.Length > 1 && !String.Equals(strCurrentColum[j - 1], (String)recordC.Record[columnFields[j - 1].Name], StringComparison.InvariantCultureIgnoreCase))
                                     {
                                         // This subtotal key covers only the column levels above
                                         // the innermost one.
                                         var wColumns2 = from c in strCurrentColum.Take(j) select c;
-                                        var objKey2 = new NTuple<object>(wColumns2.Concat(from f in rowFields select (string)recordsForRows[0].Record[f.Name]));
+                                        var objKey2 = new NTuple<object>(wColumns2.Concat(from f in rowFields select (string)recordR.Record[f.Name]));
 
                                         var wRecords2 = from r in records
                                                         where new NTuple<object>(from f in listAllFormulaes
@@ -479,6 +484,24 @@ namespace Landevo.Platform
                             }
                             strCurrentColum[j] = (String)recordC.Record[strField];
                         }
+                    }
+                }
+
+                if (columnFields.Length > 0 && strCurrentColum[columnFields.Length - 1] != null)
+                {
+                    var objKey = new NTuple<object>(strCurrentColum.Concat(from f in rowFields select (string)recordR.Record[f.Name]));
+                    var wRecords = from r in records
+                                   where new NTuple<object>(from f in listAllFormulaes
+                                                            select r[f.Name]).Equals(objKey)
+                                   select r;
+                    if (wRecords.Count() > 0)
+                    {
+                        JsonObject recordFirst = wRecords.First();
+                        htmlRow.AppendFormat("<td>{0}</td>", String.Join("", from s in summaryFields select Encode(recordFirst[s.Name]) + "<br />"));
+                    }
+                    else
+                    {
+                        htmlRow.AppendFormat("<td>{0}</td>", String.Join("", from s in summaryFields select "0<br />"));
                     }
                 }
 
@@ -572,7 +595,7 @@ namespace Landevo.Platform
                                     }
 
                                     // more than fields or more than two columnFields
-                                    if (!String.Equals(strCurrentColum[j - 1], (String)recordC.Record[columnFields[j - 1].Name], StringComparison.InvariantCultureIgnoreCase) && columnFields.Length > 1)
+                                    if (columnFields.Length > 1 && !String.Equals(strCurrentColum[j - 1], (String)recordC.Record[columnFields[j - 1].Name], StringComparison.InvariantCultureIgnoreCase))
                                     {
                                         var wColumns2 = from c in strCurrentColum.Take(j) select c;
                                         var objKey2 = new NTuple<object>(wColumns2.Concat(from f in rowFields select (string)recordsForRows[0].Record[f.Name]));
@@ -595,6 +618,24 @@ namespace Landevo.Platform
                             }
                             strCurrentColum[j] = (String)recordC.Record[strField];
                         }
+                    }
+                }
+
+                if (columnFields.Length > 0 && strCurrentColum[columnFields.Length - 1] != null)
+                {
+                    var objKey = new NTuple<object>(strCurrentColum.Concat(from f in rowFields select (string)recordsForRows[0].Record[f.Name]));
+                    var wRecords = from r in records
+                                   where new NTuple<object>(from f in listAllFormulaes
+                                                            select r[f.Name]).Equals(objKey)
+                                   select r;
+                    if (wRecords.Count() > 0)
+                    {
+                        JsonObject recordFirst = wRecords.First();
+                        htmlRow.AppendFormat("<td>{0}</td>", String.Join("", from s in summaryFields select Encode(recordFirst[s.Name]) + "<br />"));
+                    }
+                    else
+                    {
+                        htmlRow.AppendFormat("<td>{0}</td>", String.Join("", from s in summaryFields select "0<br />"));
                     }
                 }
 
