@@ -202,6 +202,7 @@ namespace Landevo.Platform
                 ThreadStart threadStart = new ThreadStart( OutboundMessageThread );
                 _threadOutboundMessage = new Thread( threadStart );
                 _debug = debug;
+                _bAbortOutboundMessageThread = false;
                 _threadOutboundMessage.Start();
             }
         }
@@ -259,17 +260,17 @@ namespace Landevo.Platform
                 mailMessage = new MailMessage();
                 if ( outboundMessage.To != null && outboundMessage.To.Length > 0 ) {
                     // Addresses may be separated by ',', ';' or a newline.
-                    var recipients = outboundMessage.To.Split(new char[]{',', ';', '\n'});
+                    var recipients = outboundMessage.To.Split(new char[]{',', ';', '\n'}, StringSplitOptions.RemoveEmptyEntries);
                     foreach(var recipient in recipients)
                         mailMessage.To.Add(recipient);
                 }
                 if ( outboundMessage.CC != null && outboundMessage.CC.Length > 0 ) {
-                    var recipients = outboundMessage.CC.Split(new char[]{',', ';', '\n'});
+                    var recipients = outboundMessage.CC.Split(new char[]{',', ';', '\n'}, StringSplitOptions.RemoveEmptyEntries);
                     foreach(var recipient in recipients)
                         mailMessage.CC.Add(recipient);
                 }
                 if ( outboundMessage.BCC != null && outboundMessage.BCC.Length > 0 ) {
-                    var recipients = outboundMessage.BCC.Split(new char[]{',', ';', '\n'});
+                    var recipients = outboundMessage.BCC.Split(new char[]{',', ';', '\n'}, StringSplitOptions.RemoveEmptyEntries);
                     foreach(var recipient in recipients)
                         mailMessage.Bcc.Add(recipient);
                 }
@@ -278,7 +279,8 @@ namespace Landevo.Platform
                 mailMessage.Body = outboundMessage.PlainTextBody;
                 // The plain text is the main body, and the HTML is added as a UTF-8 alternate
                 // view.
-                mailMessage.AlternateViews.Add( AlternateView.CreateAlternateViewFromString( outboundMessage.HtmlBody, System.Text.Encoding.UTF8, MediaTypeNames.Text.Html ) );
+                if ( outboundMessage.HtmlBody != null )
+                    mailMessage.AlternateViews.Add( AlternateView.CreateAlternateViewFromString( outboundMessage.HtmlBody, System.Text.Encoding.UTF8, MediaTypeNames.Text.Html ) );
                 MessageAttachment[] outboundAttachments = outboundMessage.GetAttachments();
                 if ( outboundAttachments != null ) {
                     foreach ( var outboundAttachment in outboundAttachments ) {
