@@ -179,7 +179,7 @@ namespace Landevo.Platform.Objects
 								errorFieldPermission = Security.IsPermissionOnObjectOrField(command, userLoggedIn, PermissionAccessType.Update, ObjType, null, fieldDef.Name);
 								break;
 						}
-						if (!errorFieldPermission.Success)
+						if (errorFieldPermission != null && !errorFieldPermission.Success)
 							return errorFieldPermission;
 					}
 				}
@@ -339,7 +339,7 @@ namespace Landevo.Platform.Objects
 
 						if (nameValue != null && !bIsSystemCall)
 							fieldsWithoutPermission.Add(fieldDef.Name);
-						else
+						else if (nameValue != null && nameValue != DBNull.Value)
 						{
 							switch (fieldDef.DisplayType)
 							{
@@ -432,7 +432,7 @@ namespace Landevo.Platform.Objects
             if (typeof(DatabaseObject) == GetType())
                 ret = new DatabaseObject(ObjType);
             else
-                ret = (DatabaseObject)GetType().GetConstructor(new Type[] { typeof(User) }).Invoke(null);
+                ret = (DatabaseObject)GetType().GetConstructor(new Type[] { }).Invoke(null);
             ret.Name = this.Name;
 
             foreach (var kvp in storage)
