@@ -31,7 +31,7 @@ namespace Landevo.Platform.Objects
         }
         public override String ToString()
         {
-            return Value.ToString("yyyy-MM-dd");
+            return Value.ToString("yyyy-MM-dd", CultureInfo.InvariantCulture);
         }
         public static Date Today
         {
