@@ -238,6 +238,8 @@ namespace Landevo.Platform.Objects
                         DBTypeEnum = FieldDatabaseType.datetimeoffset;
                         SystemTypeEnum = FieldSystemType.DateTimeOffset;
                         break;
+                    case null:
+                        break;
                     default:
                         throw new Exception("Unsupported type [" + DisplayType + "]");
                 }
@@ -428,6 +430,7 @@ namespace Landevo.Platform.Objects
                 case FieldDatabaseType.@int:
                 case FieldDatabaseType.@decimal:
                 case FieldDatabaseType.bigint:
+                case FieldDatabaseType.ntext:
                     return DefaultValue;
             }
 
