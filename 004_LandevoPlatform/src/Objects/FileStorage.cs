@@ -28,15 +28,21 @@ namespace Landevo.Platform.Objects
         }
 
         [DataMember]
-        public String SettingsJSON { get; set; }
+        public String SettingsJSON
+        {
+            get { return _settingsJSON; }
+            set { _settingsJSON = value; _settings = null; }
+        }
+
+        private String _settingsJSON;
 
         private JsonObject _settings;
         public JsonObject Settings
         {
             get
             {
-                // Parsed lazily and only once; changing SettingsJSON after the first read does not
-                // refresh the cached _settings.
+                // Parsed lazily and cached; changing SettingsJSON clears the cached _settings so the
+                // next read parses it again.
                 if (_settings == null && !String.IsNullOrEmpty(SettingsJSON))
                 {
                     _settings = JsonObject.Deserialize(SettingsJSON, "JsonObject");
@@ -45,8 +51,8 @@ namespace Landevo.Platform.Objects
             }
             set
             {
-                // Assigning null leaves SettingsJSON as it was, and the setter never updates
-                // _settings, so a prior read keeps returning the old object.
+                // Assigning null leaves SettingsJSON as it was; otherwise updating SettingsJSON
+                // clears the cached _settings.
                 if (value != null)
                 {
                     SettingsJSON = JsonObject.Serialize(value);
