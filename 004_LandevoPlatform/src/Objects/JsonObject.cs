@@ -575,25 +575,25 @@ namespace Landevo.Platform.Objects
                 case "Int32":
                     {
                         Int32 left32 = (Int32)left;
-                        intResult = left32.CompareTo(right);
+                        intResult = ((Decimal)left32).CompareTo(Convert.ToDecimal(right));
                     }
                     break;
                 case "Int64":
                     {
                         Int64 left64 = (Int64)left;
-                        intResult = left64.CompareTo(right);
+                        intResult = ((Decimal)left64).CompareTo(Convert.ToDecimal(right));
                     }
                     break;
                 case "Decimal":
                     {
                         Decimal leftDecimal = (Decimal)left;
-                        intResult = leftDecimal.CompareTo(right);
+                        intResult = leftDecimal.CompareTo(Convert.ToDecimal(right));
                     }
                     break;
                 case "Double":
                     {
                         Double value = (Double)left;
-                        intResult = value.CompareTo(right);
+                        intResult = value.CompareTo(Convert.ToDouble(right));
                     }
                     break;
                 case "DateTimeOffset":
@@ -715,7 +715,7 @@ namespace Landevo.Platform.Objects
                             }
                             else
                             {
-                                if (string.IsNullOrWhiteSpace((string)left))
+                                if (left == null || string.IsNullOrWhiteSpace(left.ToString()))
                                 {
                                     bMatch = false;
                                 }
@@ -778,6 +778,10 @@ namespace Landevo.Platform.Objects
                         if (tVal == typeof(JValue))
                         {
                             tVal = ((JValue)jarr[0]).Value.GetType();
+                            if (jarr.OfType<JValue>().Any(j => j.Value != null && j.Value.GetType() != tVal))
+                            {
+                                tVal = typeof(object);
+                            }
                             var ciArray = tVal.MakeArrayType().GetConstructor(new Type[] { typeof(Int32) });
                             Array valArray = (Array)ciArray.Invoke(new object[] { jarr.Count });
 
@@ -1091,7 +1095,7 @@ namespace Landevo.Platform.Objects
 
             public override object ReadJson(JsonReader reader, Type objectType, object existingValue, JsonSerializer serializer)
             {
-                return new Date((string)existingValue);
+                return new Date(reader.Value == null ? null : reader.Value.ToString());
             }
 
             public override void WriteJson(JsonWriter writer, object value, JsonSerializer serializer)
