@@ -72,6 +72,7 @@ namespace Landevo.Platform.Objects
                     }
                 }
                 pl = (PickList)error.Data;
+                pl.PickListValues = pl.PickListValues ?? String.Empty;
                 // Convert picklists to JSON format
                 if (pl.PickListValues.StartsWith(PickList.EnumPrefix, StringComparison.InvariantCultureIgnoreCase))
                 {
@@ -185,7 +186,7 @@ namespace Landevo.Platform.Objects
                 if (!error.Success) return error;
                 PickList existingRecord = (PickList)error.Data;
                 // Enum-backed picklists are treated as system records and cannot be changed.
-                if (existingRecord.PickListValues.StartsWith(EnumPrefix, StringComparison.InvariantCultureIgnoreCase))
+                if (existingRecord.PickListValues != null && existingRecord.PickListValues.StartsWith(EnumPrefix, StringComparison.InvariantCultureIgnoreCase))
                 {
                     return new Error(ErrorCode.SytemRecordCanNotBeModified);
                 }
