@@ -77,8 +77,8 @@ namespace Landevo.Platform.Objects
 
         private static String appllicationBaseUrl = null;
         /// <summary>
-        /// Built once from the first request seen; every later caller gets that host and scheme
-        /// even when a different host was used.
+        /// Built from the current request on each call, so each caller gets the host and scheme
+        /// of its own request.
         /// </summary>
         public static String ApplicationBaseUrl
         {
@@ -91,11 +91,12 @@ namespace Landevo.Platform.Objects
                         try
                         {
                             HttpRequest r = HttpContext.Current.Request;
-                            appllicationBaseUrl = r.Url.Scheme + "://" + r.Url.Host + (r.Url.Port == 80 || r.Url.Port == 443 ? "" : ":" + r.Url.Port.ToString()) + r.ApplicationPath;
-                            if (appllicationBaseUrl.EndsWith("/"))
+                            String requestBaseUrl = r.Url.Scheme + "://" + r.Url.Host + (r.Url.Port == 80 || r.Url.Port == 443 ? "" : ":" + r.Url.Port.ToString()) + r.ApplicationPath;
+                            if (requestBaseUrl.EndsWith("/"))
                             {
-                                appllicationBaseUrl = appllicationBaseUrl.TrimEnd('/');
+                                requestBaseUrl = requestBaseUrl.TrimEnd('/');
                             }
+                            return requestBaseUrl;
                         }
                         catch (Exception)
                         {
