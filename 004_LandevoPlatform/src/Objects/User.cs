@@ -101,9 +101,9 @@ namespace Landevo.Platform.Objects
 
 
         /// <summary>
-        /// SecurityAnswer is a DataMember, so it goes out with every serialized User.
+        /// SecurityAnswer is not a DataMember, so it is never serialized; incoming values
+        /// still reach it through SetValue, as for Password.
         /// </summary>
-        [DataMember(IsRequired = false)]
         public string SecurityAnswer { get; set; }
 
 
