@@ -83,11 +83,9 @@ namespace Landevo.Platform
                     FluentTemplateServiceConfiguration config = new FluentTemplateServiceConfiguration(c => c.WithEncoding(Encoding.Raw));
                     using (var service = new TemplateService(config))
                     {
-                        // Razor.SetTemplateService replaces a process-wide static service, and
-                        // here it is set to one that is disposed when this block ends. Raw
-                        // encoding means template output is not HTML-encoded.
-                        Razor.SetTemplateService(service);
-                        oError.Data = Razor.Parse<PlatformPageContext>(oPage.SourceCode, oContext, Cache.CachedRecord(user, "Page", oPage.Id));
+                        // The page is parsed on this local service, which is disposed when this
+                        // block ends. Raw encoding means template output is not HTML-encoded.
+                        oError.Data = service.Parse(oPage.SourceCode, oContext, Cache.CachedRecord(user, "Page", oPage.Id));
                         return oError;
                     }
                 }
@@ -404,7 +402,11 @@ namespace Landevo.Platform
                     string sKey = Cache.PageKey(user, page.Name);
                     // The page is compiled before the upsert, so source that does not compile
                     // throws TemplateCompilationException and the page is never stored.
-                    RazorEngine.Razor.Compile(page.SourceCode, typeof(PlatformPageContext), sKey);
+                    FluentTemplateServiceConfiguration compileConfig = new FluentTemplateServiceConfiguration(c => c.WithEncoding(Encoding.Raw));
+                    using (var compileService = new TemplateService(compileConfig))
+                    {
+                        compileService.Compile(page.SourceCode, typeof(PlatformPageContext), sKey);
+                    }
 
                     // Step 2 : upsert page into database
                     Error oResult = Data.Upsert(command, user, page);
