@@ -352,8 +352,18 @@ namespace Landevo.Platform.Proxy
 
                     return response;
                 }
-                catch (WebException)
+                catch (WebException webExp)
                 {
+                    HttpWebResponse errorResponse = webExp.Response as HttpWebResponse;
+
+                    HttpResponseMessage response = request.CreateResponse();
+                    if (errorResponse == null)
+                    {
+                        response.Content = new ObjectResponse(new Error(webExp));
+                        return response;
+                    }
+                    response.Content = new ObjectResponse(new Error(ErrorCode.Exception, string.Format("[{0}] {1}", errorResponse.StatusCode, errorResponse.StatusDescription)));
+                    return response;
                 }
 
                 if (httpResponse == null)
