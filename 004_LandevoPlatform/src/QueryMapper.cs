@@ -180,7 +180,7 @@ namespace Landevo.Platform
                             }
                             if (criteria != null)
                             {
-                                if (!User.SystemMode)
+                                if (!User.SystemMode && User.Organization.SharingModel != SharingModel.Public)
                                 {
                                     var condOwner = new Criteria(strObject + ".OwnerId", Operator.In, "(Select Id From [Ownerships])");
                                     var condSharing = new Criteria(strObject + ".Id", Operator.In, "(Select RecordId From [Sharing] Where UserOrGroupId in (Select Id From [UsersOrGroups]))");
@@ -634,7 +634,10 @@ namespace Landevo.Platform
                         }
                         sbFunction.Append(',');
                     }
-                    sbFunction.Remove(sbFunction.Length - 1, 1);
+                    if (sbFunction[sbFunction.Length - 1] == ',')
+                    {
+                        sbFunction.Remove(sbFunction.Length - 1, 1);
+                    }
                     sbFunction.Append(')');
 
                     if (column.ColumnName == null)
@@ -667,6 +670,15 @@ namespace Landevo.Platform
                     {
                         this.setGroupBy.Add(fi.Name);
                         queryGenerator.AddGroupByField(fi.Field.Value);
+                        if (fi.ReferenceFieldDef.DisplayType == FieldDisplayType.ReferenceById ||
+                                fi.ReferenceFieldDef.DisplayType == FieldDisplayType.ReferenceByName)
+                        {
+                            string strNameField = System.Text.RegularExpressions.Regex.Replace(fi.Field.Value, @"\.Id$", ".Name");
+                            if (this.setGroupBy.Add(strNameField) && strNameField != fi.Field.Value)
+                            {
+                                queryGenerator.AddGroupByField(strNameField);
+                            }
+                        }
                     }
                 }
                 var setDifference = new List<string>();
