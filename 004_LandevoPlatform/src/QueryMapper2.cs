@@ -24,6 +24,14 @@ namespace Landevo.Platform
 			public FieldDef ReferenceFieldDef;
 			public TSqlFragment Expression;
 		}
+		private class SubqueryFinder : TSqlFragmentVisitor
+		{
+			public bool Found;
+			public override void Visit(QuerySpecification node)
+			{
+				Found = true;
+			}
+		}
 		public string ObjectName { get; private set; }
 
 		
@@ -160,6 +168,11 @@ namespace Landevo.Platform
 			return new Error(ErrorCode.ParsingError, new string[] { Query.Substring(expression.StartOffset, expression.FragmentLength) }, Data.ResourceManager.GetString(strMessageId));
 		}
 
+		private static bool IsNoPermission(Error error)
+		{
+			return error.Data is string && ((string)error.Data).Equals("NoPermission", StringComparison.InvariantCultureIgnoreCase);
+		}
+
 		private Error GetField(string strFieldName, TSqlFragment expression, CallFromMethod callFromMethod, string strColunmAlias = null)
 		{
 			var currentFields = ObjectFields;
@@ -194,6 +207,18 @@ namespace Landevo.Platform
 
 					if (fieldDef.DisplayType == FieldDisplayType.ReferenceById || fieldDef.DisplayType == FieldDisplayType.ReferenceByName)
 					{
+						if (callFromMethod == CallFromMethod.Select || callFromMethod == CallFromMethod.Criteria)
+						{
+							var fieldError = Security.IsPermissionOnObjectOrField(Command, User, PermissionAccessType.Read, referenceObject, DictPermissions, spl);
+							if (!fieldError.Success)
+							{
+								return fieldError;
+							}
+							if (IsNoPermission(fieldError))
+							{
+								return callFromMethod == CallFromMethod.Criteria ? new Error(ErrorCode.InsufficientPermission) : fieldError;
+							}
+						}
 						referenceObject = fieldDef.ReferenceObjectName.Name;
 						if(callFromMethod == CallFromMethod.Select)
 						{
@@ -292,7 +317,7 @@ namespace Landevo.Platform
 						if(callFromMethod == CallFromMethod.Select)
 						{
 							var error = Security.IsPermissionOnObjectOrField(Command, User, PermissionAccessType.Read, referenceObject, DictPermissions, spl);
-							if (!error.Success)
+							if (!error.Success || IsNoPermission(error))
 							{
 								return error;
 							}
@@ -303,6 +328,10 @@ namespace Landevo.Platform
 							if (!error.Success)
 							{
 								return error;
+							}
+							if (IsNoPermission(error))
+							{
+								return new Error(ErrorCode.InsufficientPermission);
 							}
 						}
 
@@ -466,7 +495,7 @@ namespace Landevo.Platform
 				if (!fieldMapping.ContainsKey(name))
 				{
 					var error = GetField(name,column, callFromMethod);
-					if (error.Success)
+					if (error.Success && error.Data is FieldInfo)
 					{
 						fieldMapping.Add(name, (FieldInfo)error.Data);
 					}
@@ -491,9 +520,9 @@ namespace Landevo.Platform
 				if (!fieldMapping.ContainsKey(name))
 				{
 					var error = GetField(name,colmExp1, callFromMethod, alias);
-					if (error.Success)
+					if (error.Success && error.Data is FieldInfo)
 					{
-						fieldMapping.Add(alias, (FieldInfo)error.Data);
+						fieldMapping.Add(name, (FieldInfo)error.Data);
 					}
 					return error;
 				}
@@ -508,14 +537,30 @@ namespace Landevo.Platform
 			if (expression is BinaryExpression)
 			{
 				var binary = expression as BinaryExpression;
-				AddIfNotExists(binary.FirstExpression, dictMappings, callFromMethod);
-				AddIfNotExists(binary.SecondExpression, dictMappings, callFromMethod);
+				var error = AddIfNotExists(binary.FirstExpression, dictMappings, callFromMethod);
+				if (!error.Success || IsNoPermission(error))
+				{
+					return error;
+				}
+				error = AddIfNotExists(binary.SecondExpression, dictMappings, callFromMethod);
+				if (!error.Success || IsNoPermission(error))
+				{
+					return error;
+				}
 			}
 			else if(expression is BooleanComparisonExpression)
 			{
 				var binary = expression as BooleanComparisonExpression;
-				AddIfNotExists(binary.FirstExpression, dictMappings, callFromMethod);
-				AddIfNotExists(binary.SecondExpression, dictMappings, callFromMethod);
+				var error = AddIfNotExists(binary.FirstExpression, dictMappings, callFromMethod);
+				if (!error.Success || IsNoPermission(error))
+				{
+					return error;
+				}
+				error = AddIfNotExists(binary.SecondExpression, dictMappings, callFromMethod);
+				if (!error.Success || IsNoPermission(error))
+				{
+					return error;
+				}
 			}
 			else if (expression is ColumnReferenceExpression)
 			{
@@ -538,9 +583,21 @@ namespace Landevo.Platform
 			else if (expression is IIfCall)
 			{
 				var iif = expression as IIfCall;
-				AddIfNotExists(iif.Predicate, dictMappings, callFromMethod);
-				AddIfNotExists(iif.ElseExpression, dictMappings, callFromMethod);
-				AddIfNotExists(iif.ThenExpression, dictMappings, callFromMethod);
+				var error = AddIfNotExists(iif.Predicate, dictMappings, callFromMethod);
+				if (!error.Success || IsNoPermission(error))
+				{
+					return error;
+				}
+				error = AddIfNotExists(iif.ElseExpression, dictMappings, callFromMethod);
+				if (!error.Success || IsNoPermission(error))
+				{
+					return error;
+				}
+				error = AddIfNotExists(iif.ThenExpression, dictMappings, callFromMethod);
+				if (!error.Success || IsNoPermission(error))
+				{
+					return error;
+				}
 			}
 			else
 			{
@@ -557,7 +614,11 @@ namespace Landevo.Platform
 							{
 								TSqlFragment item1;
 								item1=item;
-								AddIfNotExists(item1, dictMappings, callFromMethod);
+								var error = AddIfNotExists(item1, dictMappings, callFromMethod);
+								if (!error.Success || IsNoPermission(error))
+								{
+									return error;
+								}
 							}
 						}
 					}
@@ -595,9 +656,10 @@ namespace Landevo.Platform
 								if (fieldInfo.ReferenceFieldDef.DisplayType == FieldDisplayType.ReferenceById || fieldInfo.ReferenceFieldDef.DisplayType == FieldDisplayType.ReferenceByName)
 								{
 									string strNameField = Regex.Replace(fieldInfo.Field.Value, @"\.Id$", ".Name");
-									if (!setSelectFields.Contains(strNameField))
+									string strNameKey = fieldInfo.Name + ".Name";
+									if (!setSelectFields.Contains(strNameKey))
 									{
-										setSelectFields.Add(strNameField);
+										setSelectFields.Add(strNameKey);
 										Field fieldName = new Field(strNameField, Regex.Replace(fieldInfo.Field.Alias, @"\.Id$", ".Name"));
 										queryGenerator.AddField(fieldName);
 									}
@@ -625,6 +687,10 @@ namespace Landevo.Platform
 									if (!resError.Success)
 									{
 										return resError;
+									}
+									if (IsNoPermission(resError))
+									{
+										continue;
 									}
 									FieldInfo fieldInfo1 = (FieldInfo)resError.Data;
 									referenceObject = fieldInfo1.ReferenceFieldDef.ReferenceObjectName.Name;
@@ -720,6 +786,12 @@ namespace Landevo.Platform
 					}
 					else
 					{
+						var subqueryFinder = new SubqueryFinder();
+						scalarExpression.Expression.Accept(subqueryFinder);
+						if (subqueryFinder.Found && !User.SystemMode)
+						{
+							return ParserError(scalarExpression.Expression, "ParserFieldNotSupported");
+						}
 						Dictionary<string, string> dict1 = new Dictionary<string, string>(StringComparer.InvariantCultureIgnoreCase);
 						var error1 = AddIfNotExists(scalarExpression.Expression, dict1, CallFromMethod.Select);
 						if (!error1.Success)
@@ -757,6 +829,10 @@ namespace Landevo.Platform
 							if (!resError.Success)
 							{
 								return resError;
+							}
+							if (IsNoPermission(resError))
+							{
+								continue;
 							}
 							FieldInfo fieldInfo1 = (FieldInfo)resError.Data;
 							referenceObject = fieldInfo1.ReferenceFieldDef.ReferenceObjectName.Name;
@@ -858,6 +934,14 @@ namespace Landevo.Platform
 					{
 						setGroupBy.Add(fieldInfo.Name);
 						queryGenerator.AddGroupByField(fieldInfo.Field.Value);
+						if (fieldInfo.ReferenceFieldDef.DisplayType == FieldDisplayType.ReferenceById || fieldInfo.ReferenceFieldDef.DisplayType == FieldDisplayType.ReferenceByName)
+						{
+							string strNameField = Regex.Replace(fieldInfo.Field.Value, @"\.Id$", ".Name");
+							if (setGroupBy.Add(fieldInfo.Name + ".Name") && strNameField != fieldInfo.Field.Value)
+							{
+								queryGenerator.AddGroupByField(strNameField);
+							}
+						}
 					}
 				}
 				List<string> selectFieldsNotPresentInGroupByFields = new List<string>();
@@ -877,6 +961,10 @@ namespace Landevo.Platform
 			{
 				foreach (var order in specification.OrderByClause.OrderByElements)
 				{
+					if (!(order.Expression is ColumnReferenceExpression))
+					{
+						return ParserError(order.Expression, "ParserFieldNotSupported");
+					}
 					var error = AddIfNotExists((ColumnReferenceExpression)order.Expression, CallFromMethod.Select);
 					if (!error.Success)
 					{
