@@ -42,7 +42,7 @@ namespace Landevo.Platform
 
 				// SingleOrDefault throws if two loaded types match the name ignoring case.
 				type = AppDomain.CurrentDomain.GetAssemblies()
-					.SelectMany(a => a.GetTypes(), (a, t) => new { a, t })
+					.SelectMany(a => GetLoadableTypes(a), (a, t) => new { a, t })
 					.Where(a => string.Compare(a.t.FullName, strFullName, true) == 0)
 					.Select(a => a.t).SingleOrDefault();
 
@@ -115,6 +115,21 @@ namespace Landevo.Platform
 						.SelectMany(a => a.GetTypes(), (a, t) => new { a, t })
 						.Where(a => type.IsAssignableFrom(a.t) && type != a.t)
 						.Select(a => a.t ).ToArray();
+		}
+
+		/// <summary>
+		/// Returns the types of an assembly that could be loaded.
+		/// </summary>
+		private static IEnumerable<Type> GetLoadableTypes(Assembly assembly)
+		{
+			try
+			{
+				return assembly.GetTypes();
+			}
+			catch (ReflectionTypeLoadException e)
+			{
+				return e.Types.Where(t => t != null);
+			}
 		}
 	}
 }
