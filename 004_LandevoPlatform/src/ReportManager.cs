@@ -6,6 +6,8 @@ using System;
 using System.Collections.Generic;
 using System.Configuration;
 using System.Linq;
+using System.Net;
+using System.Text.RegularExpressions;
 
 namespace Landevo.Platform
 {
@@ -184,7 +186,7 @@ namespace Landevo.Platform
 
                             string strTDFormat = "<td onclick=\"unSelect(this);\" data-th=\"{0}\">{1}</td>";
 
-                            string strRowHTML = string.Join(" ", report.DisplayFields.Split(new char[] { ',', ';' }).Select(field => string.Format(strTDFormat, field, record[field] is DatabaseObject ? (record[field] as DatabaseObject)["Name"] as string : record[field])).ToArray());
+                            string strRowHTML = string.Join(" ", report.DisplayFields.Split(new char[] { ',', ';' }).Select(field => string.Format(strTDFormat, field, WebUtility.HtmlEncode(Convert.ToString(record[field] is DatabaseObject ? (record[field] as DatabaseObject)["Name"] as string : record[field])))).ToArray());
 
                             return string.Format(strRowHTMLFormat, strRowHTML);
                         }).ToArray()));
@@ -298,7 +300,7 @@ namespace Landevo.Platform
         {
             if (!(obj is DatabaseObject))
             {
-                return string.Join(" ", colGroupData.Select(colRecord => (string.Format("{0}<td onclick=\"unSelect(this);\">{1}</td>", (colRecord.Value.Child != null ? GetMatrixColumns(obj, colRecord.Value.Child) : ""), (obj as Dictionary<string, GroupedData>).ContainsKey(colRecord.Key) ? (obj as Dictionary<string, GroupedData>)[colRecord.Key].Records.Length : 0))));
+                return string.Join(" ", colGroupData.Select(colRecord => (string.Format("{0}<td onclick=\"unSelect(this);\">{1}</td>", (colRecord.Value.Child != null ? GetMatrixColumns((obj as Dictionary<string, GroupedData>).ContainsKey(colRecord.Key) ? (obj as Dictionary<string, GroupedData>)[colRecord.Key].Child : new Dictionary<string, GroupedData>(), colRecord.Value.Child) : ""), (obj as Dictionary<string, GroupedData>).ContainsKey(colRecord.Key) ? (obj as Dictionary<string, GroupedData>)[colRecord.Key].Records.Length : 0))));
             }
             else
             {
@@ -532,20 +534,26 @@ namespace Landevo.Platform
             {
                 JObject jFilter = JsonObject.Deserialize(report.Criteria) as JObject;
 
-                strFilterLogic = jFilter["FilterLogic"].ToString();
-                for (int iIndex = 0; iIndex < (jFilter["Filters"] as JArray).Count; iIndex++)
+                strFilterLogic = Regex.Replace(jFilter["FilterLogic"].ToString(), @"\d+", match =>
                 {
-                    JObject jsonFilter = ((jFilter["Filters"] as JArray)[iIndex]) as JObject;
-                    strFilterLogic = strFilterLogic.Replace((iIndex + 1).ToString(), string.Format("{0} {1}", jsonFilter["Field"], string.Format((jsonFilter["Operator"]["Value"]).ToString(), jsonFilter["Value"] == null ? "" : jsonFilter["Value"].ToString())));
-                }
+                    int iIndex;
+                    if (!int.TryParse(match.Value, out iIndex) || iIndex < 1 || iIndex > (jFilter["Filters"] as JArray).Count)
+                        return match.Value;
+                    JObject jsonFilter = ((jFilter["Filters"] as JArray)[iIndex - 1]) as JObject;
+                    return string.Format("{0} {1}", jsonFilter["Field"], string.Format((jsonFilter["Operator"]["Value"]).ToString(), jsonFilter["Value"] == null ? "" : jsonFilter["Value"].ToString()));
+                });
             }
-            strQuery += !string.IsNullOrEmpty(strFilterLogic) ? "WHERE " + strFilterLogic : " ";
+            strQuery += !string.IsNullOrEmpty(strFilterLogic) ? "WHERE (" + strFilterLogic + ")" : " ";
             if (!string.IsNullOrEmpty(report.Range))
             {
                 JObject jsonRange = JsonObject.Deserialize(report.Range) as JObject;
-                if (string.IsNullOrEmpty(report.Criteria))
+                if (string.IsNullOrEmpty(strFilterLogic))
                 {
                     strQuery += " WHERE ";
+                }
+                else
+                {
+                    strQuery += " AND ";
                 }
                 strQuery += string.Format("{0} >= {1} AND {0} <= {2}", jsonRange["Field"], jsonRange["From"], jsonRange["To"]);
             }
