@@ -52,11 +52,11 @@ namespace Landevo.Platform
         {
             HttpWebResponse objWebResponse = webResponse as HttpWebResponse;
 
-            if (objWebResponse.StatusCode == HttpStatusCode.OK)
+            if ((int)objWebResponse.StatusCode >= 200 && (int)objWebResponse.StatusCode < 300)
             {
-                // The whole header must equal "application/json" apart from case. A value such as
-                // "application/json; charset=utf-8" does not match and takes the binary branch.
-                if (String.Equals(objWebResponse.Headers[HttpResponseHeader.ContentType], "application/json",
+                // The media type before any parameters must equal "application/json" apart from case,
+                // so a value such as "application/json; charset=utf-8" also matches.
+                if (String.Equals((objWebResponse.Headers[HttpResponseHeader.ContentType] ?? "").Split(';')[0].Trim(), "application/json",
                                    StringComparison.InvariantCultureIgnoreCase))
                 {
                     Stream responseStream = objWebResponse.GetResponseStream();
@@ -104,7 +104,9 @@ namespace Landevo.Platform
             {
                 // The message joins the enum name and the description, e.g. "[NotFound] Not
                 // Found".
-                return new Error { ErrorCode = ErrorCode.Exception, ErrorMessage = string.Format("[{0}] {1}", objWebResponse.StatusCode, objWebResponse.StatusDescription) };
+                var objStatusError = new Error { ErrorCode = ErrorCode.Exception, ErrorMessage = string.Format("[{0}] {1}", objWebResponse.StatusCode, objWebResponse.StatusDescription) };
+                objWebResponse.Close();
+                return objStatusError;
             }
         }
 
