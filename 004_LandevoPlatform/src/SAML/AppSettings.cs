@@ -89,14 +89,15 @@ namespace Landevo.Platform.SAML
 
                     xw.WriteStartElement("samlp", "RequestedAuthnContext", "urn:oasis:names:tc:SAML:2.0:protocol");
                     xw.WriteAttributeString("Comparison", "exact");
-                    xw.WriteEndElement();
 
                     xw.WriteStartElement("saml", "AuthnContextClassRef", "urn:oasis:names:tc:SAML:2.0:assertion");
                     xw.WriteString("urn:oasis:names:tc:SAML:2.0:ac:classes:PasswordProtectedTransport");
                     xw.WriteEndElement();
 
-                    // Closes AuthnRequest. Each element above is closed before the next one opens,
-                    // so all of them are direct children of AuthnRequest.
+                    // Closes RequestedAuthnContext, which holds AuthnContextClassRef.
+                    xw.WriteEndElement();
+
+                    // Closes AuthnRequest.
                     xw.WriteEndElement();
                 }
 
@@ -115,8 +116,8 @@ namespace Landevo.Platform.SAML
 
         /// <summary>
         /// Builds a samlp:LogoutResponse with Success status that answers strInResponseToId. It is
-        /// deflated, Base64-encoded and appended to provider.LogoutUrl as the SAMLRequest
-        /// parameter.
+        /// deflated, Base64-encoded, URL-encoded and appended to provider.LogoutUrl as the
+        /// SAMLResponse parameter.
         /// </summary>
         public static string GetLogoutRequest(SSOProvider provider, string strInResponseToId)
         {
@@ -167,7 +168,7 @@ namespace Landevo.Platform.SAML
                     toEncodeAsBytes = output.ToArray();
                 }
 
-                return provider.LogoutUrl + "?SAMLRequest=" + System.Convert.ToBase64String(toEncodeAsBytes);
+                return provider.LogoutUrl + "?SAMLResponse=" + HttpUtility.UrlEncode(System.Convert.ToBase64String(toEncodeAsBytes));
             }
         }
     }
