@@ -61,8 +61,8 @@ namespace Landevo.Platform.SAML
         /// <param name="response">Base64 encoded XML response</param>
         public void LoadXmlFromBase64(string response)
         {
-            // ASCII decoding turns every byte above 127 into '?' before parsing.
-            System.Text.ASCIIEncoding enc = new System.Text.ASCIIEncoding();
+            // UTF-8 decoding keeps bytes above 127 as the characters they encode before parsing.
+            System.Text.UTF8Encoding enc = new System.Text.UTF8Encoding();
             this.LoadXml(enc.GetString(Convert.FromBase64String(response)));
         }
         /// <summary>
