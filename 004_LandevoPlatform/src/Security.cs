@@ -565,7 +565,7 @@ Where [PermissionGroupMember].UserOrGroupId in (select Id From [UsersOrGroups]) 
                 return new Error(ErrorCode.NoPermissionGroupAssigned);
             }
 
-            var dictObjPermissions = new Dictionary<string, Permission>(dictPerms[PermissionFeatureType.Object], StringComparer.InvariantCultureIgnoreCase);
+            var dictObjPermissions = new Dictionary<string, Permission>(dictPerms.ContainsKey(PermissionFeatureType.Object) ? dictPerms[PermissionFeatureType.Object] : new Dictionary<string, Permission>(), StringComparer.InvariantCultureIgnoreCase);
             if (!dictObjPermissions.ContainsKey(strObjectName))
             {
                 var err1 = Metadata.GetObjectDef(command, userLoggedIn, strObjectName, DeletedOption.NonDeletedOnly);
@@ -622,7 +622,7 @@ Where [PermissionGroupMember].UserOrGroupId in (select Id From [UsersOrGroups]) 
                 return Error.Successful;
             }
 
-            var dictFieldPermissions = new Dictionary<string, Permission>(dictPerms[PermissionFeatureType.Field], StringComparer.InvariantCultureIgnoreCase);
+            var dictFieldPermissions = new Dictionary<string, Permission>(dictPerms.ContainsKey(PermissionFeatureType.Field) ? dictPerms[PermissionFeatureType.Field] : new Dictionary<string, Permission>(), StringComparer.InvariantCultureIgnoreCase);
             var nIndex = 0;
             var errors = new Error[arrFieldName.Length];
             var overError = true;
