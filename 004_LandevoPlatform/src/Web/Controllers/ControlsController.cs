@@ -13,7 +13,7 @@ namespace Landevo.Platform.Web.Controllers {
             if ( error.Success ) {
                 Session session = (Session)error.Data;
                 JsonObject prms = (JsonObject)error[ "params" ];
-                string selectStmt = String.Format( "Select {0} From [{1}]", fields, objectName );
+                string selectStmt = String.Format( "Select {0} From [{1}]", fields, objectName.Replace( "]", "]]" ) );
                 if ( !String.IsNullOrEmpty( criteria ) ) {
                     selectStmt += " Where " + criteria;
                 }
@@ -73,7 +73,7 @@ namespace Landevo.Platform.Web.Controllers {
                 }
                 // Append search criteria - Ends
 
-                string selectStmt = String.Format( "Select {0} From [{1}]", fields, objectName );
+                string selectStmt = String.Format( "Select {0} From [{1}]", fields, objectName.Replace( "]", "]]" ) );
                 if ( !String.IsNullOrEmpty( criteria ) ) {
                     selectStmt += " Where " + criteria;
                 }
