@@ -101,6 +101,7 @@ namespace Landevo.Platform.Web.Controllers
                                 return new BinaryResult(file.Body, file.File.MimeType, file.File.Name);
                             }
                             goto case EnumAction.Create;
+                        case EnumAction.ViewOnly:
                         case EnumAction.Update:
                         case EnumAction.Create:
                         case EnumAction.Delete:
