@@ -31,7 +31,7 @@ namespace Landevo.Platform.Web.Controllers
                     // version it received.
                     content.Headers.Add("Version", fileVersionData.Version + "");
                     // The filename* form marks the file name as UTF-8.
-                    content.Headers.Add("Content-Disposition", "attachment; filename*=UTF-8''" + fileVersionData.File.Name);
+                    content.Headers.Add("Content-Disposition", "attachment; filename*=UTF-8''" + Uri.EscapeDataString(fileVersionData.File.Name));
                     return new HttpResponseMessage { Content = content };
                 }
                 else
