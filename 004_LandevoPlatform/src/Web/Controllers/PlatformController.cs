@@ -125,6 +125,7 @@ namespace Landevo.Platform.Web.Controllers
                 switch (action)
                 {
                     case EnumAction.View:
+                    case EnumAction.ViewOnly:
                     case EnumAction.Create:
                     case EnumAction.Update:
                     case EnumAction.Delete:
@@ -475,8 +476,8 @@ namespace Landevo.Platform.Web.Controllers
 
             Error e2 = new Error();
             string rUrl = string.Empty;
-            if (!String.IsNullOrWhiteSpace(Request.QueryString.ToString()))
-                rUrl = HttpUtility.UrlDecode(Request.QueryString.ToString()).Split('=')[1];
+            if (!String.IsNullOrWhiteSpace(Request.QueryString["returnUrl"]))
+                rUrl = Request.QueryString["returnUrl"];
 
             e2["returnUrl"] = Url.Encode(rUrl);
             
