@@ -244,10 +244,19 @@ namespace Landevo.Platform.Web.Controllers
             {
                 setting.Name = setting.Name;
             }
-            // The password is encrypted before saving. A blank password is saved as given.
+            // The password is encrypted before saving. A blank password keeps the stored one.
             if (!string.IsNullOrWhiteSpace( setting.Password))
             {
                 setting.Password = AttachmentsUtils.Encrypt(setting.Password);
+            }
+            else
+            {
+                Err = Engine.GetNamedSetting(Session.Id, "StorageSettings", setting.Name);
+                StorageSettings existing = Err.Success ? Err.Data as StorageSettings : null;
+                if (existing != null)
+                {
+                    setting.Password = existing.Password;
+                }
             }
             // A secret key is generated only when none is supplied, so an existing key is kept
             // across saves.
