@@ -187,7 +187,7 @@ namespace Landevo.Platform.Web.Controllers
             string strFlds2 = string.IsNullOrWhiteSpace(DisplayFields) ? AttachmentsManager.Settings.ListFields : DisplayFields;
             // Create fields come first, then display fields. The separator is omitted when there
             // are no display fields.
-            string strFlds = strFlds1 + (string.IsNullOrWhiteSpace(strFlds2)? "" :  ", " + strFlds2);
+            string strFlds = strFlds1 + (string.IsNullOrWhiteSpace(strFlds2)? "" :  "," + strFlds2);
 
             Err = Engine.GetObjectFields(Session.Id, nameof(Attachment), DeletedOption.All);
             if (!Err.Success)
