@@ -76,6 +76,7 @@ namespace Landevo.Platform.Web.Controllers
             if (!err.Success)
 	            return err;
 
+			Session sess = err.Data as Session;
 			ApiAction act = err["apiaction"] as ApiAction;
 
 			if (act.Data == null)
@@ -85,9 +86,9 @@ namespace Landevo.Platform.Web.Controllers
             if (!err.Success)
 	            return err;
 
-			// The save uses the session id sent in the ApiAction, not the authenticated session,
+			// The save uses the authenticated session,
 			// and the Action value is never read here.
-			return Engine.SavePageLayout(act.SessionId, act.Data as DatabaseObject);
+			return Engine.SavePageLayout(sess.Id, act.Data as DatabaseObject);
         }
     }
 }
