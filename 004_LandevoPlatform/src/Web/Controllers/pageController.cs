@@ -71,9 +71,9 @@ namespace Landevo.Platform.Web.Controllers
 		            return err;
 
 
-				// As with layouts, the save uses the session id carried in the ApiAction and
+				// The save uses the authenticated session's id and
 				// ignores the Action value.
-				return Engine.SavePage(act.SessionId, sess, act.Data as Page);
+				return Engine.SavePage(sess.Id, sess, act.Data as Page);
 			}
 			catch(Exception er) { 
 				return new Error(er);
