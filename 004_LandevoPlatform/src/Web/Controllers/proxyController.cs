@@ -69,6 +69,10 @@ namespace Landevo.Platform.Web.Controllers
                     // Only on a miss is the query string appended to the forwarded path; the
                     // status code and other headers of this first response are not stored.
                     var result = proxy.Get(path + Request.RequestUri.Query, Request);
+                    if (!result.IsSuccessStatusCode || result.Content is Landevo.Platform.UI.ObjectResponse)
+                    {
+                        return result;
+                    }
                     var content = result.Content.ReadAsStringAsync();
                     // Blocks until the body is read, because the string must be stored before the
                     // cache entry is written.
