@@ -38,7 +38,7 @@ namespace Landevo.Platform.Web.UI
 
 
             result = PageManager.RenderNamedRecordWithLayouts(Command,
-                Session.LoggedInUser, Session, strControlName, pageAPIName, strObjectName, strRecordName, EnumAction.View, options);
+                Session.LoggedInUser, Session, strControlName, pageAPIName, strObjectName, strRecordName, action, options);
 
             if (result.Success)
                 return new HtmlString((string)result.Data);
@@ -210,6 +210,7 @@ namespace Landevo.Platform.Web.UI
 
             string strApplicationPath = Landevo.Platform.Objects.SystemVars.ApplicationPath;
             Error result = Engine.GetObjectFields(Session.Id, strObject);
+            if (!result.Success) return new HtmlString(result.ErrorMessage);
             var objFields = (Dictionary<string, FieldDef>)result.Data;
             HashSet<string> apifields = new HashSet<string>();
             string[] fields = strFields.Split(',');
@@ -246,10 +247,12 @@ namespace Landevo.Platform.Web.UI
                         case FieldDisplayType.ReferenceById:
                             apifields.Add(fld.Name + ".Id");
                             apifields.Add(fld.Name + ".Name");
+                            strbBody.AppendFormat("<a href='/r/{{{{row.{0}.Id}}}}' >{{{{row.{0}.Name}}}}</a>", fld.Name);
                             break;
                         case FieldDisplayType.ReferenceByName:
                             apifields.Add(fld.Name + ".Id");
                             apifields.Add(fld.Name + ".Name");
+                            strbBody.AppendFormat("<a href='/r/{{{{row.{0}.Id}}}}' >{{{{row.{0}.Name}}}}</a>", fld.Name);
                             break;
                         case FieldDisplayType.LongText:
                         case FieldDisplayType.RichText:
