@@ -256,11 +256,10 @@ namespace Landevo.Platform
                     FluentTemplateServiceConfiguration config = new FluentTemplateServiceConfiguration(c => c.WithEncoding(Encoding.Raw));
                     using (var service = new TemplateService(config))
                     {
-                        Razor.SetTemplateService(service);
                         // The page body key also serves as the Razor template cache name. A body
                         // that changes under the same key keeps rendering the template already
                         // compiled for that name until the cache is cleared.
-                        string parse = Razor.Parse<PlatformPageContext>(sBodyContent, oContext, sKey);
+                        string parse = service.Parse(sBodyContent, oContext, sKey);
                         return Error.SuccessWithData(parse);
                     }
                 }
@@ -294,8 +293,7 @@ namespace Landevo.Platform
                     FluentTemplateServiceConfiguration config = new FluentTemplateServiceConfiguration(c => c.WithEncoding(Encoding.Raw));
                     using (var service = new TemplateService(config))
                     {
-                        Razor.SetTemplateService(service);
-                        oError.Data  = Razor.Parse<PlatformPageContext>(oPage.SourceCode, oContext, Cache.CachedRecord(user, "Page", oPage.Id));
+                        oError.Data  = service.Parse(oPage.SourceCode, oContext, Cache.CachedRecord(user, "Page", oPage.Id));
                         oError["Page"] = oPage;
                         return oError;
                     }
@@ -348,11 +346,10 @@ namespace Landevo.Platform
                     FluentTemplateServiceConfiguration config = new FluentTemplateServiceConfiguration(c => c.WithEncoding(Encoding.Raw));
                     using (var service = new TemplateService(config))
                     {
-                        Razor.SetTemplateService(service);
                         // The template is rendered against the controller's JsonObject directly
                         // and not a PlatformPageContext, so it uses a different model type from
                         // the other render paths.
-                        oError.Data = Razor.Parse<JsonObject>(oPage.SourceCode, viewBag, sKey);
+                        oError.Data = service.Parse(oPage.SourceCode, viewBag, sKey);
                         return oError;
                     }
                 }
@@ -416,11 +413,10 @@ namespace Landevo.Platform
                     FluentTemplateServiceConfiguration config = new FluentTemplateServiceConfiguration(c => c.WithEncoding(Encoding.Raw));
                     using (var service = new TemplateService(config))
                     {
-                        Razor.SetTemplateService(service);
                         // The preview renders with sample data from the class controller, or a
                         // blank instance of the object. The Razor template cache name is the same
                         // key used at compile time.
-                        oResult["Preview"] = Razor.Parse<PlatformPageContext>(page.SourceCode, oContext, sKey);
+                        oResult["Preview"] = service.Parse(page.SourceCode, oContext, sKey);
                         // Both the name and id entries of the cached record are cleared, so later
                         // reads by either one fetch the new source.
                         Cache.Clear(Cache.CachedRecord(user, "Page", page.Name));
