@@ -86,6 +86,7 @@ namespace Landevo.Platform
                         // The page is parsed on this local service, which is disposed when this
                         // block ends. Raw encoding means template output is not HTML-encoded.
                         oError.Data = service.Parse(oPage.SourceCode, oContext, Cache.CachedRecord(user, "Page", oPage.Id));
+                        oContext.Completed = true;
                         return oError;
                     }
                 }
@@ -260,6 +261,7 @@ namespace Landevo.Platform
                         // that changes under the same key keeps rendering the template already
                         // compiled for that name until the cache is cleared.
                         string parse = service.Parse(sBodyContent, oContext, sKey);
+                        oContext.Completed = true;
                         return Error.SuccessWithData(parse);
                     }
                 }
@@ -294,6 +296,7 @@ namespace Landevo.Platform
                     using (var service = new TemplateService(config))
                     {
                         oError.Data  = service.Parse(oPage.SourceCode, oContext, Cache.CachedRecord(user, "Page", oPage.Id));
+                        oContext.Completed = true;
                         oError["Page"] = oPage;
                         return oError;
                     }
@@ -350,6 +353,7 @@ namespace Landevo.Platform
                         // and not a PlatformPageContext, so it uses a different model type from
                         // the other render paths.
                         oError.Data = service.Parse(oPage.SourceCode, viewBag, sKey);
+                        oContext.Completed = true;
                         return oError;
                     }
                 }
@@ -417,6 +421,7 @@ namespace Landevo.Platform
                         // blank instance of the object. The Razor template cache name is the same
                         // key used at compile time.
                         oResult["Preview"] = service.Parse(page.SourceCode, oContext, sKey);
+                        oContext.Completed = true;
                         // Both the name and id entries of the cached record are cleared, so later
                         // reads by either one fetch the new source.
                         Cache.Clear(Cache.CachedRecord(user, "Page", page.Name));

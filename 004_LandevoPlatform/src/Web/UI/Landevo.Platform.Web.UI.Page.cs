@@ -16,6 +16,8 @@ namespace Landevo.Platform.Web.UI
 		public Controls Controls;
 		public object Data;
 		public Session Session;
+		// Set when the work in the using block has ended without an exception; Dispose commits only then.
+		public bool Completed;
 		public PlatformPageContext(Session session, object data)
 		{
 			this.Session = session;
@@ -52,7 +54,8 @@ namespace Landevo.Platform.Web.UI
 			}
 			if (Database != null)
 			{
-				Database.Commit();
+				if (Completed)
+					Database.Commit();
 				((IDisposable)Database).Dispose();
 				Database = null;
 			}
