@@ -54,11 +54,17 @@ namespace landevo.platform
 				}
 			}
 
+			Hashtable hashKeyNames = new Hashtable();
 			foreach(ForeignKey key in table.ForeignKeys)
 			{
-				// The property takes the foreign table's own name, so two keys to the same table
-				// emit duplicate members and compilation fails.
+				// The property takes the foreign table's own name, with a number appended when that
+				// name is already used or equals the class name.
 				String name = key.ForeignKeyTableName;
+				String strBaseName = name;
+				int iSuffix = 2;
+				while(hashKeyNames.ContainsKey(name) || name == table.TableName)
+					name = strBaseName + (iSuffix++);
+				hashKeyNames[name] = true;
 
 				builder.Append("\tprivate ");
 				builder.Append(key.ForeignKeyTableName);
