@@ -583,7 +583,7 @@ namespace landevo.platform
 
 						if (arrErrors[iIndex].ErrorCode == ErrorCode.Success)
 						{
-							AssignAuditInformation(obj, genUpdate, true);
+							AssignAuditInformation(obj, genUpdate, false);
 
 							genUpdate.AddWhereCriteria(new Criteria("ID", Operator.Equals, genUpdate.GetStringValue(obj.ID)));
 							string strQuery = genUpdate.GenerateUpdateQuery();
