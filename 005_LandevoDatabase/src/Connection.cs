@@ -5,6 +5,7 @@ using System.Data.SqlClient;
 using System.Text;
 using System.Data.OleDb;
 using System.Data.Odbc;
+using System.Data.Common;
 
 [assembly: CLSCompliant(true)]
 
@@ -104,7 +105,7 @@ namespace Landevo.Database
         }
 
         /// <summary>
-        /// Guards Close so the underlying connection is closed at most once per instance.
+        /// Guards Close so the underlying connection is closed at most once per Open.
         /// </summary>
         private bool IsClosed = false;
 
@@ -169,8 +170,8 @@ namespace Landevo.Database
             }
         }
         /// <summary>
-        /// Values are joined into the string as given, so a value holding ';' or '=' changes the
-        /// meaning of the string; port is not used for SQL Server.
+        /// Values other than user name and password are joined into the string as given, so such a
+        /// value holding ';' or '=' changes the meaning of the string; port is not used for SQL Server.
         /// </summary>
         public Connection(DatabaseType databaseType, string provider, string address, string port, string userName, string password, string databaseName, DatabaseQueryType queryType, LocatedAt locatedAt)
         {
@@ -182,17 +183,24 @@ namespace Landevo.Database
                 case DatabaseType.OleDB:
                     Ole = new OleDbConnection();
                     // All three strings fix a 60 second connect timeout.
-                    Ole.ConnectionString = "Provider=" + provider + ";Location=" + address + ";Port=" + port + ";User=" + userName + ";Password=" + password + ";Data source=" + databaseName + ";Database=" + databaseName + ";Connect Timeout=60;";
+                    Ole.ConnectionString = "Provider=" + provider + ";Location=" + address + ";Port=" + port + ";" + KeyValue("User", userName, false) + ";" + KeyValue("Password", password, false) + ";Data source=" + databaseName + ";Database=" + databaseName + ";Connect Timeout=60;";
                     break;
                 case DatabaseType.Sql:
                     Sql = new SqlConnection();
-                    Sql.ConnectionString = @"Data Source=" + address + ";Database=" + databaseName + ";User id=" + userName + ";pwd=" + password + ";Connect Timeout=60;";
+                    Sql.ConnectionString = @"Data Source=" + address + ";Database=" + databaseName + ";" + KeyValue("User id", userName, false) + ";" + KeyValue("pwd", password, false) + ";Connect Timeout=60;";
                     break;
                 case DatabaseType.Odbc:
                     Odbc = new OdbcConnection();
-                    Odbc.ConnectionString = @"Driver={" + provider + "};Server=" + address + ";Port="+ port+ ";UID=" + userName + ";PWD=" + password + ";Database=" + databaseName + ";Connect Timeout=60;";
+                    Odbc.ConnectionString = @"Driver={" + provider + "};Server=" + address + ";Port="+ port+ ";" + KeyValue("UID", userName, true) + ";" + KeyValue("PWD", password, true) + ";Database=" + databaseName + ";Connect Timeout=60;";
                     break;
             }
+        }
+
+        private static string KeyValue(string keyword, string value, bool useOdbcRules)
+        {
+            StringBuilder sb = new StringBuilder();
+            DbConnectionStringBuilder.AppendKeyValuePair(sb, keyword, value, useOdbcRules);
+            return sb.ToString();
         }
         /// <summary>
         /// Starting a log discards any text logged so far.
@@ -456,6 +464,10 @@ namespace Landevo.Database
                     Sql.Open();
                     break;
             }
+            lock (this)
+            {
+                IsClosed = false;
+            }
             return this;
         }
 
@@ -465,8 +477,7 @@ namespace Landevo.Database
         public void Close()
         {
             // The lock makes two threads calling Close at once close the connection only once;
-            // IsClosed is never reset, so after Close a later Open cannot be closed by this
-            // method.
+            // IsClosed is reset by Open, so a later Open can be closed by this method again.
             lock (this)
             {
                 if (!IsClosed)
