@@ -84,6 +84,8 @@ namespace Landevo.Database
 		public void refreshConnectionPool()
 		{
 			Monitor.Enter(m_conPool);
+			try
+			{
 			// Keys are gathered first because removing from a Hashtable while enumerating it
 			// throws.
 			ArrayList arrClosedConnections = new ArrayList();
@@ -109,8 +111,11 @@ namespace Landevo.Database
 				m_conPool.Remove(connectionClosed);
 				connectionClosed.Close();
 			}
-
-			Monitor.Exit(m_conPool);
+			}
+			finally
+			{
+				Monitor.Exit(m_conPool);
+			}
 		}
 
 		private string DebugLog
