@@ -137,7 +137,8 @@ namespace Landevo.Database
         {
             Criteria crit   = (Criteria)objData;
             m_rec           = crit.m_rec;
-            m_arrCrit       = crit.m_arrCrit;
+            m_arrCrit       = crit.m_arrCrit == null ? null : new ArrayList(crit.m_arrCrit);
+            m_strRawCriteria = crit.m_strRawCriteria;
         }
 
         public void AddCriteria(Criteria crit)
@@ -147,14 +148,15 @@ namespace Landevo.Database
 
         public void AddCriteria(Operator rel, Criteria crit)
         {
-            if (m_rec == null && m_arrCrit == null) Copy(crit);
+            if (m_rec == null && m_arrCrit == null && string.IsNullOrWhiteSpace(m_strRawCriteria)) Copy(crit);
             else
             {
                 if (m_arrCrit == null)
                 {
                     m_arrCrit = new ArrayList();
-                    m_arrCrit.Add(new Relation(new Criteria(m_rec.Left, m_rec.Op, m_rec.Right)));
+                    m_arrCrit.Add(new Relation(m_rec != null ? new Criteria(m_rec.Left, m_rec.Op, m_rec.Right) : new Criteria(m_strRawCriteria)));
                     m_rec = null;
+                    m_strRawCriteria = String.Empty;
                 }
                 m_arrCrit.Add(new Relation(crit, rel));
             }
@@ -208,7 +210,8 @@ namespace Landevo.Database
                     {
                         foreach (Relation rel in m_arrCrit)
                         {
-                            sb.Append(GetOperator(eDbType, rel.m_relation) + rel.m_crit.GetCriteria(eDbType));
+                            if (rel.m_crit == null) sb.Append(GetOperator(eDbType, rel.m_relation));
+                            else sb.Append(GetOperator(eDbType, rel.m_relation) + rel.m_crit.GetCriteria(eDbType));
                         }
                     }
                     else if (m_rec != null)
@@ -251,7 +254,8 @@ namespace Landevo.Database
         public Criteria Clone()
         {
             Criteria tempCrit =
-                new Criteria(this.Left, this.Operator, this.Right);
+                new Criteria(this);
+            if (m_rec != null) tempCrit.m_rec = new CondRec(m_rec.Left, m_rec.Op, m_rec.Right);
 
             return tempCrit;
 
