@@ -55,7 +55,7 @@ namespace Landevo.Database
                             arrParam        = null;
                             break;
                         case EnumSqlFunc.Locate:
-                            strFuncName     = "PATINDEX(";
+                            strFuncName     = "CHARINDEX(";
                             break;
                         case EnumSqlFunc.Substring:
                             strFuncName     = "SUBSTRING(";
@@ -80,7 +80,7 @@ namespace Landevo.Database
                             strFuncName     = "DATENAME(weekday,";
                             break;
                         case EnumSqlFunc.DayOfWeek:
-                            strFuncName     = "DATENAME(wd,";
+                            strFuncName     = "DATEPART(weekday,";
                             break;
                         case EnumSqlFunc.DayOfYear:
                             strFuncName     = "DATENAME(dayofyear,";
