@@ -177,11 +177,11 @@ namespace landevo.db
 		/// <param name="objData"></param>
 		public void Copy(object objData)
 		{
-			// Shares the same CondRec and list rather than copying them, so a later AddCriteria on
-			// either object can change the other's list.
+			// Shares the same CondRec but copies the list, so a later AddCriteria on either object
+			// leaves the other's list alone.
 			Criteria crit = (Criteria) objData;
 			m_rec = crit.m_rec;
-			m_arrCrit = crit.m_arrCrit;
+			m_arrCrit = crit.m_arrCrit == null ? null : new ArrayList(crit.m_arrCrit);
 		}
 
 		/// <summary>
@@ -278,7 +278,10 @@ namespace landevo.db
 					{
 						foreach (Relation rel in m_arrCrit)
 						{
-							strCriteria +=  GetOperator(eDbType, (Operator) rel.m_relation) + rel.m_crit.GetCriteria((DatabaseQueryType) eDbType);
+							if (null == rel.m_crit)
+								strCriteria += GetOperator(eDbType, (Operator) rel.m_relation);
+							else
+								strCriteria +=  GetOperator(eDbType, (Operator) rel.m_relation) + rel.m_crit.GetCriteria((DatabaseQueryType) eDbType);
 						}
 					}
 					else if (m_rec != null)
@@ -293,8 +296,7 @@ namespace landevo.db
 					{
 						foreach (Relation rel in m_arrCrit)
 						{
-							// Only the SQL Server branch accepts a relation with no criteria and
-							// emits just its operator.
+							// A relation with no criteria emits just its operator.
 							if (null == rel.m_crit)
 								strCriteria += GetOperator(eDbType, (Operator) rel.m_relation);
 							else
@@ -336,12 +338,14 @@ namespace landevo.db
 		}
 
 		/// <summary>
-		/// Returns a new criteria built from this criteria's left operand, operator and right operand
+		/// Returns a new criteria with this criteria's condition and list of criteria
 		/// </summary>
 		/// <returns></returns>
 		public Criteria Clone()
 		{
-			Criteria critCloned = new Criteria(Left, this.Operator, Right);
+			Criteria critCloned = new Criteria(this);
+			if (m_rec != null)
+				critCloned.m_rec = new CondRec(m_rec.Left, m_rec.Op, m_rec.Right);
 			return critCloned;
 		}
 
