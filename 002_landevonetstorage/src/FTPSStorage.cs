@@ -352,7 +352,7 @@ namespace landevo.net.storage
                 if (File.Exists(strPartFile))
                 {
                     byte[] arrChunk = File.ReadAllBytes(strPartFile);
-                    OpenFile(strRemoteFile);
+                    OpenFile(FTPSClient.GetFileName(strRemoteFile));
 
                     MemoryStream stream = new MemoryStream(arrChunk);
                     FTPSClient.UploadFile(stream, FTPSClient.GetFileName(strRemoteFile), m_lCurrentLength, arrChunk.Length);
