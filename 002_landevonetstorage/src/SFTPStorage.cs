@@ -218,9 +218,10 @@ namespace landevo.net.storage
             {
                 Global.LogDebug(string.Format("Remote directory could not be changed to [{0}].", SFTPClient.GetCurrentDirectory() + strFolder));
                 // Splitting on both separators handles "a\b" and "a/b" alike. Empty segments from
-                // leading or doubled separators are skipped, so "/a/b" is walked relative to the
-                // current folder.
+                // leading or doubled separators are skipped; a rooted "/a/b" is walked from the root.
                 string[] arrFolders = strFolder.Split(new char[] { Path.DirectorySeparatorChar, Path.AltDirectorySeparatorChar });
+                if (strFolder.StartsWith("/") || strFolder.StartsWith("\\"))
+                    SFTPClient.SetCurrentDirectory("/");
 
                 foreach (string strFile in arrFolders)
                 {
@@ -411,7 +412,7 @@ namespace landevo.net.storage
                     byte[] arrFile = File.ReadAllBytes(strOutputFile);
                     // The offset starts from the remote file's current length, so a file that
                     // already exists is appended to rather than replaced.
-                    OpenFile(strRemoteFile);
+                    OpenFile(SFTPClient.GetFileName(strRemoteFile));
 
                     MemoryStream mStream = new MemoryStream(arrFile);
                     SFTPClient.UploadFile(mStream, SFTPClient.GetFileName(strRemoteFile), m_lCurrentLength, arrFile.Length);
