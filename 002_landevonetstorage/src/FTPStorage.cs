@@ -1003,7 +1003,8 @@ namespace landevo.net.storage
                     try
                     {
                         Marshal.Copy(bFile, 0, pMem, bFile.Length);
-                        InternetWriteFile(remote_file, pMem, bFile.Length, ref iWritten);
+                        if (!InternetWriteFile(remote_file, pMem, bFile.Length, ref iWritten) || iWritten != bFile.Length)
+                            ThrowLastErrorException();
                         // Progress is reported per part with a zero total, so the percentage
                         // handler cannot compute a real percentage.
                         OnTransferProgress(new FtpEventArgs(iWritten, 0, m_iTransferBufferSize));
