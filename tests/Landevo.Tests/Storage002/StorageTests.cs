@@ -145,5 +145,42 @@ namespace Landevo.Tests.Storage002
             string text = ex is Amazon.S3.AmazonS3Exception ? ((Amazon.S3.AmazonS3Exception)ex).ErrorCode : ex.Message;
             Assert.Contains(expected, text);
         }
+
+        // 003's FileChunkUploader: each chunk is sent as "<DefaultFolder><folder>\\<file>".
+        [Theory]
+        [InlineData(StorageType.FTPS)]
+        [InlineData(StorageType.SFTP)]
+        public void ChunksLandInTheAttachmentFolder(StorageType type)
+        {
+            IProfile profile = Profile(type, Pass);
+            string folder = profile.DefaultFolder + "Acme", name = Id1 + "~1~chunked.bin";
+            string local = Path.Combine(Path.GetDirectoryName(TempFile("x", 1)), "download");
+            IStorage storage = Open(profile);
+            try
+            {
+                Assert.True(storage.UploadChunk(new byte[] { 1, 2, 3 }, folder + "\\" + name));
+                Assert.True(storage.UploadChunk(new byte[] { 4, 5 }, folder + "\\" + name));
+                storage.CloseFile();
+                Assert.True(storage.Download(local, folder + "/" + name, true));
+                Assert.Equal(new byte[] { 1, 2, 3, 4, 5 }, File.ReadAllBytes(local));
+            }
+            finally { storage.Disconnect(); }
+        }
+
+        // DownloadAttachment into a local file that a longer earlier download left behind.
+        [Fact]
+        public void FtpDownloadReplacesALongerLocalFile()
+        {
+            IProfile profile = Profile(StorageType.FTP, Pass);
+            string file = TempFile("short.txt", 10), local = TempFile("download", 5000);
+            IStorage storage = Open(profile);
+            try
+            {
+                Assert.True(storage.UploadFiles(file, profile.DefaultFolder + "short.txt", true, S3StorageClass.Standard));
+                Assert.True(storage.Download(local, profile.DefaultFolder + "short.txt", true));
+                Assert.Equal(File.ReadAllBytes(file), File.ReadAllBytes(local));
+            }
+            finally { storage.Disconnect(); }
+        }
     }
 }
