@@ -31,5 +31,19 @@ namespace Landevo.Tests
             Assert.Contains("From `Order` As o", sql);
             Assert.Contains("Left Join `Customer` As c on", sql);
         }
+
+        [Fact]
+        public void AddingToACopiedOrRawCriteriaKeepsEveryCondition()
+        {
+            Criteria both = new Criteria(new Criteria("A", Operator.Equals, "1"), Operator.And, new Criteria("B", Operator.Equals, "2"));
+            Criteria copy = new Criteria(both);
+            copy.AddCriteria(new Criteria("C", Operator.Equals, "3"));
+            Assert.Equal("((A = 1) And (B = 2))", both.ToString());
+
+            Criteria where = new Criteria();
+            where.AddCriteria(new Criteria("IsDeleted = 0"));
+            where.AddCriteria(new Criteria("Name", Operator.Like, "N'a%'"));
+            Assert.Equal("((IsDeleted = 0) And (Name Like N'a%'))", where.ToString());
+        }
     }
 }
