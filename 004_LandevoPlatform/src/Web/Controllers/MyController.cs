@@ -349,9 +349,9 @@ namespace Landevo.Platform.Web.Controllers
             var ok = new Error();
 
             string redirect = string.Empty;
-            if (!String.IsNullOrWhiteSpace(Request.QueryString.ToString()))
+            if (!String.IsNullOrWhiteSpace(Request.QueryString["returnUrl"]))
             {
-                redirect = HttpUtility.UrlDecode(Request.QueryString.ToString()).Split('=')[1];
+                redirect = Request.QueryString["returnUrl"];
             }
 
 
