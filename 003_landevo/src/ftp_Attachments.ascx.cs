@@ -55,6 +55,7 @@ public partial class ftp_Attachments : System.Web.UI.UserControl
         try
         {            
             dtExpiryDate = DateTime.ParseExact(edDate.Value, m_strDateFormat, m_formatProvider);             
+            hdnExpiryDate.Value = dtExpiryDate.ToString(m_strDateFormat);
         }
         catch (System.Exception)
         {
