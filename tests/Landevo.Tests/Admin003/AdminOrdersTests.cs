@@ -26,6 +26,7 @@ namespace Landevo.Tests.Admin003
 			var none = new Dictionary<string, string>();
 			string html = PostFiles(web, "admin/OrderHistory.aspx", web.Get("admin/OrderHistory.aspx"), new Dictionary<string, string> { { P + "edSearch", order.TransactionID }, { P + "btnSearch", "Search" } }, none);
 			Assert.Contains(customer.Email, html);
+			Assert.Contains("<b>$120.00</b>", html);
 			var fields = Delete("gridOrders");
 			fields[P + "edSearch"] = order.TransactionID;
 			PostFiles(web, "admin/OrderHistory.aspx", html, fields, none);

@@ -40,6 +40,8 @@ namespace Landevo.Tests.Admin003
 
 			string html = web.Get("admin/UpdateExpiration.aspx" + id);
 			Assert.Contains(subscription.ExpiresOn.ToString("yyyy-MM-dd"), html);
+			// a date in another format gets a message, not an error page
+			Assert.Contains("Invalid date", web.Post("admin/UpdateExpiration.aspx" + id, html, new Dictionary<string, string> { { P + "edDate", "06.05.2031" }, { P + "btnSave", "Save" } }));
 			web.Post("admin/UpdateExpiration.aspx" + id, html, new Dictionary<string, string> { { P + "edDate", "2031-05-06" }, { P + "chkIsEval", "on" }, { P + "btnSave", "Save" } });
 			html = web.Get("admin/UpdateHosting.aspx" + id);
 			web.Post("admin/UpdateHosting.aspx" + id, html, new Dictionary<string, string> { { P + "edDate", "2032-01-02" }, { P + "btnSave", "Save" } });

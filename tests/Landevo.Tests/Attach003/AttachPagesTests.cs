@@ -216,7 +216,9 @@ namespace Landevo.Tests.Attach003
 				Assert.Contains("OnBodyLoad", browser.Html(path));
 				HttpResponseMessage zip = browser.Get(path + "&download=true&DownloadID=" + Guid.NewGuid());
 				Assert.Equal("application/zip", zip.Content.Headers.ContentType.MediaType);
-				using (var archive = new ZipArchive(new MemoryStream(zip.Content.ReadAsByteArrayAsync().Result)))
+				byte[] arrZip = zip.Content.ReadAsByteArrayAsync().Result;
+				Assert.DoesNotContain("<script", Encoding.UTF8.GetString(arrZip));
+				using (var archive = new ZipArchive(new MemoryStream(arrZip)))
 				{
 					Assert.Equal(new[] { strName, strOther }, archive.Entries.Select(e => e.Name).OrderBy(n => n.Length));
 					using (var reader = new StreamReader(archive.Entries.First(e => e.Name == strName).Open()))
