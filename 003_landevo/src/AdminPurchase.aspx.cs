@@ -181,6 +181,12 @@ public partial class AdminPurchase : System.Web.UI.Page
                 }
             }
         }
+        else
+        {
+            landevo.sforce.webapps.Customer cust = Global.User(this.Context);
+            if ((cust == null) || ((cust.IsAdmin == false)))
+                Response.Redirect(Request.ApplicationPath + "/Login.aspx?action=timedout", true);
+        }
     }
 
     /// <summary>
