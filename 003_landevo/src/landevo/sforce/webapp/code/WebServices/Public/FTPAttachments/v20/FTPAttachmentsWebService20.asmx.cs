@@ -268,6 +268,18 @@ namespace landevo.sforce.webapp.code.WebServices.Public.FTPAttachments.v20
                             Global.Log(ex, true);
                             i++;
                         }
+                        finally
+                        {
+                            try
+                            {
+                                if (File.Exists(strFileName))
+                                    File.Delete(strFileName);
+                            }
+                            catch (Exception ex)
+                            {
+                                Global.Log(ex, true);
+                            }
+                        }
                     }
                 }
                 catch (Exception swaEx)
