@@ -212,6 +212,7 @@ namespace Landevo.Tests.Services003
 
 			JObject download = Rest("Download", new { SFAttachId = strID });
 			Assert.True((bool)download["Success"], (string)download["Message"]);
+			Assert.Contains("download/download.aspx?seed=", (string)download["AttachmentLink"]);
 			string strLink = Uri.UnescapeDataString((string)download["AttachmentLink"]);
 			Assert.Equal("first-last", new Landevo.Tests.Site003.SiteClient().Get(strLink.Substring(strLink.IndexOf("download/download.aspx?seed="))));
 
@@ -276,6 +277,16 @@ namespace Landevo.Tests.Services003
 			Assert.Equal("first-last", File.ReadAllText(TempFolder + strGuid + "/" + strName));
 			Services.Soap(Services.V20, NsV20, "AbortMultipartUpload", null, "<abordUpload><Guid>" + strGuid + "</Guid></abordUpload>");
 			Assert.False(Directory.Exists(TempFolder + strGuid));
+		}
+
+		// v10 Attach with two files, the first with a body that is not base64: the second is attached all the same.
+		[Fact]
+		public void V10AttachGoesOnAfterAFailedFile()
+		{
+			Services.SaveProfiles(StorageType.Local);
+			string strFirst = Upload(Name("v10one"), new byte[] { 1, 2, 3 }, Services.Ftp, "v10/", "").Replace("<Body>AQID</Body>", "<Body>one</Body>");
+			string strAttach = Services.Soap(Services.V10, NsV10, "Attach", Services.Header(Services.SessionId), "<arrFtpAttachments>" + strFirst + Upload(Name("v10two"), Encoding.UTF8.GetBytes("two"), Services.Ftp, "v10/", "") + "</arrFtpAttachments>");
+			Assert.Contains("<ErrorCode>Success</ErrorCode>", strAttach);
 		}
 
 		[Fact]
