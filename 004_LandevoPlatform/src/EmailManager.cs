@@ -90,12 +90,12 @@ namespace Landevo.Platform
             /* To*/
             if ((to != null) && (to.Length > 0))
             {
-               foreach (String email in to.Split(GetSplitChar(to)))
+               foreach (String email in to.Split(new char[] { GetSplitChar(to) }, StringSplitOptions.RemoveEmptyEntries))
                   objMailMessage.To.Add(email);
             }
             if ((cc != null) && (cc.Length > 0))
             {
-               foreach (String email in cc.Split(GetSplitChar(cc)))
+               foreach (String email in cc.Split(new char[] { GetSplitChar(cc) }, StringSplitOptions.RemoveEmptyEntries))
                   objMailMessage.CC.Add(email);
             }
 
