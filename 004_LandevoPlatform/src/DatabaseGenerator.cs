@@ -1124,7 +1124,7 @@ namespace Landevo.Platform
                                                {
                                                    PermissionGroup = SysAdminPermissionGroup,
                                                    FeatureType = PermissionFeatureType.Field,
-                                                   ObjectName = ( (FieldDef)records[ 0 ] ).ObjectName,
+                                                   ObjectName = ( (FieldDef)field ).ObjectName,
                                                    Field = field as FieldDef,
                                                    Create = true,
                                                    Read = true,
@@ -1140,7 +1140,7 @@ namespace Landevo.Platform
                                                {
                                                    PermissionGroup = cpPermissionGroup,
                                                    FeatureType = PermissionFeatureType.Field,
-                                                   ObjectName = ( (FieldDef)records[ 0 ] ).ObjectName,
+                                                   ObjectName = ( (FieldDef)field ).ObjectName,
                                                    Field = field as FieldDef,
                                                    Create = true,
                                                    Read = true,
