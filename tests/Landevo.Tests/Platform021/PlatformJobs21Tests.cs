@@ -142,6 +142,8 @@ namespace Landevo.Tests.Platform021
 			Assert.Equal(second, download("&Version=2"));
 			Assert.Equal(second, download(""));
 			Assert.False((bool)Upload(sid, first, "Name", "f" + s_tag + ".bin")["Success"]);
+			// A file whose extension is not in the MIME table is stored as application/octet-stream.
+			Assert.Equal("application/octet-stream", (string)Ok(Upload(sid, first, "Name", "u" + s_tag + ".unknownext", "Storage", "LocalDatabase"))["File"]["MimeType"]);
 		}
 
 		static JObject Signature(string sid, object request) => JObject.Parse(Web.Body(Web.Send(HttpMethod.Get, "api/attachments/GetSignature?strRequest=" + Uri.EscapeDataString(JObject.FromObject(request).ToString()), sid)));
@@ -219,12 +221,15 @@ namespace Landevo.Tests.Platform021
 			DateTime dtQueued = DateTime.Now.AddSeconds(-2);
 			string sent = (string)Ok(Post("data", "Create", sid, new { ObjType = "OutboundMessage", Name = "Out " + s_tag, Type = "Email", Status = "Pending", To = to, Subject = "Queued " + s_tag, PlainTextBody = "plain", HtmlBody = "<p>html</p>" }))["Id"];
 			string bad = (string)Ok(Post("data", "Create", sid, new { ObjType = "OutboundMessage", Name = "Bad " + s_tag, Type = "Email", Status = "Pending", To = "not an address", Subject = "Bad " + s_tag, PlainTextBody = "plain", HtmlBody = "<p>html</p>" }))["Id"];
+			// A plain text message whose recipient list ends with a separator is sent too.
+			string plain = (string)Ok(Post("data", "Create", sid, new { ObjType = "OutboundMessage", Name = "Plain " + s_tag, Type = "Email", Status = "Pending", To = to + ";", Subject = "Plain " + s_tag, PlainTextBody = "plain" }))["Id"];
 			Func<string, string> status = id => (string)Scalar("Select Status From OutboundMessage Where Id = '" + id + "'");
-			for (int i = 0; i < 90 && (status(sent) != "Sent" || status(bad) != "Failed"); i++)
+			for (int i = 0; i < 90 && (status(sent) != "Sent" || status(bad) != "Failed" || status(plain) != "Sent"); i++)
 				Thread.Sleep(1000);
 			Assert.Equal("Sent", (string)Scalar("Select Status From OutboundMessage Where Id = '" + sent + "'"));
 			Assert.Contains(Admin003.AdminPagesTests.MailFolder(), f => File.GetLastWriteTime(f) >= dtQueued && File.ReadAllText(f).Contains("Subject: Queued " + s_tag));
 			Assert.Equal("Failed", (string)Scalar("Select Status From OutboundMessage Where Id = '" + bad + "'"));
+			Assert.Equal("Sent", status(plain));
 		}
 
 		static string Q(string sid) => Uri.EscapeDataString(sid);
