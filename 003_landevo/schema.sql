@@ -136,7 +136,7 @@ CREATE TABLE IF NOT EXISTS `Order` (
   KEY IX_Order_Customer (Customer)
 );
 
--- Customer and public screens (issue 10): the products that customers subscribe to
+-- Customer and public screens: the products that customers subscribe to
 -- (landevo.sforce.webapps.Product; Business.GetProductByCode/GetProductById/SearchProduct), with the
 -- plainest rows the sign-up, trial and subscribe pages need (codes as code.business.Products names them).
 CREATE TABLE IF NOT EXISTS Product (
