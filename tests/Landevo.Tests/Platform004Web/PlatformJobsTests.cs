@@ -1,9 +1,9 @@
 using System;
 using Newtonsoft.Json.Linq;
 using Xunit;
-using static Landevo.Tests.Platform006.PlatformSite;
+using static Landevo.Tests.Platform004Web.PlatformSite;
 
-namespace Landevo.Tests.Platform006
+namespace Landevo.Tests.Platform004Web
 {
 	// The platform's jobs over HTTP on the served /platform, on data the tests make (the jobs that
 	// stop at T-SQL MariaDB rejects are listed in the README).

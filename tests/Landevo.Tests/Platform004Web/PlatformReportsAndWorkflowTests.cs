@@ -8,14 +8,14 @@ using System.Text;
 using System.Threading;
 using Newtonsoft.Json.Linq;
 using Xunit;
-using static Landevo.Tests.Platform006.PlatformSite;
-using Web = Landevo.Tests.Platform007.PlatformJobs7Tests;
+using static Landevo.Tests.Platform004Web.PlatformSite;
+using Web = Landevo.Tests.Platform004Web.PlatformServicesTests;
 
-namespace Landevo.Tests.Platform021
+namespace Landevo.Tests.Platform004Web
 {
 	// The platform's screens, reports, pages, classes, files, storage signatures and outbound mail
 	// on MariaDB, over HTTP on the served /platform, on data the tests make.
-	public class PlatformJobs21Tests
+	public class PlatformReportsAndWorkflowTests
 	{
 		static readonly string s_tag = Guid.NewGuid().ToString("N").Substring(0, 8);
 		const string Admin = "aaaaaaaaaaaaaaaaaa", OrgId = "aaabaaaaaaaaaaaaab";
@@ -217,7 +217,7 @@ namespace Landevo.Tests.Platform021
 		[Fact]
 		public void MessageManagerSendsQueuedMailToTheSinkAndFailsABadAddress()
 		{
-			string sid = Sid(SignIn()), to = "out" + s_tag + "@i21.example";
+			string sid = Sid(SignIn()), to = "out" + s_tag + "@platform.example";
 			DateTime dtQueued = DateTime.Now.AddSeconds(-2);
 			string sent = (string)Ok(Post("data", "Create", sid, new { ObjType = "OutboundMessage", Name = "Out " + s_tag, Type = "Email", Status = "Pending", To = to, Subject = "Queued " + s_tag, PlainTextBody = "plain", HtmlBody = "<p>html</p>" }))["Id"];
 			string bad = (string)Ok(Post("data", "Create", sid, new { ObjType = "OutboundMessage", Name = "Bad " + s_tag, Type = "Email", Status = "Pending", To = "not an address", Subject = "Bad " + s_tag, PlainTextBody = "plain", HtmlBody = "<p>html</p>" }))["Id"];
@@ -255,7 +255,7 @@ namespace Landevo.Tests.Platform021
 		[Fact]
 		public void WorkflowOnInsertUpdatesAFieldCreatesARecordAndSendsAnEmail()
 		{
-			string sid = Sid(SignIn()), phone = "wi" + s_tag, to = "wf" + s_tag + "@i21.example";
+			string sid = Sid(SignIn()), phone = "wi" + s_tag, to = "wf" + s_tag + "@platform.example";
 			string scheduler = NewWorkflow(sid, "Create", phone, "Immediate");
 			var schedulerRef = new { ObjType = "EventHandlerScheduler", Id = scheduler };
 			UpdatesField(sid, scheduler, "Phone2", "'updated'");

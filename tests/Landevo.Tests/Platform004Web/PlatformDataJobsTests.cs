@@ -6,9 +6,9 @@ using System.Net.Http;
 using System.Text;
 using Newtonsoft.Json.Linq;
 using Xunit;
-using static Landevo.Tests.Platform006.PlatformSite;
+using static Landevo.Tests.Platform004Web.PlatformSite;
 
-namespace Landevo.Tests.Platform017
+namespace Landevo.Tests.Platform004Web
 {
 	// The platform's data jobs on MariaDB (permission query, StringArray parameters, ISNULL and the
 	// upsert key in their MariaDB forms) over HTTP on the served /platform, on data the tests make.
@@ -27,7 +27,7 @@ namespace Landevo.Tests.Platform017
 		// A user of the default "Customer Portal" permission group, made by the administrator.
 		static string NewPortalUser(string sidAdmin, string name, string password)
 		{
-			string user = name + s_tag + "@i17.example";
+			string user = name + s_tag + "@platform.example";
 			Ok(Post("identity", "Create", sidAdmin, new { ObjType = "User", FirstName = name, LastName = s_tag, Username = user, Email = user, NewPassword = password, PermissionGroups = "Customer Portal" }));
 			return user;
 		}

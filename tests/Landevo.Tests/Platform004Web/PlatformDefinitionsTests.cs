@@ -5,15 +5,15 @@ using System.Net.Http;
 using System.Text;
 using Newtonsoft.Json.Linq;
 using Xunit;
-using static Landevo.Tests.Platform006.PlatformSite;
-using Web = Landevo.Tests.Platform007.PlatformJobs7Tests;
+using static Landevo.Tests.Platform004Web.PlatformSite;
+using Web = Landevo.Tests.Platform004Web.PlatformServicesTests;
 
-namespace Landevo.Tests.Platform024
+namespace Landevo.Tests.Platform004Web
 {
 	// Object and field definitions changed and gone (Metadata's Update, Delete, Undelete, Erase),
 	// the layout list, the security answer, page preview, attachment settings and storage profiles,
 	// over HTTP on the served /platform, on data the tests make.
-	public class PlatformJobs24Tests
+	public class PlatformDefinitionsTests
 	{
 		static readonly string s_tag = Guid.NewGuid().ToString("N").Substring(0, 8);
 
@@ -121,7 +121,7 @@ namespace Landevo.Tests.Platform024
 		[Fact]
 		public void ResetMyPasswordTakesTheRightAnswerOnly()
 		{
-			string sidAdmin = Sid(SignIn()), user = "rm" + s_tag + "@i24.example";
+			string sidAdmin = Sid(SignIn()), user = "rm" + s_tag + "@platform.example";
 			Ok(Post("identity", "Create", sidAdmin, new { ObjType = "User", FirstName = "Rm", LastName = s_tag, Username = user, Email = user, NewPassword = "Rm#" + s_tag, PermissionGroups = "Customer Portal" }));
 			string sid = Sid(SignIn(user, "Rm#" + s_tag));
 			Ok(Post("identity", "ChangePassword", sid, new { oldpassword = "Rm#" + s_tag, newpassword = "Rm2#" + s_tag, SecurityQuestion = "Pet?", SecurityAnswer = "Rex" }));

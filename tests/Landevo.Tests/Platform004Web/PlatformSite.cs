@@ -4,7 +4,7 @@ using System.Net.Http;
 using System.Text;
 using Newtonsoft.Json.Linq;
 
-namespace Landevo.Tests.Platform006
+namespace Landevo.Tests.Platform004Web
 {
 	// The served /platform site (004_LandevoPlatform/web) over HTTP. When nothing answers on the
 	// port, scripts/start.sh runs once with NO_BUILD=1 (the tests run after the build); the first

@@ -11,13 +11,13 @@ using System.Xml;
 using Newtonsoft.Json.Linq;
 using StackExchange.Redis;
 using Xunit;
-using Site = Landevo.Tests.Platform006.PlatformSite;
+using Site = Landevo.Tests.Platform004Web.PlatformSite;
 
-namespace Landevo.Tests.Platform007
+namespace Landevo.Tests.Platform004Web
 {
 	// The platform's remaining jobs over HTTP on the served /platform (start, login, SAML, cache,
 	// proxy, import), on data the tests make.
-	public class PlatformJobs7Tests
+	public class PlatformServicesTests
 	{
 		static readonly string s_tag = Guid.NewGuid().ToString("N").Substring(0, 8);
 		static readonly HttpClient s_http = new HttpClient(new HttpClientHandler { AllowAutoRedirect = false, UseCookies = false }) { Timeout = TimeSpan.FromMinutes(3) };

@@ -7,10 +7,10 @@ using System.Text;
 using System.Text.RegularExpressions;
 using Newtonsoft.Json.Linq;
 using Xunit;
-using static Landevo.Tests.Platform006.PlatformSite;
-using Web = Landevo.Tests.Platform007.PlatformJobs7Tests;
+using static Landevo.Tests.Platform004Web.PlatformSite;
+using Web = Landevo.Tests.Platform004Web.PlatformServicesTests;
 
-namespace Landevo.Tests.Platform025
+namespace Landevo.Tests.Platform004Web
 {
 	// The platform's screens over HTTP on the served /platform: the markup they render, then the
 	// requests that their scripts send (JSON to api/*, with the sign-in's cookies), on data the
