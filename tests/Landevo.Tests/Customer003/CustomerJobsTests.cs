@@ -11,13 +11,13 @@ using Landevo.Tests.Site003;
 using Landevo.Tests.Webapp003;
 using Xunit;
 
-namespace Landevo.Tests.Customer026
+namespace Landevo.Tests.Customer003
 {
 	// A new customer's and an admin's first steps on the served site, from the screens as they render.
 	public class CustomerJobsTests
 	{
 		const string P = "ctl00$PageContent$";
-		const string Password = "C26#pass";
+		const string Password = "Customer#pass";
 
 		static Customer NewCustomer(bool bAdmin = false)
 		{

@@ -14,13 +14,13 @@ using Landevo.Tests.Webapp003;
 using Xunit;
 using StorageType = landevo.net.storage.StorageType;
 
-namespace Landevo.Tests.Attach027
+namespace Landevo.Tests.Attach003
 {
 	// ftp/Attach.aspx posted as its markup makes a browser post it (the form's action as rendered, its
 	// hidden fields, the file; no UploadID of the test's own), the Self-Service Portal page with and without
 	// a portal session, and api/user's delete, for the stand-in org's customer with a profile on the local FTP server.
 	[Collection(Site.Collection)]
-	public class Attach027Tests
+	public class AttachJobsTests
 	{
 		const string Page = "ctl00$PageContent$";
 		const string Profile = "attach003 ftp";
@@ -32,12 +32,12 @@ namespace Landevo.Tests.Attach027
 
 		static Attach003.Org SavedOrg(out string strAccount)
 		{
-			Global.ApplicationPath = Path.Combine(Path.GetTempPath(), "attach027") + Path.DirectorySeparatorChar;
+			Global.ApplicationPath = Path.Combine(Path.GetTempPath(), "attachjobs") + Path.DirectorySeparatorChar;
 			Directory.CreateDirectory(Global.ApplicationPath);
 			var org = new Attach003.Org();
 			org.UseStandInCustomer();
 			org.SaveProfile(Profile, StorageType.FTP);
-			strAccount = Service(org).Service.create(new[] { new sObject { type = "Account", Any = new[] { SFBusiness.GetNewXmlElement("Name", "Attach027 " + Guid.NewGuid().ToString("N").Substring(0, 8)) } } })[0].id;
+			strAccount = Service(org).Service.create(new[] { new sObject { type = "Account", Any = new[] { SFBusiness.GetNewXmlElement("Name", "AttachJobs " + Guid.NewGuid().ToString("N").Substring(0, 8)) } } })[0].id;
 			return org;
 		}
 
@@ -54,7 +54,7 @@ namespace Landevo.Tests.Attach027
 			var browser = new Attach003.Browser();
 			string html = browser.Html("ftp/Attach.aspx?" + org.Query + "&FieldName=IXROVIK__Parent__c&FieldValue=" + strAccount);
 			html = browser.Post(Action(html), html, new Dictionary<string, string> { { "__EVENTTARGET", Page + "cmbServerProfiles" }, { Page + "cmbServerProfiles", Profile } }).Content.ReadAsStringAsync().Result;
-			return browser.Post(Action(html), html, new Dictionary<string, string> { { Page + "buttonAttachment", "Attach" }, { Page + "edComment", "by attach027" } },
+			return browser.Post(Action(html), html, new Dictionary<string, string> { { Page + "buttonAttachment", "Attach" }, { Page + "edComment", "by attach jobs" } },
 				Tuple.Create(Page + "fileUpload", strFileName, Encoding.UTF8.GetBytes(strFileName))).Content.ReadAsStringAsync().Result;
 		}
 
@@ -80,7 +80,7 @@ namespace Landevo.Tests.Attach027
 			string strAccount;
 			using (Attach003.Org org = SavedOrg(out strAccount))
 			{
-				string strStem = "a027-" + Guid.NewGuid().ToString("N").Substring(0, 8);
+				string strStem = "aj-" + Guid.NewGuid().ToString("N").Substring(0, 8);
 				foreach (string strName in new[] { strStem + "-1.txt", strStem + "-2.txt" })
 				{
 					Assert.Equal("File(s) Attached Successfully.", Attach(org, strAccount, strName));
@@ -107,7 +107,7 @@ namespace Landevo.Tests.Attach027
 				Site.Assert(settings.SaveSettings(org.Subscription, Site.SystemUser));
 
 				SFService service = Service(org);
-				string strName = "ssp027-" + Guid.NewGuid().ToString("N").Substring(0, 8) + ".txt";
+				string strName = "ssp-" + Guid.NewGuid().ToString("N").Substring(0, 8) + ".txt";
 				string strCase = service.Service.create(new[] { new sObject { type = "Case", Any = new[] { SFBusiness.GetNewXmlElement("Subject", strName) } } })[0].id;
 				Assert.True(service.Service.create(new[] { new sObject { type = "IXROVIK__FTPAttachment__c", Any = new[] { SFBusiness.GetNewXmlElement("Name", strName),
 					SFBusiness.GetNewXmlElement("IXROVIK__Case__c", strCase), SFBusiness.GetNewXmlElement("IXROVIK__LastVersionID__c", "1") } } })[0].success);
@@ -133,7 +133,7 @@ namespace Landevo.Tests.Attach027
 			string strAccount;
 			using (Attach003.Org org = SavedOrg(out strAccount))
 			{
-				string strName = "d027-" + Guid.NewGuid().ToString("N").Substring(0, 8) + ".txt";
+				string strName = "del-" + Guid.NewGuid().ToString("N").Substring(0, 8) + ".txt";
 				Assert.Equal("File(s) Attached Successfully.", Attach(org, strAccount, strName));
 				string strID = Service(org).Service.query("Select Id From IXROVIK__FTPAttachment__c Where Name = '" + strName + "'").records[0].Id;
 				string strResult = Services003.Services.Send(HttpMethod.Delete, "api/user?ID=" + strID + "&VersionID=0&FieldName=IXROVIK__Parent__c&FieldValue=" + strAccount + "&" + org.Query).Content.ReadAsStringAsync().Result;
