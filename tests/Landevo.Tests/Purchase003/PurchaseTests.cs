@@ -85,7 +85,7 @@ namespace Landevo.Tests.Purchase003
 			Assert.Contains("action=failedpayment", customer.LastUrl);
 			// The success link with PayPal's unpaid status places no order.
 			string strSuccess = pay.Groups[2].Value;
-			Assert.Contains("Transaction Failed!.", customer.Open(strSuccess.Substring(strSuccess.IndexOf("utils/")) + "&txn_id=i18&payment_status=Pending"));
+			Assert.Contains("Transaction Failed!.", customer.Open(strSuccess.Substring(strSuccess.IndexOf("utils/")) + "&txn_id=purchase&payment_status=Pending"));
 			Assert.Equal(strTerms, Terms(strID));
 			Assert.Equal("0", Row("SELECT COUNT(*) FROM `Order` WHERE Customer = ?", customer.CustomerID));
 			Delete(customer);
@@ -103,7 +103,7 @@ namespace Landevo.Tests.Purchase003
 
 			// A one-month trial of a new subscription is applied at once.
 			admin.Open(strPage);
-			Submit(admin, "Extend Trial", new Dictionary<string, string> { { P + "edComment", "i18 trial" }, { P + "ddlNoOFDaysOrPaymentAwait", "30" } });
+			Submit(admin, "Extend Trial", new Dictionary<string, string> { { P + "edComment", "test trial" }, { P + "ddlNoOFDaysOrPaymentAwait", "30" } });
 			Assert.Contains("admin/ViewOrder.aspx?OrderID=", admin.LastUrl);
 			Assert.StartsWith(DateTime.Today.AddMonths(1).ToString("yyyy-MM-dd") + " 00:00:00|5|1|", Terms(strID));
 
@@ -111,7 +111,7 @@ namespace Landevo.Tests.Purchase003
 			string strTerms = Terms(strID);
 			DateTime dtSent = DateTime.Now.AddSeconds(-2);
 			admin.Open(strPage);
-			admin.Submit(new Dictionary<string, string> { { P + "edComment", "i18 invoice" }, { P + "cmbPricing", "12:100.00:3:False" }, { P + "edMonths", "12" }, { P + "edTotal", "100.00" }, { P + "btnPayment", "Submit" } });
+			admin.Submit(new Dictionary<string, string> { { P + "edComment", "test invoice" }, { P + "cmbPricing", "12:100.00:3:False" }, { P + "edMonths", "12" }, { P + "edTotal", "100.00" }, { P + "btnPayment", "Submit" } });
 			Assert.Contains("(Invoiced)", admin.Html);
 			Assert.Contains(Mails(dtSent), m => m.Contains("waits for approval") && m.Contains(customer.CustomerID));
 			Assert.Equal(strTerms, Terms(strID));
@@ -121,7 +121,7 @@ namespace Landevo.Tests.Purchase003
 			Assert.Contains("<option value=\"Cancel\">Cancel</option>", admin.Html);
 			Submit(admin, "Cancel", new Dictionary<string, string> { { P + "edComment", "" } });
 			Assert.Contains(strPage, admin.LastUrl);
-			Submit(admin, "Cancel", new Dictionary<string, string> { { P + "edComment", "i18 cancel" } });
+			Submit(admin, "Cancel", new Dictionary<string, string> { { P + "edComment", "test cancel" } });
 			Assert.Contains("This Purchase Order has been cancelled.", admin.Html);
 			Assert.Equal("Closed Lost", Row("SELECT StageName FROM `Order` WHERE Customer = ? AND OrderType__c = 'Purchase'", customer.CustomerID));
 			Assert.Equal(strTerms, Terms(strID));
@@ -137,7 +137,7 @@ namespace Landevo.Tests.Purchase003
 			string strID = TrialSubscription(customer);
 			DateTime dtSent = DateTime.Now.AddSeconds(-2);
 			admin.Open("admin/Purchase.aspx?ID=" + strID);
-			Submit(admin, "Extend Trial", new Dictionary<string, string> { { P + "edComment", "i18 two months" }, { P + "ddlNoOFDaysOrPaymentAwait", "60" } });
+			Submit(admin, "Extend Trial", new Dictionary<string, string> { { P + "edComment", "test two months" }, { P + "ddlNoOFDaysOrPaymentAwait", "60" } });
 			string strMail = Mails(dtSent).Single(m => m.Contains("waits for approval") && m.Contains(customer.CustomerID));
 			string strSid = Regex.Match(strMail, "OrderApproval.aspx\\?sid=([^ >]+)").Groups[1].Value;
 			string strTerms = Terms(strID);

@@ -42,20 +42,20 @@ namespace Landevo.Tests.Settings003
 			string strID = b.AddSubscription(2);
 			b.LogIn();
 			b.Open(b.MenuLink("FTPServers"));
-			Assert.Contains("530 Login incorrect.", Add(b, "i18BadPwd", "FTP", "127.0.0.1", 2121, "landevostore", "wrong", "i18"));
-			Assert.Contains("Successfully Added", Add(b, "i18Ftp", "FTP", "127.0.0.1", 2121, "landevostore", "landevostore", "i18"));
-			Assert.Contains("Successfully Added", Add(b, "i18Ftps", "FTPS", "127.0.0.1", 2121, "landevostore", "landevostore", "i18", "chkSSL"));
-			Assert.Contains("Successfully Added", Add(b, "i18Sftp", "SFTP", "127.0.0.1", 2222, "landevostore", "landevostore", "i18"));
-			Assert.Contains("Successfully Added", Add(b, "i18S3", "AmazonS3", null, 0, "S3RVER", "S3RVER", "landevo"));
+			Assert.Contains("530 Login incorrect.", Add(b, "TestBadPwd", "FTP", "127.0.0.1", 2121, "landevostore", "wrong", "settings"));
+			Assert.Contains("Successfully Added", Add(b, "TestFtp", "FTP", "127.0.0.1", 2121, "landevostore", "landevostore", "settings"));
+			Assert.Contains("Successfully Added", Add(b, "TestFtps", "FTPS", "127.0.0.1", 2121, "landevostore", "landevostore", "settings", "chkSSL"));
+			Assert.Contains("Successfully Added", Add(b, "TestSftp", "SFTP", "127.0.0.1", 2222, "landevostore", "landevostore", "settings"));
+			Assert.Contains("Successfully Added", Add(b, "TestS3", "AmazonS3", null, 0, "S3RVER", "S3RVER", "landevo"));
 			string strData = SettingsBrowser.Data(strID);
-			Assert.DoesNotContain("i18BadPwd", strData);
+			Assert.DoesNotContain("TestBadPwd", strData);
 			Assert.DoesNotContain("landevostore</", strData.Replace("<Login>landevostore</Login>", ""));
-			foreach (string strName in new[] { "i18Ftp", "i18Ftps", "i18Sftp", "i18S3" })
+			foreach (string strName in new[] { "TestFtp", "TestFtps", "TestSftp", "TestS3" })
 				Assert.Contains("<Name>" + strName + "</Name>", strData);
 
 			// Reloaded, the grid lists them; the Test button tests the selected one.
 			string strHtml = b.Open("ftp/settings/FTPServers.aspx?ID=" + strID);
-			Assert.Contains("i18Sftp", strHtml);
+			Assert.Contains("TestSftp", strHtml);
 			b.Submit(null, "ctl00$PageContent$gridServerProfiles", "Select$2");
 			Assert.Contains("SFTP Connection to the FTP(S) server succeeded.", b.Submit(new Dictionary<string, string> { { "ctl00$PageContent$btnTestDirectory", "Test" } }));
 

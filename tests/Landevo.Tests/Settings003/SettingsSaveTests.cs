@@ -45,14 +45,14 @@ namespace Landevo.Tests.Settings003
 			Assert.Contains("NoDaysToCleanUp 12 ", Text(b.Open(Page("CleanUpSettings", strID))));
 
 			b.Open(b.MenuLink("EmailDefaultSettings"));
-			EditAndSave(b, new Dictionary<string, string> { { "MaxTotalFileSize", "9" }, { "BaseUrl", "http://i18.test/" } });
-			Assert.Contains("MaxTotalFileSize 9 MaxFileSize 2 LinkExpirationDays 30 BaseUrl http://i18.test/", Text(b.Open(Page("EmailDefaultSettings", strID))));
+			EditAndSave(b, new Dictionary<string, string> { { "MaxTotalFileSize", "9" }, { "BaseUrl", "http://settings.test/" } });
+			Assert.Contains("MaxTotalFileSize 9 MaxFileSize 2 LinkExpirationDays 30 BaseUrl http://settings.test/", Text(b.Open(Page("EmailDefaultSettings", strID))));
 
 			b.Open(b.MenuLink("SMTPServerSettings"));
-			EditAndSave(b, new Dictionary<string, string> { { "SMTPServer", "127.0.0.1" }, { "Port", "2525" }, { "Login", "i18" }, { "Password", "Smtp#18" } });
-			Assert.DoesNotContain("Smtp#18", SettingsBrowser.Data(strID));
-			Assert.Contains("Login i18 PasswordEnc", Text(b.Open(Page("SMTPServerSettings", strID))));
-			Assert.Contains("Password Smtp#18 ", Text(b.Html));
+			EditAndSave(b, new Dictionary<string, string> { { "SMTPServer", "127.0.0.1" }, { "Port", "2525" }, { "Login", "settings" }, { "Password", "Smtp#pass" } });
+			Assert.DoesNotContain("Smtp#pass", SettingsBrowser.Data(strID));
+			Assert.Contains("Login settings PasswordEnc", Text(b.Open(Page("SMTPServerSettings", strID))));
+			Assert.Contains("Password Smtp#pass ", Text(b.Html));
 
 			b.Open(b.MenuLink("AuditInformation"));
 			Click(b, "Edit");
@@ -64,8 +64,8 @@ namespace Landevo.Tests.Settings003
 			Assert.Contains("<Mode>Standard</Mode>", SettingsBrowser.Data(strID));
 
 			b.Open(b.MenuLink("CaseCommentsSettings"));
-			b.Submit(new Dictionary<string, string> { { "ctl00$PageContent$chkAttachmentAdded", "on" }, { "ctl00$PageContent$txtAttachmentAdded", "Added by i18" }, { "ctl00$PageContent$btnSubmit", "Save" } });
-			Assert.Contains("value=\"Added by i18\"", b.Open(Page("CaseCommentsSettings", strID)));
+			b.Submit(new Dictionary<string, string> { { "ctl00$PageContent$chkAttachmentAdded", "on" }, { "ctl00$PageContent$txtAttachmentAdded", "Added by test" }, { "ctl00$PageContent$btnSubmit", "Save" } });
+			Assert.Contains("value=\"Added by test\"", b.Open(Page("CaseCommentsSettings", strID)));
 
 			// FilenameSettings refuses a name with characters outside ASCII and keeps a plain list.
 			const string Dv = "ctl00$PageContent$detailsviewFileSettings$";
