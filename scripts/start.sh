@@ -9,7 +9,7 @@ stop() {
   [ -f "$RUN/nginx.pid" ] && kill "$(cat "$RUN/nginx.pid")" 2>/dev/null || true
   for f in "$RUN"/fastcgi*.pid; do [ -f "$f" ] && kill "$(cat "$f")" 2>/dev/null || true; done
   rm -f "$RUN/nginx.pid" "$RUN"/fastcgi*.pid
-  "$ROOT/scripts/services.sh" stop
+  [ -n "$NO_SERVICES" ] || "$ROOT/scripts/services.sh" stop
 }
 
 if [ "$1" = "stop" ]; then stop; exit 0; fi
