@@ -29,7 +29,7 @@ db_start() {
     CREATE USER IF NOT EXISTS '$DB_USER'@'localhost' IDENTIFIED BY '$DB_PASS';
     CREATE USER IF NOT EXISTS '$DB_USER'@'127.0.0.1' IDENTIFIED BY '$DB_PASS';
     GRANT ALL ON *.* TO '$DB_USER'@'localhost'; GRANT ALL ON *.* TO '$DB_USER'@'127.0.0.1';"
-  mysql --protocol=socket "$DB_NAME" < "$ROOT/003_landevo/schema.sql"
+  mysql --protocol=socket "$DB_NAME" < "$ROOT/landevo.sforce.webapp/schema.sql"
 }
 
 db_stop() { mysqladmin --protocol=socket shutdown 2>/dev/null || true; }

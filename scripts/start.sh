@@ -21,7 +21,7 @@ if [ "$1" = "stop" ]; then stop; exit 0; fi
 # applications and a platform redirect's abort resurfaced in the site's WCF code, ending the host);
 # nginx passes /platform to the second and every other request to the first.
 : > "$RUN/site.log"
-for app in "site /:$ROOT/003_landevo/web $FCGI_PORT" "platform /platform:$ROOT/004_LandevoPlatform/web $PLATFORM_FCGI_PORT"; do
+for app in "site /:$ROOT/landevo.sforce.webapp/web $FCGI_PORT" "platform /platform:$ROOT/Landevo.Platform/web $PLATFORM_FCGI_PORT"; do
   set -- $app
   [ -f "$RUN/fastcgi-$1.pid" ] && kill "$(cat "$RUN/fastcgi-$1.pid")" 2>/dev/null || true
   nohup fastcgi-mono-server4 /applications="$2" /socket=tcp:127.0.0.1:$3 \
@@ -45,7 +45,7 @@ http {
   proxy_temp_path $RUN/nginx-proxy;
   server {
     listen 127.0.0.1:$WEB_PORT;
-    root $ROOT/003_landevo/web;
+    root $ROOT/landevo.sforce.webapp/web;
     include $RUN/fastcgi_params;
     fastcgi_param PATH_INFO "";
     fastcgi_param SCRIPT_FILENAME \$document_root\$fastcgi_script_name;

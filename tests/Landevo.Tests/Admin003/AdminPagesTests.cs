@@ -94,7 +94,7 @@ namespace Landevo.Tests.Admin003
 			var web = LogIn(NewCustomer(true));
 			// Today's log is the site's own; the line written here makes it exist whatever ran before.
 			string line = "ViewLog " + Guid.NewGuid().ToString("N");
-			string logs = Directory.CreateDirectory(Path.Combine(Site003.SiteClient.Root, "003_landevo", "web", "App_Data", "Logs")).FullName;
+			string logs = Directory.CreateDirectory(Path.Combine(Site003.SiteClient.Root, "landevo.sforce.webapp", "web", "App_Data", "Logs")).FullName;
 			File.AppendAllText(Path.Combine(logs, "Log-" + DateTime.Today.ToString("yyyy-MM-dd") + ".txt"), line + "\n");
 			Assert.Contains(line, web.Get("errors/ViewLog.aspx?date=" + DateTime.Today.ToString("yyyy-MM-dd")));
 			web.Get("errors/ViewLog.aspx?date=x/../../../web");

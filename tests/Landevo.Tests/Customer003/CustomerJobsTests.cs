@@ -43,7 +43,7 @@ namespace Landevo.Tests.Customer003
 		// An appSetting of the site's web.config.
 		static string Setting(string strKey)
 		{
-			string config = File.ReadAllText(Path.Combine(SiteClient.Root, "003_landevo", "web", "web.config"));
+			string config = File.ReadAllText(Path.Combine(SiteClient.Root, "landevo.sforce.webapp", "web", "web.config"));
 			return Regex.Match(config, "key=\"" + strKey + "\" value=\"([^\"]*)\"").Groups[1].Value;
 		}
 

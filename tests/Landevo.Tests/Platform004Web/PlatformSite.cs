@@ -6,7 +6,7 @@ using Newtonsoft.Json.Linq;
 
 namespace Landevo.Tests.Platform004Web
 {
-	// The served /platform site (004_LandevoPlatform/web) over HTTP. When nothing answers on the
+	// The served /platform site (Landevo.Platform/web) over HTTP. When nothing answers on the
 	// port, scripts/start.sh runs once with NO_BUILD=1 (the tests run after the build); the first
 	// request then runs Application_Start (Engine.Init, which creates the database on first run).
 	static class PlatformSite

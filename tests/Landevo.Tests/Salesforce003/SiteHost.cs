@@ -7,7 +7,7 @@ using System.Web.Hosting;
 namespace Landevo.Tests.Salesforce003
 {
 	// The site as ASP.NET hosts it: an application domain on a site root that holds 003's own
-	// web.config (003_landevo/web/web.config) and, as bin, the tests' output. There SFOperations reads
+	// web.config (landevo.sforce.webapp/web/web.config) and, as bin, the tests' output. There SFOperations reads
 	// the administrator's login from appSettings and opens the package's web service through the
 	// system.serviceModel endpoint. Values go out through the domain's data; a failure comes back as
 	// text (xunit's exceptions do not cross domains).
@@ -28,7 +28,7 @@ namespace Landevo.Tests.Salesforce003
 			string strRoot = Path.Combine(Path.GetTempPath(), "webapp003-site-" + System.Diagnostics.Process.GetCurrentProcess().Id);
 			string strBin = Path.Combine(strRoot, "bin");
 			Directory.CreateDirectory(strRoot);
-			File.Copy(Path.Combine(Path.GetDirectoryName(strSource), "..", "..", "..", "003_landevo", "web", "web.config"), Path.Combine(strRoot, "web.config"), true);
+			File.Copy(Path.Combine(Path.GetDirectoryName(strSource), "..", "..", "..", "landevo.sforce.webapp", "web", "web.config"), Path.Combine(strRoot, "web.config"), true);
 			unlink(strBin);
 			symlink(AppDomain.CurrentDomain.BaseDirectory.TrimEnd(Path.DirectorySeparatorChar), strBin);
 			try

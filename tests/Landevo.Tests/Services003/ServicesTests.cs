@@ -169,7 +169,7 @@ namespace Landevo.Tests.Services003
 			Assert.Null(Services.Stored(StorageType.AmazonS3, "", strKey));
 		}
 
-		static readonly string TempFolder = Path.Combine(Landevo.Tests.Site003.SiteClient.Root, "003_landevo", "web", "App_Data", "Temp") + "/";
+		static readonly string TempFolder = Path.Combine(Landevo.Tests.Site003.SiteClient.Root, "landevo.sforce.webapp", "web", "App_Data", "Temp") + "/";
 
 		// A part as Salesforce's uploader sends it: the v20 .asmx UploadFilePart, which keeps it in the
 		// site's temp folder of the upload (Service20's own UploadFilePart takes a raw stream, which

@@ -8,7 +8,7 @@ using System.Text.RegularExpressions;
 
 namespace Landevo.Tests.Site003
 {
-	// A browser of the served attachments site (003_landevo/web) over HTTP, with its own cookies.
+	// A browser of the served attachments site (landevo.sforce.webapp/web) over HTTP, with its own cookies.
 	// When nothing answers, scripts/start.sh runs once with NO_BUILD=1 (the tests run after the build).
 	public class SiteClient
 	{
