@@ -95,6 +95,18 @@ namespace Landevo.Tests.Platform004Web
 			Assert.Equal("ParsingError", (string)Get("api/data?sid=" + Q(sid) + "&query=" + Uri.EscapeDataString("Select Id, Nope From Account"))["Code"]);
 		}
 
+		// Grouped by a reference field, the query gives the referenced record's name and the count.
+		[Fact]
+		public void DataGroupsAQueryByAReferenceField()
+		{
+			string sid = Sid(SignIn()), phone = "G" + s_tag;
+			foreach (string name in new[] { "Group A ", "Group B " })
+				Ok(Post("data", "Create", sid, new { ObjType = "Account", Name = name + s_tag, Phone1 = phone }));
+			JToken group = Ok(Get("api/data?sid=" + Q(sid) + "&query=" + Uri.EscapeDataString("Select CreatedBy, count(Id) c From Account Where Phone1 = '" + phone + "' Group By CreatedBy"))).Single();
+			Assert.Equal("Platform Administrator", (string)group["CreatedBy"]["Name"]);
+			Assert.Equal(2, (int)group["c"]);
+		}
+
 		// A batch keeps its good records unless AllOrNone is set.
 		[Fact]
 		public void DataBatchKeepsTheGoodRecordsUnlessAllOrNone()
@@ -125,6 +137,24 @@ namespace Landevo.Tests.Platform004Web
 			Ok(Post("data", "Create", sid, new { ObjType = "Validation", Name = "NoGreen" + s_tag, ObjectName = obj, IsActive = true, Condition = "CASE WHEN Color = 'green' THEN 0 ELSE 1 END", ErrorMessage = "No green" }));
 			RecordLifecycle(sid, obj, new { Name = "G1", Color = "red" }, "Color", "blue");
 			Assert.Equal("No green", (string)Post("data", "Create", sid, new { ObjType = obj, Name = "G2", Color = "green" })["ErrorMessage"]);
+		}
+
+		// A record failing a rule between two that it passes is refused, whatever the rules' order,
+		// alone or second in a batch (the error is the second record's).
+		[Fact]
+		public void ValidationRefusesARecordThatFailsOneRuleOfSeveral()
+		{
+			string sid = Sid(SignIn()), obj = "Widget" + s_tag;
+			Ok(Post("objectdef", "Create", sid, new { ObjType = "ObjectDef", Name = obj, Label = "Widget" }));
+			Ok(Post("fielddef", "Create", sid, new { ObjType = "FieldDef", ObjectName = new { ObjType = "ObjectDef", Name = obj }, Name = "Color", Label = "Color", DisplayAs = "TextBox", Length = 40 }));
+			foreach (string color in new[] { "red", "green", "blue" })
+				Ok(Post("data", "Create", sid, new { ObjType = "Validation", Name = "No" + color + s_tag, ObjectName = obj, IsActive = true, Condition = "CASE WHEN Color = '" + color + "' THEN 0 ELSE 1 END", ErrorMessage = "No " + color }));
+			Assert.Equal("No green", (string)Post("data", "Create", sid, new { ObjType = obj, Name = "W1", Color = "green" })["ErrorMessage"]);
+			JToken batch = Post("data", "Create", sid, new object[] { new { ObjType = obj, Name = "W2", Color = "white" }, new { ObjType = obj, Name = "W3", Color = "green" } }, new { AllOrNone = true });
+			Assert.Equal("Success", (string)batch["Data"][0]["Code"]);
+			Assert.Equal("No green", (string)batch["Data"][1]["ErrorMessage"]);
+			Ok(Post("data", "Create", sid, new { ObjType = obj, Name = "W4", Color = "white" }));
+			Assert.Equal(new[] { "W4" }, Ok(Get("api/data?sid=" + Q(sid) + "&query=" + Uri.EscapeDataString("Select Name From " + obj))).Select(r => (string)r["Name"]));
 		}
 
 		[Fact]

@@ -45,6 +45,19 @@ namespace Landevo.Tests.Platform004Web
 			Assert.Contains("<h1 class=\"error-code\">DoesNotExist</h1>", Screen(sid, "r/aaaczzzzzzzzzzzzzz"));
 		}
 
+		// The view-only screen, on both the platform's route and the My controller's action.
+		[Fact]
+		public void ViewOnlyScreensShowTheRecord()
+		{
+			string sid = Sid(SignIn()), name = "Only " + s_tag, id = NewAccount(sid, name, "300");
+			foreach (string path in new[] { "v/" + id, "My/ViewOnly?id=" + id })
+			{
+				string html = Screen(sid, path);
+				Assert.Contains("data-action=\"ViewOnly\">Account</h1>", html);
+				Assert.Contains("<tr><th>Name</th><td>" + name + "</td></tr>", html);
+			}
+		}
+
 		[Fact]
 		public void ListAndTableViewsQueryTheRecordsAndRefuseCriteriaTheParserLacks()
 		{
@@ -73,6 +86,19 @@ namespace Landevo.Tests.Platform004Web
 			Assert.Equal(new[] { "\"Name\",\"Phone1\"", "\"Report " + s_tag + "\",\"" + phone + "\"" }, lines.Take(2));
 			Assert.Contains(">Report " + s_tag + "</td>", Encoding.Unicode.GetString(Web.Send(HttpMethod.Get, "Controls/Export?format=xls&exportallpages=true&Id=" + id, sid, null, Admin).Content.ReadAsByteArrayAsync().Result));
 			Assert.False((bool)JObject.Parse(Web.Body(Web.Send(HttpMethod.Post, "Controls/ReportView", sid, Web.Form("Type", "Simple", "ObjectName.Name", "Nope" + s_tag, "DisplayFields", "Name"), Admin)))["Success"]);
+		}
+
+		// Two filters (the first one's value holds the second one's number) and a date range.
+		[Fact]
+		public void ReportRunsWithTwoFiltersAndADateRange()
+		{
+			string sid = Sid(SignIn()), phone = "D2" + s_tag;
+			NewAccount(sid, "Dated " + s_tag, phone);
+			string criteria = "{\"FilterLogic\":\"1 AND 2\",\"Filters\":[{\"Field\":\"Phone1\",\"Operator\":{\"Value\":\"= '{0}'\"},\"Value\":\"" + phone + "\"}," +
+				"{\"Field\":\"Name\",\"Operator\":{\"Value\":\"LIKE '{0}%'\"},\"Value\":\"Dated\"}]}";
+			string range = "{\"Field\":\"CreatedOn\",\"From\":\"'2000-01-01'\",\"To\":\"'2100-01-01'\"}";
+			JObject report = JObject.Parse(Web.Body(Web.Send(HttpMethod.Post, "Controls/ReportView", sid, Web.Form("Type", "Simple", "ObjectName.Name", "Account", "DisplayFields", "Name,Phone1", "Criteria", criteria, "Range", range), Admin)));
+			Assert.Contains(">Dated " + s_tag + "</td>", (string)Ok(report));
 		}
 
 		[Fact]
