@@ -25,6 +25,9 @@ public partial class EmailDefaultSettingsPage : Page {
 
             lbSettingError.Visible = false;
         }
+        else {
+            Security.RedirectIfNotAuthorized(Context, hdnID.Value);
+        }
         lbSettingError.Text = Resources.Errors.NoErrorMsg;
         if (lbSettingError.Text == "") {
             toast.Attributes.Add("style", "display:none");

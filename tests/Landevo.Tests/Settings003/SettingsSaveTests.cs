@@ -77,6 +77,33 @@ namespace Landevo.Tests.Settings003
 			b.Delete();
 		}
 
+		// A settings page left open while the browser signs in as another customer: its update no longer
+		// saves into the first customer's subscription (the post is checked as the first load is).
+		[Fact]
+		public void EmailDefaultSettingsUpdateIsForTheSignedInCustomersSubscription()
+		{
+			var b = new SettingsBrowser();
+			var other = new SettingsBrowser();
+			string strID = b.AddSubscription(2), strOwner = b.CustomerID;
+			try
+			{
+				b.Open(Page("EmailDefaultSettings", strID));
+				Click(b, "Edit");
+				string strHtml = b.Html, strInput = b.RowInput("MaxTotalFileSize");
+				b.CustomerID = other.CustomerID;
+				b.LogIn();
+				b.Html = strHtml;
+				Click(b, "Update", new Dictionary<string, string> { { strInput, "9" } });
+				Assert.DoesNotContain("<MaxTotalFileSize>9</MaxTotalFileSize>", SettingsBrowser.Data(strID) ?? "");
+			}
+			finally
+			{
+				b.CustomerID = strOwner;
+				b.Delete();
+				other.Delete();
+			}
+		}
+
 		// A customer of the stand-in's org: the Salesforce users are checked by logging in to the
 		// stand-in before they are saved, and their passwords show decrypted.
 		[Fact]
