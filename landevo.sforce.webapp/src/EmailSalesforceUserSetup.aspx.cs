@@ -33,7 +33,11 @@ public partial class EmailSalesforceUserSetup : Page {
 
         }
         else {
-            if (ViewState["postids"].ToString() != Session["postid"].ToString()) {
+            Security.RedirectIfNotAuthorized(Context, hdnID.Value);
+
+            // A missing "postid" in the session, for example after the session has expired,
+            // counts as a mismatch.
+            if (ViewState["postids"].ToString() != Convert.ToString(Session["postid"])) {
                 IsPageRefresh = true;
             }
 

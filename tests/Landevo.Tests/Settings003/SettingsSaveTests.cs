@@ -104,6 +104,27 @@ namespace Landevo.Tests.Settings003
 			}
 		}
 
+		// EmailSalesforceUserSetup posted back after signing in again (a new session): the page answers
+		// with its form.
+		[Fact]
+		public void EmailSalesforceUserSetupAnswersAPostAfterSigningInAgain()
+		{
+			var b = new SettingsBrowser();
+			string strID = b.AddSubscription(2);
+			try
+			{
+				b.Open(Page("EmailSalesforceUserSetup", strID));
+				string strHtml = b.Html;
+				b.LogIn();
+				b.Html = strHtml;
+				Assert.Contains("detailsViewSalesforce", Click(b, "Edit"));
+			}
+			finally
+			{
+				b.Delete();
+			}
+		}
+
 		// A customer of the stand-in's org: the Salesforce users are checked by logging in to the
 		// stand-in before they are saved, and their passwords show decrypted.
 		[Fact]
