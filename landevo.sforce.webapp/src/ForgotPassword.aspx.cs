@@ -26,6 +26,11 @@ public partial class ForgotPassword : System.Web.UI.Page
         string strRandom = landevo.utils.Random.String(8);
         customer.TempPassword = landevo.utils.EncryptDecrypt.GenerateSHA256Hash(strRandom);
         eError err = landevo.sforce.webapp.code.Business.Update(customer, customer);
+        if (!err.Success)
+        {
+            lbError.Text = err.ErrorMessage;
+            return;
+        }
         customer.TempPassword = strRandom;
         Global.SendMail(customer, "SendPassword", customer.Email, null, null, null, lbError);
     }
