@@ -61,7 +61,9 @@ public partial class SelfServicePortalSetupHelper : System.Web.UI.Page
             .Replace("{!ServerProfile}", cmbCaseServerProfile.SelectedValue)
             ;
         edViewSolutionPage.Text = m_strViewSolutionPage
-            .Replace("{!ServerUrl}", edServerUrl.Text);
+            .Replace("{!ServerUrl}", edServerUrl.Text)
+            .Replace("{!Folder}", edCaseFolder.Text)
+            .Replace("{!ServerProfile}", cmbCaseServerProfile.SelectedValue)
             ;
     }
 }

@@ -25,8 +25,8 @@ namespace Landevo.Tests.Attach003
 			return org;
 		}
 
-		// SelfServicePortalSetupHelper writes the portal's HTML snippets for the site's URL, a folder and a
-		// saved server profile.
+		// SelfServicePortalSetupHelper writes the portal's HTML snippets (case and solution pages) for the
+		// site's URL, a folder and a saved server profile.
 		[Fact]
 		public void SelfServicePortalSetupHelperWritesThePortalSnippets()
 		{
@@ -41,6 +41,9 @@ namespace Landevo.Tests.Attach003
 				Assert.Contains("src=&quot;" + SiteClient.Url + "ftp/SelfServicePortal.js&quot;", html);
 				Assert.Contains("id=SaveServerProfile type=hidden value=&quot;LocalFTP&quot;", html);
 				Assert.Contains("id=SaveFolder type=hidden value=&quot;cases/ &quot;", html);
+				// the solution page's snippet takes the same folder and profile
+				Assert.DoesNotContain("{!Folder}", html);
+				Assert.DoesNotContain("{!ServerProfile}", html);
 			}
 		}
 
