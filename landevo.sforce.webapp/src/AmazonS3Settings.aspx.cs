@@ -19,6 +19,10 @@ public partial class AmazonS3Settings : System.Web.UI.Page
             hdnID.Value = Request.Params["ID"];
             Security.RedirectIfNotAuthorized(this.Context, hdnID.Value);
         }
+        else
+        {
+            Security.RedirectIfNotAuthorized(this.Context, hdnID.Value);
+        }
         lbError.Text = Resources.Errors.NoErrorMsg;
         successbox.Visible = false;
     }

@@ -22,6 +22,9 @@ public partial class CleanUpSettings : Page {
 
             Security.RedirectIfNotAuthorized(Context, hdnID.Value);
         }
+        else {
+            Security.RedirectIfNotAuthorized(Context, hdnID.Value);
+        }
         lbError.Text = Resources.Errors.NoErrorMsg;
 
         successbox.Visible = false;

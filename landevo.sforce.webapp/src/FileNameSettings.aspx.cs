@@ -26,6 +26,9 @@ public partial class FileNameSettingsPage : Page {
 
             Security.RedirectIfNotAuthorized(Context, hdnID.Value);
         }
+        else {
+            Security.RedirectIfNotAuthorized(Context, hdnID.Value);
+        }
 
         lbError.Text = Resources.Errors.NoErrorMsg;
         lblErrorInfo.Text = Resources.Errors.NoErrorMsg;

@@ -26,6 +26,10 @@ public partial class SMTPServerSettings : System.Web.UI.Page
             Security.RedirectIfNotAuthorized(Context, hdnID.Value);
             lbSettingError.Visible = false;
         }
+        else
+        {
+            Security.RedirectIfNotAuthorized(Context, hdnID.Value);
+        }
         lbSettingError.Text = Resources.Errors.NoErrorMsg;
         successbox.Visible = false;
        

@@ -79,22 +79,25 @@ namespace Landevo.Tests.Settings003
 
 		// A settings page left open while the browser signs in as another customer: its update no longer
 		// saves into the first customer's subscription (the post is checked as the first load is).
-		[Fact]
-		public void EmailDefaultSettingsUpdateIsForTheSignedInCustomersSubscription()
+		[Theory]
+		[InlineData("EmailDefaultSettings", "MaxTotalFileSize", "<MaxTotalFileSize>9</MaxTotalFileSize>")]
+		[InlineData("CleanUpSettings", "NoDaysToCleanUp", "<NoDaysToCleanUp>9</NoDaysToCleanUp>")]
+		[InlineData("SMTPServerSettings", "Port", "<Port>9</Port>")]
+		public void SettingsUpdateIsForTheSignedInCustomersSubscription(string strPage, string strField, string strSaved)
 		{
 			var b = new SettingsBrowser();
 			var other = new SettingsBrowser();
 			string strID = b.AddSubscription(2), strOwner = b.CustomerID;
 			try
 			{
-				b.Open(Page("EmailDefaultSettings", strID));
+				b.Open(Page(strPage, strID));
 				Click(b, "Edit");
-				string strHtml = b.Html, strInput = b.RowInput("MaxTotalFileSize");
+				string strHtml = b.Html, strInput = b.RowInput(strField);
 				b.CustomerID = other.CustomerID;
 				b.LogIn();
 				b.Html = strHtml;
 				Click(b, "Update", new Dictionary<string, string> { { strInput, "9" } });
-				Assert.DoesNotContain("<MaxTotalFileSize>9</MaxTotalFileSize>", SettingsBrowser.Data(strID) ?? "");
+				Assert.DoesNotContain(strSaved, SettingsBrowser.Data(strID) ?? "");
 			}
 			finally
 			{
