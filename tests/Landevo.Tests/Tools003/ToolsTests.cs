@@ -233,5 +233,29 @@ namespace Landevo.Tests.Tools003
 			string json = client.PostJson("tools/FTPAttachments/FTPAutomatedMigratorTool.aspx/StartAdvanceMigrator", "{\"thrdCount\":\"1\",\"serverProf\":\"Default\"}");
 			Assert.Contains("To start FTP Attachments Migrator Tool, Please save your salesforce credential", json);
 		}
+
+		// Two customers open FTPAutomatedMigratorTool one after the other: the page method Status of the first
+		// lists the server profiles of the first's Pro subscription, not those of the one who opened it last.
+		[Fact]
+		public void MigratorToolAnswersEachCustomerWithItsOwnProfiles()
+		{
+			var clients = new List<SiteClient>();
+			var names = new List<string>();
+			for (int i = 0; i < 2; i++)
+			{
+				Customer customer;
+				clients.Add(LogIn(out customer));
+				names.Add("tools003 " + customer.OrgID);
+				Subscription pro = new Subscription { Name = "Tools003 Pro", Customer = customer.ID, Code = (int)ProductType.ManageAttachments, ExpiresOn = DateTime.Today.AddYears(1), HostingExpiresOn = DateTime.Today.AddYears(1), LicensedUsers = 5 };
+				Site.Assert(Business.Add(pro, Site.SystemUser));
+				FTPAttachmentsSettings settings = new FTPAttachmentsSettings();
+				Site.Assert(settings.AddFTPServer(new ServerProfile(names[i])));
+				Site.Assert(settings.SaveSettings(pro, Site.SystemUser));
+				clients[i].Get("tools/FTPAttachments/FTPAutomatedMigratorTool.aspx");
+			}
+			string json = clients[0].PostJson("tools/FTPAttachments/FTPAutomatedMigratorTool.aspx/GetServerProfileAndMigratorStatus", "{}");
+			Assert.Contains(names[0], json);
+			Assert.DoesNotContain(names[1], json);
+		}
 	}
 }

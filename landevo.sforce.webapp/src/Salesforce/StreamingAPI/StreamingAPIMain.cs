@@ -151,9 +151,9 @@ namespace Salesforce.StreamingAPI
                 if (objAttachments.ContainsKey("IXROVIK__FieldValue__c")) recObj.FieldName = objAttachments["IXROVIK__FieldValue__c"] as string;
 
 
-                FTPAutomatedMigratorTool _ftp = new FTPAutomatedMigratorTool();
-                // errRet is an instance field and is overwritten for every message.
-                errRet = _ftp.ValidateAutoMigratorAfterHandshaking();
+                // errRet is an instance field and is overwritten for every message. The listener
+                // has no request, so the tool checks the customer it was started for.
+                errRet = FTPAutomatedMigratorTool.ValidateAutoAttachmentMigrator(_customer);
                 if (!errRet.Success)
                 {
 

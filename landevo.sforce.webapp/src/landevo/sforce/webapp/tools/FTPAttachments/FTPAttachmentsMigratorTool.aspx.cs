@@ -16,12 +16,12 @@ namespace landevo.sforce.webapp.tools.FTPAttachments
 {
     public class FTPAutomatedMigratorTool : System.Web.UI.Page
     {
-        public static landevo.sforce.webapps.Customer m_loggedinUser = null;
-        public static landevo.sforce.webapps.Subscription subscription = null;       
+        public static landevo.sforce.webapps.Customer m_loggedinUser { get { return (landevo.sforce.webapps.Customer)HttpContext.Current.Session["MigratorToolUser"]; } set { HttpContext.Current.Session["MigratorToolUser"] = value; } }
+        public static landevo.sforce.webapps.Subscription subscription { get { return (landevo.sforce.webapps.Subscription)HttpContext.Current.Session["MigratorToolSubscription"]; } set { HttpContext.Current.Session["MigratorToolSubscription"] = value; } }
         public static StreamingAPIMain objStreaming = null;
         public static int demo = 0;
         public static bool isSearchContents = false;
-        public static string oldSearch = "";
+        public static string oldSearch { get { return (string)HttpContext.Current.Session["MigratorToolSearch"] ?? ""; } set { HttpContext.Current.Session["MigratorToolSearch"] = value; } }
         public static bool isValidForDisplayRec = true;
         public string RecordID;
         public string ParentID;
@@ -29,7 +29,7 @@ namespace landevo.sforce.webapp.tools.FTPAttachments
         public string FileName;
         public string AttachedFileObjectName;
         public string AttachmentStatus = "Incomplete";
-        public static List<landevo.sforce.webapp.code.business.IXROVIK__MigratorQueue__c> lstRecords = new List<landevo.sforce.webapp.code.business.IXROVIK__MigratorQueue__c>();
+        public static List<landevo.sforce.webapp.code.business.IXROVIK__MigratorQueue__c> lstRecords { get { return (List<landevo.sforce.webapp.code.business.IXROVIK__MigratorQueue__c>)HttpContext.Current.Session["MigratorToolRecords"] ?? new List<landevo.sforce.webapp.code.business.IXROVIK__MigratorQueue__c>(); } set { HttpContext.Current.Session["MigratorToolRecords"] = value; } }
 
         public landevo.platform.eError ValidateAutoMigratorAfterHandshaking()
         {
@@ -64,7 +64,7 @@ namespace landevo.sforce.webapp.tools.FTPAttachments
         }
 
 
-        [WebMethod]
+        [WebMethod(EnableSession = true)]
         public static landevo.platform.eError StartAdvanceMigrator(string thrdCount, string serverProf)
         {
             landevo.platform.eError err = new landevo.platform.eError();
@@ -147,7 +147,7 @@ namespace landevo.sforce.webapp.tools.FTPAttachments
             return err;
         }
 
-        [WebMethod]
+        [WebMethod(EnableSession = true)]
         public static landevo.platform.eError StopAdvanceMigrator()
         {
             landevo.platform.eError err = new landevo.platform.eError();
@@ -267,7 +267,7 @@ namespace landevo.sforce.webapp.tools.FTPAttachments
             return err;
         }
 
-        [WebMethod]
+        [WebMethod(EnableSession = true)]
         public static Dictionary<string, object> GetServerProfileAndMigratorStatus()
         {
             Dictionary<string, object> dictTestResult = new Dictionary<string, object>();
@@ -288,7 +288,7 @@ namespace landevo.sforce.webapp.tools.FTPAttachments
            
             return dictTestResult;
         }
-        [WebMethod]
+        [WebMethod(EnableSession = true)]
         public static Dictionary<string, object> BindThreadRecord()
         {
             Dictionary<string, object> dictTestResult = new Dictionary<string, object>();
@@ -323,7 +323,7 @@ namespace landevo.sforce.webapp.tools.FTPAttachments
 
         }
 
-        [WebMethod]
+        [WebMethod(EnableSession = true)]
         public static Dictionary<string, string> GetOffSetCountAndAdvanceMigratorFailureReason()
         {
             string record = "Note: To see the Log of Migrated attachments, Please save your salesforce credential on setting page of FTP Attachments Migrator";
@@ -361,7 +361,7 @@ namespace landevo.sforce.webapp.tools.FTPAttachments
             }
             return dictTestResult;
         }
-        [WebMethod]
+        [WebMethod(EnableSession = true)]
         public static Dictionary<string, object> GetRecordsFromSForce(string objtype, string fields, string condition, string sortOrder, string search, string currentPage, string pageSize, string offset)
         {
 
