@@ -70,6 +70,22 @@ namespace Landevo.Tests.Settings003
 			b.Delete();
 		}
 
+		// Migrator master: object defaults saved on a subscription that keeps FTPAttachmentsSettings are kept
+		// inside them, beside the migrator's other settings (its file name settings stay).
+		[Fact]
+		public void MigratorSettingsKeepsTheOtherSettings()
+		{
+			var b = new SettingsBrowser();
+			b.AddSubscription(2);
+			string strID = b.AddSubscription(9, "<FTPAttachmentsSettings><FileNameSettings><Extensions>exe,bat</Extensions></FileNameSettings></FTPAttachmentsSettings>");
+			b.Open("ftp/settings/MigratorSettings.aspx?ID=" + strID);
+			b.Submit(new Dictionary<string, string> { { Button(b.Html, "edFolder"), "Migrated/Kept" }, { Button(b.Html, "btnUpdate"), "Save" } });
+			string strData = SettingsBrowser.Data(strID);
+			Assert.Contains("<Folder>Migrated/Kept</Folder>", strData);
+			Assert.Contains("<Extensions>exe,bat</Extensions>", strData);
+			b.Delete();
+		}
+
 		// AmazonS3Default picks the master by the subscription's product (Free for code 1): without Pro
 		// it says that S3 needs Pro; with Pro it goes on to the Pro subscription's settings page.
 		[Fact]

@@ -793,7 +793,7 @@ namespace landevo.sforce.webapp.code.business
         }
         public static ObjectMigrationDefaults[] GetObjectDefaultsByOrgID(string strOrgID)
         {
-            landevo.sforce.webapps.Subscription subscription = Business.GetSubscription(Global.User(strOrgID), landevo.sforce.webapps.ProductType.ManageAttachments);
+            landevo.sforce.webapps.Subscription subscription = Business.GetSubscription(Global.User(strOrgID), (int)SFServiceID.FTPAttachmentsMigrator);
             if (subscription != null)
             {
                 MigratorSettings ms = (MigratorSettings)Business.GetSettings(subscription, typeof(MigratorSettings));
@@ -840,6 +840,13 @@ namespace landevo.sforce.webapp.code.business
                 err.ErrorCode = landevo.platform.ErrorCode.Warning;
                 err.ErrorMessage = Resources.Errors.SubscriptionNotFound;
                 return err;
+            }
+            // Kept FTPAttachmentsSettings carry these settings: they are saved inside them.
+            if (subscription.Data != null && subscription.Data.Contains("<FTPAttachmentsSettings"))
+            {
+                FTPAttachmentsSettings settings = (FTPAttachmentsSettings)Business.GetSettings(subscription, typeof(FTPAttachmentsSettings));
+                settings.MigratorSettings = this;
+                return settings.SaveSettings(subscription, User);
             }
             subscription.Data = landevo.utils.Serialize.ConvertToXML(this);
             return Business.Update(subscription, User);
