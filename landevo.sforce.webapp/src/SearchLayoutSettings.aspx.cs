@@ -34,7 +34,8 @@ public partial class settings_SearchLayoutSettings : System.Web.UI.Page
         if (Service == null)
         {
             FTPAttachmentsSettings settings = (FTPAttachmentsSettings)Business.GetSettingsByID(hdnID.Value, typeof(FTPAttachmentsSettings));
-            Service = SFService.GetService(settings.EmailSettings.SalesforceUserProfile.Login, settings.EmailSettings.SalesforceUserProfile.Password);            
+            if (settings != null)
+                Service = SFService.GetService(settings.EmailSettings.SalesforceUserProfile.Login, settings.EmailSettings.SalesforceUserProfile.Password);            
         }
         
         if (!IsPostBack && !IsCallback)

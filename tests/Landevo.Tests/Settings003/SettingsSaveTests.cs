@@ -175,5 +175,31 @@ namespace Landevo.Tests.Settings003
 				b.Delete();
 			}
 		}
+
+		// SearchLayoutSettings of a subscription that has no settings stored yet: without a Salesforce session
+		// the page says so; with one (tools/SalesforceLogin) a layout is saved.
+		[Fact]
+		public void SearchLayoutIsSavedForASubscriptionWithoutSettings()
+		{
+			var b = new SettingsBrowser(SeedOrg15);
+			try
+			{
+				string strID = b.AddSubscription(2, "");
+				b.LogIn();
+				Assert.Contains("Service not available", b.Open(Page("SearchLayoutSettings", strID)));
+				const string L = "ctl00$PageContent$SalesforceLogin$";
+				b.Open("tools/SalesforceLogin.aspx?ReturnUrl=%2Fversion.txt&MessageID=Migrator");
+				b.Submit(new Dictionary<string, string> { { L + "edLogin", "admin@landevo.test" }, { L + "edPassword", "Admin#2024" }, { L + "btnLogin1", "Login" } });
+				const string P = "ctl00$ctl00$PageContent$PageContent$";
+				b.Open(Page("SearchLayoutSettings", strID));
+				b.Submit(new Dictionary<string, string> { { P + "lstAvailableFields", "Status" }, { P + "btnAdd.x", "1" }, { P + "btnAdd.y", "1" } });
+				b.Submit(new Dictionary<string, string> { { P + "btnUpdate", "Save" } });
+				Assert.Contains("<string>Status</string>", SettingsBrowser.Data(strID));
+			}
+			finally
+			{
+				b.Delete();
+			}
+		}
 	}
 }

@@ -175,6 +175,8 @@ namespace landevo.sforce.webapp.code.business
             }
 
             FTPAttachmentsSettings Settings = (FTPAttachmentsSettings)Business.GetSettingsByID(subscription.ID, typeof(FTPAttachmentsSettings));
+            if (Settings == null)
+                Settings = new FTPAttachmentsSettings();
             // Replaces the whole stored layout set with this instance before the settings are
             // saved.
             Settings.EmailSettings.SearchListLayouts = this;
