@@ -550,7 +550,7 @@ namespace Landevo.Database
                             string strValue = isFirst ? "" : ",";
                             isFirst = false;
                             table.Append(strValue);
-                                table.Append("[" + field.Value + "]");
+                                table.Append(this.DatabaseType == DatabaseQueryType.Sql ? "[" + field.Value + "]" : "`" + field.Value + "`");
                         }
                         isFirst = true;
                         foreach (Field field in Fields)
@@ -617,7 +617,7 @@ namespace Landevo.Database
                             string strValue = isFirst? "" : ",";
                             isFirst = false;
                             table.Append(strValue);
-                            table.Append("[" + field.Value + "]");
+                            table.Append(this.DatabaseType == DatabaseQueryType.Sql ? "[" + field.Value + "]" : "`" + field.Value + "`");
                         }
                         strRetVal = string.Format("Insert Into {0}\n{1}\nValues({2})", table, fieldnames.Length > 0 ? "(" + fieldnames + ")" : "", fields);
                     }

@@ -70,6 +70,34 @@ namespace Landevo.Tests.Db001
 		}
 
 		[Fact]
+		public void MySqlInsertAndUpdateRunWithoutTheSqlServerMode()
+		{
+			Open().Close();
+			DBConnection con = new DBConnection(DBConType.Odbc, DBQueryType.MySQL, "Driver={MariaDB Unicode};Server=127.0.0.1;Port=3306;Database=landevo;Uid=landevo;Pwd=landevo;Option=3", LocatedAt.Client, "Db001").Open();
+			try
+			{
+				string id = Guid.NewGuid().ToString("N").Substring(0, 18);
+				Generator gen = new Generator((DatabaseQueryType)con.QueryType);
+				gen.AddField(id, "ID");
+				gen.AddField(id, "Name");
+				gen.AddTable("Db001Item");
+				DBCommand insert = con.CreateCommand();
+				insert.CommandText = gen.GenerateInsertQuery();
+				Assert.Equal(1, insert.ExecuteNonQuery());
+
+				gen.Reset();
+				gen.AddField(3, "Qty");
+				gen.AddTable("Db001Item");
+				gen.AddWhereCriteria(new Criteria("ID", Operator.Equals, gen.GetStringValue(id)));
+				DBCommand update = con.CreateCommand();
+				update.CommandText = gen.GenerateUpdateQuery();
+				Assert.Equal(1, update.ExecuteNonQuery());
+				Assert.Equal(3, Row(con, "SELECT Qty FROM Db001Item WHERE ID = '" + id + "'")[0]);
+			}
+			finally { con.Close(); }
+		}
+
+		[Fact]
 		public void TransactionRollsBackAndCommits()
 		{
 			DBConnection con = Open();
