@@ -168,6 +168,9 @@ namespace landevo.db
 		/// </summary>
 		public Criteria(Criteria critLeft, Operator op, Criteria critRight) : this(critLeft)
 		{
+			// A combined left side stays one group, e.g. "((a Or b) And c)".
+			if (m_arrCrit != null)
+				m_arrCrit = new ArrayList(new Relation[] { new Relation(critLeft) });
 			AddCriteria(op, critRight);
 		}
 

@@ -98,6 +98,35 @@ namespace Landevo.Tests.Db001
 		}
 
 		[Fact]
+		public void CombiningAnOrCriteriaWithAndKeepsItAsOneGroup()
+		{
+			DBConnection con = Open();
+			try
+			{
+				string a = Guid.NewGuid().ToString("N").Substring(0, 18), b = Guid.NewGuid().ToString("N").Substring(0, 18);
+				DBCommand insert = con.CreateCommand();
+				insert.CommandText = "INSERT INTO Db001Item (ID, Name, Qty) VALUES ('" + a + "', '" + a + "', 1), ('" + b + "', '" + b + "', 7)";
+				insert.ExecuteNonQuery();
+				Criteria either = new Criteria(new Criteria("ID", Operator.Equals, "'" + a + "'"), Operator.Or, new Criteria("ID", Operator.Equals, "'" + b + "'"));
+				Generator gen = new Generator((DatabaseQueryType)con.QueryType);
+				gen.AddField("ID");
+				gen.AddTable("Db001Item");
+				gen.AddWhereCriteria(new Criteria(either, Operator.And, new Criteria("Qty", Operator.Equals, "7")));
+				DBCommand select = con.CreateCommand();
+				select.CommandText = gen.GenerateSelectQuery();
+				DBDataReader reader = select.ExecuteReader();
+				try
+				{
+					Assert.True(reader.Read());
+					Assert.Equal(b, reader.GetValues()[0]);
+					Assert.False(reader.Read());
+				}
+				finally { reader.Close(); }
+			}
+			finally { con.Close(); }
+		}
+
+		[Fact]
 		public void TransactionRollsBackAndCommits()
 		{
 			DBConnection con = Open();
