@@ -289,6 +289,7 @@ namespace Landevo.Tests.Platform004Web
 			string template = (string)Ok(Post("data", "Create", sid, new { ObjType = "EmailTemplate", Name = "tpl" + s_tag, Subject = "Welcome {!Name}", PlainTextBody = "Hello {!Name}", HTMLBody = "<p>Hello {!Name}</p>" }))["Id"];
 			Ok(Post("data", "Create", sid, new { ObjType = "EventHandlerSendEmail", Name = "se" + s_tag, EventHandlerScheduler = schedulerRef, To = "[{\"EmailType\":\"Email\",\"Email\":\"" + to + "\"}]", Template = new { ObjType = "EmailTemplate", Id = template } }));
 			DateTime dtCreated = DateTime.Now.AddSeconds(-2);
+			string before = NewAccount(sid, "Before " + s_tag, "nb" + s_tag);
 
 			string id = NewAccount(sid, "Wf " + s_tag, phone);
 			Assert.Equal("updated", (string)Account(sid, id)["Phone2"]);
@@ -298,6 +299,8 @@ namespace Landevo.Tests.Platform004Web
 				Thread.Sleep(1000);
 			Assert.Contains(Admin003.AdminPagesTests.MailFolder(), f => File.GetLastWriteTime(f) >= dtCreated && File.ReadAllText(f).Contains("To: " + to));
 			Assert.Null((string)Account(sid, NewAccount(sid, "Other " + s_tag, "no" + s_tag))["Phone2"]);
+			// The field update is of the matched record only.
+			Assert.Null((string)Account(sid, before)["Phone2"]);
 		}
 
 		// A rule with a time (here the record's CreatedOn, already past) queues a job that the
