@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using landevo.db;
 using landevo.platform;
 using Xunit;
@@ -21,26 +22,7 @@ namespace Landevo.Tests.Platform004Legacy
 		[Fact]
 		public void ImportsCsvWithNewIdsQueriesBackAndRefusesDuplicates()
 		{
-			string app = typeof(LegacyItem).Namespace;
-			AppDomain.CurrentDomain.AssemblyResolve += (s, e) => e.Name.StartsWith(app + ",") || e.Name == app ? typeof(LegacyItem).Assembly : null;
-
-			string cs = Environment.GetEnvironmentVariable("DB_ODBC") ?? "Driver={MariaDB Unicode};Server=127.0.0.1;Port=3306;Database=landevo;Uid=landevo;Pwd=landevo;Option=3;INITSTMT=SET SESSION sql_mode='MSSQL,ANSI_QUOTES'";
-			DBConnection con = new DBConnection(DBConType.Odbc, DBQueryType.MySQL, cs, LocatedAt.Client, "test").Open();
-			try
-			{
-				DBCommand cmd = con.CreateCommand();
-				cmd.CommandText = "CREATE TABLE IF NOT EXISTS IDS (ObjectName varchar(80) NOT NULL PRIMARY KEY, NextID bigint NOT NULL, PrefixIndex int NOT NULL, Prefix varchar(3) NOT NULL)";
-				cmd.ExecuteNonQuery();
-				cmd.CommandText = "CREATE TABLE IF NOT EXISTS LegacyItem (ID varchar(20) NOT NULL PRIMARY KEY, Name nvarchar(80) NULL, Code varchar(40) NOT NULL UNIQUE, Qty int NOT NULL, "
-					+ "CreatedOn datetime NULL, CreatedBy nvarchar(80) NULL, ModifiedOn datetime NULL, ModifiedBy nvarchar(80) NULL)";
-				cmd.ExecuteNonQuery();
-			}
-			finally { con.Close(); }
-
-			Main.Application = app;
-			Main.DBConType = DBConType.Odbc;
-			Main.DBQueryType = DBQueryType.MySQL;
-			Main.DBConnectionString = cs;
+			UseMariaDb();
 
 			// The site's CSV import: a map file of property,column pairs and a data file with a header row.
 			string code = Guid.NewGuid().ToString("N"), map = Path.GetTempFileName(), data = Path.GetTempFileName();
@@ -62,6 +44,48 @@ namespace Landevo.Tests.Platform004Legacy
 			LegacyItem item = Assert.IsType<LegacyItem>(Assert.Single(found));
 			Assert.Equal(new object[] { "first, \"quoted\"", code, 3, "tester" }, new object[] { item.Name, item.Code, item.Qty, item.CreatedBy });
 			Assert.Equal(1, Main.QueryCount("select count(*) from LegacyItem where Code = '" + code + "'"));
+		}
+
+		// Requests that ask for new IDs of one table at the same time each get their own.
+		[Fact]
+		public void ConcurrentRequestsGetDistinctIds()
+		{
+			UseMariaDb();
+			TableHelper.GetID("LegacyItem");
+			var ids = new System.Collections.Concurrent.ConcurrentBag<string>();
+			var threads = new System.Threading.Thread[8];
+			for (int i = 0; i < threads.Length; i++)
+			{
+				threads[i] = new System.Threading.Thread(() => { for (int j = 0; j < 10; j++) ids.Add(TableHelper.GetID("LegacyItem")); });
+				threads[i].Start();
+			}
+			foreach (var thread in threads)
+				thread.Join();
+			Assert.Equal(80, ids.Distinct().Count());
+		}
+
+		static void UseMariaDb()
+		{
+			string app = typeof(LegacyItem).Namespace;
+			AppDomain.CurrentDomain.AssemblyResolve += (s, e) => e.Name.StartsWith(app + ",") || e.Name == app ? typeof(LegacyItem).Assembly : null;
+
+			string cs = Environment.GetEnvironmentVariable("DB_ODBC") ?? "Driver={MariaDB Unicode};Server=127.0.0.1;Port=3306;Database=landevo;Uid=landevo;Pwd=landevo;Option=3;INITSTMT=SET SESSION sql_mode='MSSQL,ANSI_QUOTES'";
+			DBConnection con = new DBConnection(DBConType.Odbc, DBQueryType.MySQL, cs, LocatedAt.Client, "test").Open();
+			try
+			{
+				DBCommand cmd = con.CreateCommand();
+				cmd.CommandText = "CREATE TABLE IF NOT EXISTS IDS (ObjectName varchar(80) NOT NULL PRIMARY KEY, NextID bigint NOT NULL, PrefixIndex int NOT NULL, Prefix varchar(3) NOT NULL)";
+				cmd.ExecuteNonQuery();
+				cmd.CommandText = "CREATE TABLE IF NOT EXISTS LegacyItem (ID varchar(20) NOT NULL PRIMARY KEY, Name nvarchar(80) NULL, Code varchar(40) NOT NULL UNIQUE, Qty int NOT NULL, "
+					+ "CreatedOn datetime NULL, CreatedBy nvarchar(80) NULL, ModifiedOn datetime NULL, ModifiedBy nvarchar(80) NULL)";
+				cmd.ExecuteNonQuery();
+			}
+			finally { con.Close(); }
+
+			Main.Application = app;
+			Main.DBConType = DBConType.Odbc;
+			Main.DBQueryType = DBQueryType.MySQL;
+			Main.DBConnectionString = cs;
 		}
 	}
 }

@@ -170,25 +170,27 @@ namespace landevo.platform
 			try {
 				Generator genQuery = new Generator((DatabaseQueryType)conDB.QueryType);
 				
-				genQuery.AddField("NextID");
-				genQuery.AddField("Prefix");
+				genQuery.AddField("NextID + 1", "NextID", true);
 				
 				genQuery.AddTable("IDS");
 				genQuery.AddWhereCriteria(new Criteria("ObjectName", Operator.Equals, genQuery.GetStringValue(strTableName)));
 
-				DBCommand command = conDB.CreateCommand();
+				// NextID goes up before it is read, in one transaction: the row stays locked until
+				// the commit, so no other request reads the same NextID.
+				DBTransaction trn = conDB.BeginTransaction();
+				DBCommand command = new DBCommand(Main.DBConType, genQuery.GenerateUpdateQuery(), conDB, trn);
+				command.ExecuteNonQuery();
+				genQuery.ResetFields();
+				genQuery.AddField("NextID");
+				genQuery.AddField("Prefix");
 				command.CommandText = genQuery.GenerateSelectQuery();
 	
 				DBDataReader reader	= command.ExecuteReader();
 
 				if (reader.Read())	{
-					iCurrent = reader.GetInt64(0);
+					iCurrent = reader.GetInt64(0) - 1;
 					strPrefix = reader.GetString(1);
-					genQuery.ResetFields();
-					genQuery.AddField(iCurrent+1, "NextID");
 					reader.Close();
-					command.CommandText = genQuery.GenerateUpdateQuery();
-					command.ExecuteNonQuery();
 				} else	{
 					reader.Close();
 					genQuery.Reset();
@@ -211,6 +213,7 @@ namespace landevo.platform
 					command.CommandText = genQuery.GenerateInsertQuery();
 					command.ExecuteNonQuery();
 				}
+				((System.Data.IDbTransaction)trn.Odbc ?? (System.Data.IDbTransaction)trn.Sql ?? trn.OleDB).Commit();
 			} finally {
 				Main.ReleaseConnection(conDB);
 			}
