@@ -1283,10 +1283,15 @@ namespace Landevo.Platform
 						var arrRecordId = new List<string>();
 						arrRecordId.Add(eventHandlerAction.RecordId);
 						error = Data.Retrieve(command, userLoggedIn, arrRecordId);
+						// A record that is gone comes back as null.
+						if (error.Success && (error.Data as DatabaseObject[])[0] == null)
+							error = new Error(ErrorCode.DoesNotExist);
 						if (!error.Success)
 						{
 							eventHandlerAction.Status = EventHandlerActionScheduledStatus.Failed;
 							eventHandlerAction.ErrorMessage = error.ToJson();
+							lstActionQueue.Add(eventHandlerAction);
+							continue;
 						}
 						var arrRecords = error.Data as DatabaseObject[];
 

@@ -321,6 +321,21 @@ namespace Landevo.Tests.Platform004Web
 			Assert.Equal("Success", status());
 		}
 
+		// A timed job whose record is erased before it runs fails, and is written back as Failed.
+		[Fact]
+		public void TimedWorkflowOfAnErasedRecordFails()
+		{
+			string sid = Sid(SignIn()), phone = "we" + s_tag;
+			UpdatesField(sid, NewWorkflow(sid, "Create", phone, "CreatedOn"), "Phone2", "'erased'");
+			var key = new { ObjType = "Account", Id = NewAccount(sid, "Erased " + s_tag, phone) };
+			Ok(Post("data", "Delete", sid, key));
+			Ok(Post("data", "Erase", sid, key));
+			Func<string> status = () => (string)Scalar("Select Status From EventHandlerActionJobs Where RecordId = '" + key.Id + "'");
+			for (int i = 0; i < 90 && (status() == "Pending" || status() == "Processing"); i++)
+				Thread.Sleep(1000);
+			Assert.Equal("Failed", status());
+		}
+
 		// The mapping is an ImportLog record's Mappings (a JsonObject of CSV column to field); the
 		// rows are imported in the background and the log completes with an output file.
 		[Fact]
