@@ -44,9 +44,9 @@ namespace Landevo.Platform
                 MaxSendAttempts = int.Parse(ConfigurationManager.AppSettings["MaxSendAttempts"]);
             } catch (Exception) { }
             try {
-                // The value is read from the "SendAttemptIntervalInSecond" key but used as
-                // milliseconds in the retry SQL.
-                SendAttemptIntervalInMiliSecond = int.Parse(ConfigurationManager.AppSettings["SendAttemptIntervalInSecond"]);
+                // The "SendAttemptIntervalInSecond" key gives seconds; the retry SQL takes
+                // milliseconds.
+                SendAttemptIntervalInMiliSecond = int.Parse(ConfigurationManager.AppSettings["SendAttemptIntervalInSecond"]) * 1000;
             } catch (Exception) { }
             try {
                 OutboundMessageIntervalSecond = int.Parse(ConfigurationManager.AppSettings["OutboundMessageIntervalSecond"]);

@@ -255,6 +255,8 @@ namespace Landevo.Tests.Platform004Web
 			Assert.Equal("Sent", (string)Scalar("Select Status From OutboundMessage Where Id = '" + sent + "'"));
 			Assert.Contains(Admin003.AdminPagesTests.MailFolder(), f => File.GetLastWriteTime(f) >= dtQueued && File.ReadAllText(f).Contains("Subject: Queued " + s_tag));
 			Assert.Equal("Failed", (string)Scalar("Select Status From OutboundMessage Where Id = '" + bad + "'"));
+			// Its next attempt is the configured interval (SendAttemptIntervalInSecond, 60) away.
+			Assert.Equal(1L, Convert.ToInt64(Scalar("Select NextSendAttemptOn > now() + interval 30 second From OutboundMessage Where Id = '" + bad + "'")));
 			Assert.Equal("Sent", status(plain));
 		}
 
