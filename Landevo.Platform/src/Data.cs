@@ -2774,7 +2774,7 @@ namespace Landevo.Platform
 
         public static Error Erase(Command command, User userLoggedIn, DatabaseObject recordToErase, bool bIsSystemCall = false, bool bIsStandard = false)
         {
-            Error error = Erase(command, userLoggedIn, new DatabaseObject[] { recordToErase });
+            Error error = Erase(command, userLoggedIn, new DatabaseObject[] { recordToErase }, bIsSystemCall, bIsStandard);
 
             if (error.ErrorCode == ErrorCode.MultipleErrors)
             {
