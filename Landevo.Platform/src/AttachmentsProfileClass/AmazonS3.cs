@@ -39,9 +39,9 @@ namespace Landevo.Platform.AttachmentsProfileClass
         {
             encodingType = Encoding.GetEncoding("UTF-8");
             dictSpecialEncodings = new Dictionary<string, string>();
-            dictSpecialEncodings.Add("%2F", "/");
+            dictSpecialEncodings.Add("%2f", "/");
             dictSpecialEncodings.Add("+", "%20");
-            dictSpecialEncodings.Add("%7E", "~");
+            dictSpecialEncodings.Add("%7e", "~");
         }
 
         /// <summary>

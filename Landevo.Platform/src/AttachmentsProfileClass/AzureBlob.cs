@@ -26,9 +26,9 @@ namespace Landevo.Platform.AttachmentsProfileClass
             // Each key is replaced in turn over the whole name, so a new pair must not produce
             // text that a later key would match again.
             dictSpecialEncodings = new Dictionary<string, string>();
-            dictSpecialEncodings.Add("%2F", "/");
+            dictSpecialEncodings.Add("%2f", "/");
             dictSpecialEncodings.Add("+", "%20");
-            dictSpecialEncodings.Add("%7E", "~");
+            dictSpecialEncodings.Add("%7e", "~");
         }
 
         /// <summary>
