@@ -1223,6 +1223,12 @@ namespace Landevo.Platform
 			}
 			else
 			{
+				var subqueryFinder = new SubqueryFinder();
+				expression.Accept(subqueryFinder);
+				if (subqueryFinder.Found && !User.SystemMode)
+				{
+					return ParserError(expression, "ParserCriteriaNotSupported");
+				}
 				Dictionary<string, string> dict1 = new Dictionary<string, string>(StringComparer.InvariantCultureIgnoreCase);
 				var error = AddIfNotExists(expression, dict1, CallFromMethod.Criteria);
 				if (!error.Success)

@@ -69,6 +69,7 @@ namespace Landevo.Tests.Platform004Web
 			JObject table = JObject.Parse(Screen(sid, "Controls/TableView?fields=Name,Phone1&objectName=Account&searchkeyword=ist+" + s_tag + "&criteria=" + Uri.EscapeDataString("Phone1 = '" + phone + "'")));
 			Assert.Single(Ok(table));
 			Assert.Equal("ParsingError", (string)JObject.Parse(Screen(sid, "Controls/TableView?fields=Name&objectName=Account&searchkeyword=x&criteria=" + Uri.EscapeDataString("Phone1 is not null")))["Code"]);
+			Assert.Equal("ParsingError", (string)JObject.Parse(Screen(sid, "Controls/TableView?fields=Name&objectName=Account&criteria=" + Uri.EscapeDataString("Phone1 = (Select Phone1 From [Account] Where Name = 'List " + s_tag + "')")))["Code"]);
 		}
 
 		[Fact]
