@@ -18,6 +18,8 @@ namespace Landevo.Platform
         public static Error RunReport(Command command, User userLoggedIn, Report report)
         {
             Error error = Data.Query(command, userLoggedIn, GenerateReportQuery(report, userLoggedIn.Organization.FiscalMonth), report.RowLimit > 0 ? report.RowLimit : 100, report.Page > 0 ? report.Page : 1, DeletedOption.NonDeletedOnly);
+            if (!error.Success)
+                return error;
             int iTotalRecords = (int)error["TotalRecords"];
 
             if (report.Type == ReportType.Group && !string.IsNullOrEmpty(report.GroupBy))
@@ -70,6 +72,8 @@ namespace Landevo.Platform
                 error = Data.Query(command, userLoggedIn, GenerateReportQuery(report, userLoggedIn.Organization.FiscalMonth), report.RowLimit > 0 ? report.RowLimit : 100, report.Page > 0 ? report.Page : 1, DeletedOption.NonDeletedOnly);
             }
 
+            if (!error.Success)
+                return error;
             int iTotalRecords = (int)error["TotalRecords"];
 
             if (report.Type == ReportType.Group && !string.IsNullOrEmpty(report.GroupBy))
@@ -540,7 +544,7 @@ namespace Landevo.Platform
                     if (!int.TryParse(match.Value, out iIndex) || iIndex < 1 || iIndex > (jFilter["Filters"] as JArray).Count)
                         return match.Value;
                     JObject jsonFilter = ((jFilter["Filters"] as JArray)[iIndex - 1]) as JObject;
-                    return string.Format("{0} {1}", jsonFilter["Field"], string.Format((jsonFilter["Operator"]["Value"]).ToString(), jsonFilter["Value"] == null ? "" : jsonFilter["Value"].ToString()));
+                    return string.Format("{0} {1}", jsonFilter["Field"], string.Format((jsonFilter["Operator"]["Value"]).ToString(), jsonFilter["Value"] == null ? "" : jsonFilter["Value"].ToString().Replace("'", "''")));
                 });
             }
             strQuery += !string.IsNullOrEmpty(strFilterLogic) ? "WHERE (" + strFilterLogic + ")" : " ";

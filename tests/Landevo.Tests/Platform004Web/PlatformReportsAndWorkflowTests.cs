@@ -87,6 +87,7 @@ namespace Landevo.Tests.Platform004Web
 			Assert.Equal(new[] { "\"Name\",\"Phone1\"", "\"Report " + s_tag + "\",\"" + phone + "\"" }, lines.Take(2));
 			Assert.Contains(">Report " + s_tag + "</td>", Encoding.Unicode.GetString(Web.Send(HttpMethod.Get, "Controls/Export?format=xls&exportallpages=true&Id=" + id, sid, null, Admin).Content.ReadAsByteArrayAsync().Result));
 			Assert.False((bool)JObject.Parse(Web.Body(Web.Send(HttpMethod.Post, "Controls/ReportView", sid, Web.Form("Type", "Simple", "ObjectName.Name", "Nope" + s_tag, "DisplayFields", "Name"), Admin)))["Success"]);
+			Assert.Equal("ParsingError", (string)JObject.Parse(Web.Body(Web.Send(HttpMethod.Post, "Controls/ReportView", sid, Web.Form("Type", "Simple", "ObjectName.Name", "Account", "DisplayFields", "Name,Nope" + s_tag), Admin)))["Code"]);
 		}
 
 		// Two filters (the first one's value holds the second one's number) and a date range.
@@ -100,6 +101,17 @@ namespace Landevo.Tests.Platform004Web
 			string range = "{\"Field\":\"CreatedOn\",\"From\":\"'2000-01-01'\",\"To\":\"'2100-01-01'\"}";
 			JObject report = JObject.Parse(Web.Body(Web.Send(HttpMethod.Post, "Controls/ReportView", sid, Web.Form("Type", "Simple", "ObjectName.Name", "Account", "DisplayFields", "Name,Phone1", "Criteria", criteria, "Range", range), Admin)));
 			Assert.Contains(">Dated " + s_tag + "</td>", (string)Ok(report));
+		}
+
+		// A filter value with an apostrophe.
+		[Fact]
+		public void ReportFiltersOnAValueWithAnApostrophe()
+		{
+			string sid = Sid(SignIn()), name = "O'Brien " + s_tag;
+			NewAccount(sid, name, "Q" + s_tag);
+			string criteria = "{\"FilterLogic\":\"1\",\"Filters\":[{\"Field\":\"Name\",\"Operator\":{\"Value\":\"= '{0}'\"},\"Value\":\"" + name + "\"}]}";
+			JObject report = JObject.Parse(Web.Body(Web.Send(HttpMethod.Post, "Controls/ReportView", sid, Web.Form("Type", "Simple", "ObjectName.Name", "Account", "DisplayFields", "Name,Phone1", "Criteria", criteria), Admin)));
+			Assert.Contains(">Q" + s_tag + "</td>", (string)Ok(report));
 		}
 
 		[Fact]
