@@ -88,6 +88,8 @@ namespace Landevo.Tests.Platform004Web
 			Assert.Contains(">Report " + s_tag + "</td>", Encoding.Unicode.GetString(Web.Send(HttpMethod.Get, "Controls/Export?format=xls&exportallpages=true&Id=" + id, sid, null, Admin).Content.ReadAsByteArrayAsync().Result));
 			Assert.False((bool)JObject.Parse(Web.Body(Web.Send(HttpMethod.Post, "Controls/ReportView", sid, Web.Form("Type", "Simple", "ObjectName.Name", "Nope" + s_tag, "DisplayFields", "Name"), Admin)))["Success"]);
 			Assert.Equal("ParsingError", (string)JObject.Parse(Web.Body(Web.Send(HttpMethod.Post, "Controls/ReportView", sid, Web.Form("Type", "Simple", "ObjectName.Name", "Account", "DisplayFields", "Name,Nope" + s_tag), Admin)))["Code"]);
+			string bad = (string)Ok(Post("data", "Create", sid, new { ObjType = "Report", Name = "Bad" + s_tag, Type = "Simple", ObjectName = new { ObjType = "ObjectDef", Name = "Account" }, DisplayFields = "Name,Nope" + s_tag }))["Id"];
+			Assert.Equal("ParsingError", (string)JObject.Parse(Web.Body(Web.Send(HttpMethod.Get, "Controls/Export?format=xls&exportallpages=true&Id=" + bad, sid, null, Admin)))["Code"]);
 		}
 
 		// Two filters (the first one's value holds the second one's number) and a date range.

@@ -130,6 +130,9 @@ namespace Landevo.Platform.Web.Controllers {
                 JsonObject prms = (JsonObject)error[ "params" ];
                 Landevo.Platform.Objects.Report rep = Engine.RetrieveSingleByField( session.Id, "Report", "Id", Id, DeletedOption.NonDeletedOnly ).Data as Landevo.Platform.Objects.Report;
                 error = Engine.RunReport( session.Id, rep );
+                if ( !error.Success ) {
+                    return new ContentResult() { Content = error.ToJson(), ContentType = "application/json" };
+                }
                 printFileName = rep.Name;
                 string reportStr = Landevo.Platform.Resources.Controls.PrintView;
                 dynamic parameters = new JsonObject();
@@ -157,6 +160,9 @@ namespace Landevo.Platform.Web.Controllers {
                     rep.RowLimit = rowlimit.Value;
                 }
                 error = Engine.RunReport( session.Id, rep, exportallpages );
+                if ( !error.Success ) {
+                    return new ContentResult() { Content = error.ToJson(), ContentType = "application/json" };
+                }
                 if (String.Equals(format, "xls", StringComparison.InvariantCultureIgnoreCase)) {
                     var xlsResult = GenerateExcel( error.Data as string );
                     Response.Clear();
