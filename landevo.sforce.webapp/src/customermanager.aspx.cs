@@ -268,6 +268,11 @@ public partial class CustomerManager : System.Web.UI.Page {
                     string clearPassword = landevo.utils.Random.String(8);
                     customer.TempPassword = EncryptDecrypt.GenerateSHA256Hash(clearPassword);
                     eError err = Business.Update(customer, customer);
+                    if (!err.Success)
+                    {
+                        lbError.Text = err.ErrorMessage;
+                        return;
+                    }
                     customer.TempPassword = clearPassword;
                     Global.SendMail(customer, "SendPassword", customer.Email, null, null, null, lbError);
                     break;

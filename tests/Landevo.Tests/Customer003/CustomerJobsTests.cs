@@ -163,6 +163,10 @@ namespace Landevo.Tests.Customer003
 			string url = "admin/CustomerManager.aspx", html = web.Get(url);
 			Assert.Contains("gridViewCustomers", html);
 			html = web.Post(url, html, new Dictionary<string, string> { { P + "edSearch", customer.UserName }, { P + "btnSearch", "Search" } });
+			// the row's Send password keeps a new temporary password and mails it
+			string strRow = Regex.Match(html, "name=\"([^\"]*)cmbAction\"").Groups[1].Value;
+			html = web.Post(url, html, new Dictionary<string, string> { { strRow + "cmbAction", "SendPassword" }, { strRow + "btnAction", "Go" } });
+			Assert.False(string.IsNullOrEmpty(Business.GetCustomerByID(customer.ID).TempPassword));
 			html = web.Post(url, html, PostBack(html, "Select"));
 			Assert.Contains(customer.ID, Regex.Match(html, "<table[^>]*detailViewCustomers.*?</table>", RegexOptions.Singleline).Value);
 
