@@ -27,6 +27,10 @@ public partial class settings_CaseCommentsSettings : System.Web.UI.Page
             FTPAttachmentsSettings settings = (FTPAttachmentsSettings)Business.GetSettingsByID(strSubscriptionID, typeof(FTPAttachmentsSettings));
             Object2Form(settings);
         }
+        else
+        {
+            Security.RedirectIfNotAuthorized(this.Context, hdnID.Value);
+        }
         lbSelfUserError.Text = Resources.Errors.NoErrorMsg;
         lbSelfUserErrormsg.Text = Resources.Errors.NoErrorMsg;
 

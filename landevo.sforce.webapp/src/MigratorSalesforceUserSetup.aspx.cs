@@ -50,7 +50,8 @@ public class MigratorSalesforceUserSetup : System.Web.UI.Page
         }
         else
         {
-            
+            Security.RedirectIfNotAuthorized(Context, hdnID.Value);
+
             // A missing "postid" in the session, for example after the session has expired,
             // counts as a mismatch.
             if(Convert.ToString(this.ViewState["postids"]) != Convert.ToString(Session["postid"]))
