@@ -112,6 +112,8 @@ namespace landevo.sforce.webapp.code.sforce {
                         }
                     }
                     if (_settings == null) _settings = (landevo.sforce.webapp.code.business.FTPAttachmentsSettings)Business.GetSettingsByID(OrgID, typeof(landevo.sforce.webapp.code.business.FTPAttachmentsSettings));
+                    // No settings stored yet: the package of new settings.
+                    if (_settings == null) _settings = new landevo.sforce.webapp.code.business.FTPAttachmentsSettings();
                     m_Package = _settings.Package;
                 }
                 return m_Package;
