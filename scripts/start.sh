@@ -7,7 +7,9 @@ source "$(dirname "$0")/env.sh"
 
 stop() {
   [ -f "$RUN/nginx.pid" ] && kill "$(cat "$RUN/nginx.pid")" 2>/dev/null || true
-  for f in "$RUN"/fastcgi*.pid; do [ -f "$f" ] && kill "$(cat "$f")" 2>/dev/null || true; done
+  for f in "$RUN"/fastcgi*.pid; do
+    [ -f "$f" ] && kill "$(cat "$f")" 2>/dev/null && while kill -0 "$(cat "$f")" 2>/dev/null; do sleep 0.2; done || true
+  done
   rm -f "$RUN/nginx.pid" "$RUN"/fastcgi*.pid
   [ -n "$NO_SERVICES" ] || "$ROOT/scripts/services.sh" stop
 }
@@ -23,7 +25,10 @@ if [ "$1" = "stop" ]; then stop; exit 0; fi
 : > "$RUN/site.log"
 for app in "site /:$ROOT/landevo.sforce.webapp/web $FCGI_PORT" "platform /platform:$ROOT/Landevo.Platform/web $PLATFORM_FCGI_PORT"; do
   set -- $app
-  [ -f "$RUN/fastcgi-$1.pid" ] && kill "$(cat "$RUN/fastcgi-$1.pid")" 2>/dev/null || true
+  # a host still running from an earlier start frees its port before the new one binds it
+  if [ -f "$RUN/fastcgi-$1.pid" ] && kill "$(cat "$RUN/fastcgi-$1.pid")" 2>/dev/null; then
+    while kill -0 "$(cat "$RUN/fastcgi-$1.pid")" 2>/dev/null; do sleep 0.2; done
+  fi
   nohup fastcgi-mono-server4 /applications="$2" /socket=tcp:127.0.0.1:$3 \
     /logfile="$RUN/fastcgi-$1.log" /loglevels=Standard,Error >>"$RUN/site.log" 2>&1 &
   echo $! > "$RUN/fastcgi-$1.pid"
