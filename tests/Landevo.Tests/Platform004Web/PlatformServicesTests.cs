@@ -24,6 +24,7 @@ namespace Landevo.Tests.Platform004Web
 
 		internal static HttpResponseMessage Send(HttpMethod method, string path, string sid = null, HttpContent content = null, string uid = null)
 		{
+			Site003.SiteClient.EnsureStarted(); // a test that sends first starts the site
 			var request = new HttpRequestMessage(method, Site.Url + path) { Content = content };
 			if (sid != null)
 				request.Headers.Add("Cookie", "sid=" + sid + (uid == null ? "" : "; uid=" + uid));
