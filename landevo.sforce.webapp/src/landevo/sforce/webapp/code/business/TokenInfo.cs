@@ -41,8 +41,8 @@ namespace landevo.sforce.webapp.code.business
 
         #region method region
         /// <summary>
-        /// Process-wide store shared by all requests; tokens are never removed here, so expired
-        /// ones stay in memory.
+        /// Process-wide store shared by all requests; setToken removes the tokens that have expired
+        /// for every operation type.
         /// </summary>
         static Hashtable m_hashTokenInfo = new Hashtable();
 
@@ -84,6 +84,10 @@ namespace landevo.sforce.webapp.code.business
             {
                 if (m_hashTokenInfo.Contains(strGuid))
                      throw new Exception("Token with ID " + strGuid + " already registered.");
+
+                foreach (string strKey in new ArrayList(m_hashTokenInfo.Keys))
+                    if (((TokenInfo)m_hashTokenInfo[strKey]).IsTokenExpired(Math.Max(Global.InternalTokenTimeOut, Global.ExternalTokenTimeOut)))
+                        m_hashTokenInfo.Remove(strKey);
                 
                  m_hashTokenInfo[strGuid] = tokenInfo;
             }
