@@ -60,6 +60,11 @@ public partial class AllDownload : System.Web.UI.Page
                     sessionid = tinfo.SFSessionID;
                     apiurl = tinfo.SFAPIUrl;
                     orgId = tinfo.OrgID;
+                    if (string.IsNullOrEmpty(strMissingRequiredFields))
+                    {
+                        fieldName = Attachment.Parents[0].FieldName;
+                        fieldvalue = Attachment.Parents[0].ID;
+                    }
                 }
             }
             else

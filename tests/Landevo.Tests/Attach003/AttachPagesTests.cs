@@ -224,6 +224,13 @@ namespace Landevo.Tests.Attach003
 					using (var reader = new StreamReader(archive.Entries.First(e => e.Name == strName).Open()))
 						Assert.Equal("second", reader.ReadToEnd());
 				}
+				// the same attachments named by a v20 token instead of the field parameters
+				string strToken = Services003.Services.Value(Services003.Services.Soap(Services003.Services.V20, "https://www.vendor.example/sforce/webservices/Public/FTPAttachments/20", "GenerateTokenUsingSfCredentials", null,
+					"<strLogin>admin@landevo.test</strLogin><strPassword>Admin#2024</strPassword><Attachment><Parents><FTPAttachmentParent><ID>" + record.Id + "," + other.Id + "</ID><FieldName>Id</FieldName></FTPAttachmentParent></Parents></Attachment>"), "Guid");
+				zip = browser.Get("ftp/AllDownload.aspx?token=" + strToken + "&download=true&DownloadID=" + Guid.NewGuid());
+				Assert.Equal("application/zip", zip.Content.Headers.ContentType.MediaType);
+				using (var archive = new ZipArchive(new MemoryStream(zip.Content.ReadAsByteArrayAsync().Result)))
+					Assert.Equal(new[] { strName, strOther }, archive.Entries.Select(e => e.Name).OrderBy(n => n.Length));
 
 				path = "ftp/Delete.aspx?" + org.Query + "&ID=" + record.Id + "&VersionID=0&FieldName=IXROVIK__Parent__c&FieldValue=" + strAccount;
 				string html = browser.Html(path);
