@@ -254,7 +254,7 @@ namespace Landevo.Tests.Services003
 
 		// The v20 .asmx multipart upload: InitPartUpload makes the upload's temp folder and starts its
 		// S3 upload on the local S3 server (with the method's own key pair), UploadFilePart keeps the
-		// parts there, ListMultiPartStatus gives the upload's S3 status, CompleteMultipartUplod joins the parts
+		// parts there, ListMultiPartStatus names the parts that have not come, CompleteMultipartUplod joins the parts
 		// and checks the whole file's MD5 (a wrong one drops the upload), AbortMultipartUpload removes the folder.
 		[Fact]
 		public void V20MultipartJoinsPartsAndChecksMd5()
@@ -264,9 +264,11 @@ namespace Landevo.Tests.Services003
 			Assert.True(Directory.Exists(TempFolder + strGuid));
 			Func<string, string> complete = strMd5 => Services.Soap(Services.V20, NsV20, "CompleteMultipartUplod", null, "<fileInfo><FileName>" + strName + "</FileName><Guid>" + strGuid + "</Guid><MD5Hash>" + strMd5 + "</MD5Hash>"
 				+ "<PartETags><PartETag><PartNumber>2</PartNumber></PartETag><PartETag><PartNumber>1</PartNumber></PartETag></PartETags></fileInfo>");
+			Func<string> status = () => Services.Soap(Services.V20, NsV20, "ListMultiPartStatus", null, "<uploadFailRequest><UploadId>" + strGuid + "</UploadId><TotalPart>2</TotalPart></uploadFailRequest>");
 			UploadPart(strGuid, strName, 1, Encoding.UTF8.GetBytes("first"));
+			Assert.Equal("2", Services.Value(status(), "FailedParts"));
 			UploadPart(strGuid, strName, 2, Encoding.UTF8.GetBytes("-last"));
-			Assert.Contains("<UploadResponses", Services.Soap(Services.V20, NsV20, "ListMultiPartStatus", null, "<uploadFailRequest><UploadId>" + strGuid + "</UploadId><TotalPart>2</TotalPart></uploadFailRequest>"));
+			Assert.Equal("All parts uploaded Successfully.", Services.Value(status(), "Message"));
 			Assert.Equal("false", Services.Value(complete("00000000000000000000000000000000"), "Success"));
 			Assert.False(Directory.Exists(TempFolder + strGuid));
 

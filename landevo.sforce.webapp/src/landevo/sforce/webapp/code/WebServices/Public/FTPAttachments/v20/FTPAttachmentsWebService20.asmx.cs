@@ -1272,7 +1272,7 @@ namespace landevo.sforce.webapp.code.WebServices.Public.FTPAttachments.v20
         /// <param name="uploadFailRequest"></param>
         /// <returns></returns>
         [WebMethod]
-        public AmazonMultiPartInfo ListMultiPartStatus(UploadFailedPartRequest uploadFailRequest)
+        public UploadFailedPartResponse ListMultiPartStatus(UploadFailedPartRequest uploadFailRequest)
         {
             string strTempPath = Global.ApplicationTempPath + "/" + GetTempPathPart(uploadFailRequest.UploadId);
             string failedFileParts = string.Empty;
@@ -1301,7 +1301,7 @@ namespace landevo.sforce.webapp.code.WebServices.Public.FTPAttachments.v20
             }
 
             AmazonMultiPartInfo objAmazonMult = AmazonMultiPartInfo.GetCurrentAmazonUploadStatus(uploadFailRequest.UploadId);
-            return objAmazonMult;
+            return result;
         }
 
         /// <summary>
