@@ -20,7 +20,7 @@ namespace landevo.sforce.webapp.tools.FTPAttachments
         public static landevo.sforce.webapps.Subscription subscription { get { return (landevo.sforce.webapps.Subscription)HttpContext.Current.Session["MigratorToolSubscription"]; } set { HttpContext.Current.Session["MigratorToolSubscription"] = value; } }
         public static StreamingAPIMain objStreaming = null;
         public static int demo = 0;
-        public static bool isSearchContents = false;
+        public static bool isSearchContents { get { return (bool?)HttpContext.Current.Session["MigratorToolIsSearch"] ?? false; } set { HttpContext.Current.Session["MigratorToolIsSearch"] = value; } }
         public static string oldSearch { get { return (string)HttpContext.Current.Session["MigratorToolSearch"] ?? ""; } set { HttpContext.Current.Session["MigratorToolSearch"] = value; } }
         public static bool isValidForDisplayRec = true;
         public string RecordID;
