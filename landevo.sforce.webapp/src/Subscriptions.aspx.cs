@@ -149,7 +149,7 @@ public partial class Subscriptions : Page
                     Response.Redirect("~/admin/Purchase.aspx?ID=" + hdnID.Value);
                     break;
                 case "ShowPassword":
-                    Response.Redirect("~/admin/ShowPassword.aspx?ID=" + hdnID.Value);
+                    Response.Redirect("~/admin/ShowPassword.aspx?CustomerID=" + subscription.Customer);
                     break;
                 case "ExtendExpiration":
                     Response.Redirect("~/admin/UpdateExpiration.aspx?ID=" + hdnID.Value);
