@@ -100,7 +100,7 @@ namespace Landevo.Database
 
         #region "Add methods"
         [XmlAttribute()]
-        public DatabaseQueryType DatabaseType { get; private set; }
+        public DatabaseQueryType DatabaseType { get; set; }
 
         public Criteria Where { get; set; }
         public Criteria Having { get; set; }

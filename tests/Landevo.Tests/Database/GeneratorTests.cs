@@ -45,5 +45,16 @@ namespace Landevo.Tests
             where.AddCriteria(new Criteria("Name", Operator.Like, "N'a%'"));
             Assert.Equal("((IsDeleted = 0) And (Name Like N'a%'))", where.ToString());
         }
+
+        [Fact]
+        public void MySqlGeneratorKeepsItsDialectThroughXml()
+        {
+            Generator gen = new Generator(DatabaseQueryType.MySql);
+            gen.AddField("ID");
+            gen.AddTable("Customer");
+            Generator back = Generator.ConvertFromXML(gen.ConvertToXML());
+            Assert.Equal(DatabaseQueryType.MySql, back.DatabaseType);
+            Assert.Contains("From `Customer`", back.GenerateSelectQuery());
+        }
     }
 }
