@@ -714,7 +714,7 @@ namespace Landevo.Database
                                 strGroupBys += ", ";
                             strGroupBys += ((field.Field != null) ? field.Field : field.Function.GetField(this.DatabaseType)) + (field.Ascending ? "" : " desc");
                         }
-                        strRetVal = "Select " + (DistinctSelect ? " distinct " : "") + strFields + " From " + strTables + " " + strInnerJoins + strLeftJoins + (this.Where != null ? "\nwhere " + Where.GetCriteria(this.DatabaseType) : "") + (this.Having != null ? "\nhaving " + Having.GetCriteria(this.DatabaseType) : "") + (strGroupBys.Length > 0 ? "\ngroup by " + strGroupBys : "") + (strOrderBys.Length > 0 ? "\norder by " + strOrderBys : "") + ((PageSize > 0 && Page >= 0) ? string.Format("\nLimit {1}, {0} ", PageSize, PageSize * Page) : "");
+                        strRetVal = "Select " + (DistinctSelect ? " distinct " : "") + strFields + " From " + strTables + " " + strInnerJoins + strLeftJoins + (this.Where != null ? "\nwhere " + Where.GetCriteria(this.DatabaseType) : "") + (strGroupBys.Length > 0 ? "\ngroup by " + strGroupBys : "") + (this.Having != null ? "\nhaving " + Having.GetCriteria(this.DatabaseType) : "") + (strOrderBys.Length > 0 ? "\norder by " + strOrderBys : "") + ((PageSize > 0 && Page >= 0) ? string.Format("\nLimit {1}, {0} ", PageSize, PageSize * Page) : "");
                     }
                     break;
                 case DatabaseQueryType.Sql:

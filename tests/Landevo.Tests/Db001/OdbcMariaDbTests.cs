@@ -127,6 +127,27 @@ namespace Landevo.Tests.Db001
 		}
 
 		[Fact]
+		public void MySqlSelectWithGroupByAndHavingRuns()
+		{
+			DBConnection con = Open();
+			try
+			{
+				string id = Guid.NewGuid().ToString("N").Substring(0, 18);
+				DBCommand insert = con.CreateCommand();
+				insert.CommandText = "INSERT INTO Db001Item (ID, Name, Qty) VALUES ('" + id + "', '" + id + "', 5)";
+				insert.ExecuteNonQuery();
+				Generator gen = new Generator((DatabaseQueryType)con.QueryType);
+				gen.AddField("Name");
+				gen.AddTable("Db001Item");
+				gen.AddWhereCriteria(new Criteria("ID", Operator.Equals, gen.GetStringValue(id)));
+				gen.AddGroupByField("Name");
+				gen.AddHavingCriteria(new Criteria("Count(*)", Operator.Equals, "1"));
+				Assert.Equal(id, Row(con, gen.GenerateSelectQuery())[0]);
+			}
+			finally { con.Close(); }
+		}
+
+		[Fact]
 		public void TransactionRollsBackAndCommits()
 		{
 			DBConnection con = Open();
