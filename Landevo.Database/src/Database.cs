@@ -808,7 +808,7 @@ namespace Landevo.Database
                         {
                             if (PageSize > 0 && Page >= 0)
                             {
-                                sb.Append("\nOrder By " + Fields[0].Alias + " asc");
+                                sb.Append("\nOrder By " + (string.IsNullOrWhiteSpace(Fields[0].Alias) ? "1" : Fields[0].Alias) + " asc");
                                 sb.AppendFormat("\nOFFSET {1} ROWS FETCH  NEXT {0} ROWS ONLY", this.PageSize, this.Page * this.PageSize);
                             }
                         }

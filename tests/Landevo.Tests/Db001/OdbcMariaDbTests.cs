@@ -127,7 +127,7 @@ namespace Landevo.Tests.Db001
 		}
 
 		[Fact]
-		public void MySqlSelectWithGroupByAndHavingRuns()
+		public void GroupedSelectWithHavingAndPagedSelectWithoutOrderRun()
 		{
 			DBConnection con = Open();
 			try
@@ -143,6 +143,15 @@ namespace Landevo.Tests.Db001
 				gen.AddGroupByField("Name");
 				gen.AddHavingCriteria(new Criteria("Count(*)", Operator.Equals, "1"));
 				Assert.Equal(id, Row(con, gen.GenerateSelectQuery())[0]);
+
+				// The SQL Server form, which the platform runs on MariaDB in sql_mode MSSQL.
+				gen = new Generator(DatabaseQueryType.Sql);
+				gen.AddField("Qty");
+				gen.AddTable("Db001Item");
+				gen.AddWhereCriteria(new Criteria("ID", Operator.Equals, gen.GetStringValue(id)));
+				gen.AddPaging(10, 1);
+				Assert.EndsWith("\nOrder By 1 asc\nOFFSET 0 ROWS FETCH  NEXT 10 ROWS ONLY", gen.GenerateSelectQuery());
+				Assert.Equal(5, Row(con, gen.GenerateSelectQuery())[0]);
 			}
 			finally { con.Close(); }
 		}
