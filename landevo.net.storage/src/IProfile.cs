@@ -66,8 +66,20 @@ namespace landevo.net.storage
             IProfile iProfile = null;
             switch (storageType)
             {
+                case StorageType.FTP:
+                    iProfile = new FTPProfile();
+                    break;
+                case StorageType.FTPS:
+                    iProfile = new FTPSProfile();
+                    break;
                 case StorageType.SFTP:
                     iProfile = new SFTPProfile();
+                    break;
+                case StorageType.Local:
+                    iProfile = new LocalProfile();
+                    break;
+                case StorageType.AmazonS3:
+                    iProfile = new AmazonS3Profile();
                     break;
             }
             return iProfile;

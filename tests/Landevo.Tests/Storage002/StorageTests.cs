@@ -17,15 +17,16 @@ namespace Landevo.Tests.Storage002
 
         static IProfile Profile(StorageType type, string password)
         {
-            IProfile profile;
-            int port = 2121;
-            switch (type)
+            // The profile of each type comes from IProfile's own factory.
+            IProfile profile = IProfile.CreateInstance(type);
+            int port = type == StorageType.SFTP ? 2222 : type == StorageType.AmazonS3 ? 4568 : 2121;
+            if (profile is FTPProfile)
+                ((FTPProfile)profile).Passive = true;
+            if (profile is FTPSProfile)
             {
-                case StorageType.FTP: profile = new FTPProfile { Passive = true }; break;
-                case StorageType.FTPS: profile = new FTPSProfile { Ssl = true, Passive = true, TimeOut = 60000 }; break;
-                case StorageType.SFTP: profile = new SFTPProfile(); port = 2222; break;
-                case StorageType.AmazonS3: profile = new AmazonS3Profile(); port = 4568; break;
-                default: profile = new LocalProfile(); break;
+                FTPSProfile ftps = (FTPSProfile)profile;
+                ftps.Ssl = ftps.Passive = true;
+                ftps.TimeOut = 60000;
             }
             // S3 takes the key pair of s3rver's built-in account; its bucket is the default folder.
             if (type == StorageType.AmazonS3)
