@@ -164,6 +164,7 @@ namespace landevo.net.storage
 
         uint m_hInternet;
         uint m_hFTPSession;
+        uint m_hFind;
         bool m_bPassive;
         string m_strHomeDir = "";
         int m_iTransferBufferSize = 1024;
@@ -301,6 +302,8 @@ namespace landevo.net.storage
                 if (InternetCloseHandle(remote_file))
                     remote_file = 0;
             }
+            InternetCloseHandle(m_hFind);
+            m_hFind = 0;
             InternetCloseHandle(m_hFTPSession);
             m_hFTPSession = 0;
             InternetCloseHandle(m_hInternet);
@@ -638,11 +641,11 @@ namespace landevo.net.storage
         {
             FindData findData = new FindData();
             uint dwContext = 0;
-            uint myHandle = FtpFindFirstFile(m_hFTPSession, strFile, findData, INTERNET_FLAG_RAW_DATA, dwContext);
-            // The find handle is closed right away, so the returned data covers only the first
-            // match and cannot be continued.
-            InternetCloseHandle(myHandle);
-            if (myHandle != 0)
+            // A session takes one find at a time, so a listing left open is closed first. The new
+            // find handle stays open for FindNextFtpFile, which closes it at the end of the listing.
+            InternetCloseHandle(m_hFind);
+            m_hFind = FtpFindFirstFile(m_hFTPSession, strFile, findData, INTERNET_FLAG_RAW_DATA, dwContext);
+            if (m_hFind != 0)
             {
                 return findData;
             }
@@ -655,11 +658,12 @@ namespace landevo.net.storage
         /// <returns></returns>
         public FindData FindNextFtpFile(FindData data)
         {
-            // The call is given the session handle, not a find handle.
-            if (InternetFindNextFile(m_hFTPSession, data))
+            if (InternetFindNextFile(m_hFind, data))
             {
                 return data;
             }
+            InternetCloseHandle(m_hFind);
+            m_hFind = 0;
             return null;
         }
 

@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Net;
 using Amazon.S3.Model;
 using landevo.net.storage;
@@ -98,6 +99,16 @@ namespace Landevo.Tests.Storage002
                         got = File.ReadAllBytes(type == StorageType.Local ? searchFolder + found[0] : local);
                     }
                     Assert.Equal(File.ReadAllBytes(file1), got);
+                    // FTPStorage's own listing of the folder FindFiles entered goes on past its first entry.
+                    if (down is FTPStorage)
+                    {
+                        FTPStorage ftp = (FTPStorage)down;
+                        string first = ftp.FindFirstFtpFile("*").fileName;
+                        FTPStorage.FindData next = ftp.FindNextFtpFile(new FTPStorage.FindData());
+                        Assert.NotNull(next);
+                        Assert.Equal(new[] { Id1 + "~1~report one.pdf", Id2 + "~1~notes.txt" }, new[] { first, next.fileName }.OrderBy(n => n));
+                        Assert.Null(ftp.FindNextFtpFile(new FTPStorage.FindData()));
+                    }
                 }
                 finally { down.Disconnect(); }
 
