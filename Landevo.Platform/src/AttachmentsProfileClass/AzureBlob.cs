@@ -232,7 +232,8 @@ namespace Landevo.Platform.AttachmentsProfileClass
                 resp.Close();
                 return Error.Successful;
             }
-            catch (WebException ex)
+            // A WebException without an answer (no server) is taken by the catch below.
+            catch (WebException ex) when (ex.Response != null)
             {
                 using (WebResponse errResp = ex.Response)
                 {
@@ -247,13 +248,12 @@ namespace Landevo.Platform.AttachmentsProfileClass
                         }
                     }
                 }
+                return new Error(ex);
             }
             catch (Exception ex)
             {
                 return new Error(ex);
             }
-
-            return null;
         }
 
         public static Signature GetSignature(Command command, User userLoggedIn, SignatureRequest request, StorageSettings settings, Attachment attachment)

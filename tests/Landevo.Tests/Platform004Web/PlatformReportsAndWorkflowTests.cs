@@ -244,6 +244,15 @@ namespace Landevo.Tests.Platform004Web
 			JObject upload = Signature(sid, new { Action = "testupload", ProfileName = azure, StorageType = "AzureBlob", File = "test" + s_tag + ".txt" });
 			Assert.True((bool)upload["Success"], upload.ToString());
 			Assert.Equal(HttpStatusCode.Created, Run(upload, "text/plain;charset=UTF-8", (string)upload["HttpBody"]));
+			// A CORS step that Azurite refuses (a wrong key), or that finds no server, fails the test upload with that error.
+			SaveStorage(sid, new { Name = azure + "k", Type = "AzureBlob", BaseFolder = "landevo", Username = "devstoreaccount1", Server = "http://{!account-name}.blob.localhost:10000/", Password = Convert.ToBase64String(new byte[64]) });
+			SaveStorage(sid, new { Name = azure + "p", Type = "AzureBlob", BaseFolder = "landevo", Username = "devstoreaccount1", Server = "http://{!account-name}.blob.localhost:1/", Password = Convert.ToBase64String(new byte[64]) });
+			foreach (var refusal in new[] { Tuple.Create(azure + "k", "(403)"), Tuple.Create(azure + "p", "Connection refused") })
+			{
+				JObject refused = Signature(sid, new { Action = "testupload", ProfileName = refusal.Item1, StorageType = "AzureBlob", File = "test.txt" });
+				Assert.False((bool)refused["Success"]);
+				Assert.Contains(refusal.Item2, (string)refused["Message"]);
+			}
 
 			JObject signed = Signature(sid, new { Action = "testupload", ProfileName = expert, StorageType = "LocalDisk", File = "test.txt" });
 			Assert.Equal("https://files.example/api/v1/" + OrgId + "/" + expert + "/?file=test.txt&test=true", (string)signed["HttpUrl"]);
