@@ -628,7 +628,7 @@ namespace Landevo.Platform
 							}
 							else
 							{
-								lstActionJob.AddRange(CreateEventHandlerActionScheduled(command, userLoggedIn, scheduler, recordData));
+								lstActionJob.AddRange(CreateEventHandlerActionScheduled(command, userLoggedIn, scheduler, recordData) ?? new EventHandlerActionJobs[0]);
 							}
 							
 						}
@@ -1145,7 +1145,7 @@ namespace Landevo.Platform
 				var field = new Field(eventHandlerScheduler.ScheduleOn, arrRecord[0].Id);
 				queryGenerator.AddField(field);
 
-				queryGenerator.AddWhereCriteria(new Criteria("Id", Operator.Equals, "'" + (arrRecord[0].Id ?? string.Empty).Replace("'", "''") + "'"));
+				queryGenerator.AddWhereCriteria(new Criteria("Id", Operator.In, "(" + string.Join(", ", arrRecord.Select(o => "'" + (o.Id ?? string.Empty).Replace("'", "''") + "'")) + ")"));
 				
 				var selectQuery = queryGenerator.GenerateSelectQuery();
 			
@@ -1154,30 +1154,30 @@ namespace Landevo.Platform
 				if (!error.Success)
 					return null;
 
-				var jsonRecord = (error.Data as DatabaseObject[])[0];
+				var lstActionScheduledLog = new List<EventHandlerActionJobs>();
 
-				DateTime convertDateTime;
-				var isUtc = DateTime.TryParse(jsonRecord[arrRecord[0].Id].ToString(), out convertDateTime);
-
-				if (isUtc)
+				// Each record is queued at the time its own row gives; one without a date is not queued.
+				foreach (var jsonRecord in error.Data as DatabaseObject[])
 				{
-					var lstActionScheduledLog = new List<EventHandlerActionJobs>();
+					DateTime convertDateTime;
+					var isUtc = DateTime.TryParse(Convert.ToString(jsonRecord[arrRecord[0].Id]), out convertDateTime);
 
-					lstActionScheduledLog.AddRange(arrRecord.Select(o =>
-					    new EventHandlerActionJobs
-					        {
-					            Name = "EventHandlerActionScheduled:" + o.Id,
-					            EventHandlerScheduler = eventHandlerScheduler,
-					            ScheduleOn = convertDateTime,
-					            RecordId = o.Id,
-					            Action = eventHandlerScheduler.EventHandler.Action,
-					            Status = EventHandlerActionScheduledStatus.Pending
-					        }));
-
-					return  lstActionScheduledLog.ToArray();
+					if (isUtc)
+					{
+						lstActionScheduledLog.Add(
+						    new EventHandlerActionJobs
+						        {
+						            Name = "EventHandlerActionScheduled:" + jsonRecord.Id,
+						            EventHandlerScheduler = eventHandlerScheduler,
+						            ScheduleOn = convertDateTime,
+						            RecordId = jsonRecord.Id,
+						            Action = eventHandlerScheduler.EventHandler.Action,
+						            Status = EventHandlerActionScheduledStatus.Pending
+						        });
+					}
 				}
 
-			return null;
+			return lstActionScheduledLog.ToArray();
 		}
 
 		public static void StartProcessingEventHandler()
@@ -1185,6 +1185,7 @@ namespace Landevo.Platform
 			if (_threadEventHandler == null)
 			{
 				_eventEventHandler = new AutoResetEvent(false);
+				_bAbortEventHandlerThread = false;
 				var popLoggerThread = new ThreadStart(EventHandlerThread);
 				_threadEventHandler = new Thread(popLoggerThread);
 				_threadEventHandler.Start();

@@ -345,6 +345,15 @@ namespace Landevo.Tests.Platform004Web
 				Thread.Sleep(1000);
 			Assert.Equal("timed", (string)Account(sid, id)["Phone2"]);
 			Assert.Equal("Success", status());
+			// Records saved together, timed on a field of each, are each queued at their own time;
+			// a rule whose time can't be read queues nothing and the save goes on.
+			NewWorkflow(sid, "Create", "wd" + s_tag, "Phone2");
+			NewWorkflow(sid, "Create", "wn" + s_tag, "Nope");
+			JToken batch = Ok(Post("data", "Create", sid, new object[] { new { ObjType = "Account", Name = "D1 " + s_tag, Phone1 = "wd" + s_tag, Phone2 = "2031-01-01" },
+				new { ObjType = "Account", Name = "D2 " + s_tag, Phone1 = "wd" + s_tag, Phone2 = "2032-02-02" } }, new { AllOrNone = true }));
+			foreach (JToken record in batch)
+				Assert.Equal(DateTime.Parse((string)record["Phone2"]), (DateTime)Scalar("Select ScheduleOn From EventHandlerActionJobs Where RecordId = '" + (string)record["Id"] + "'"));
+			NewAccount(sid, "Nope " + s_tag, "wn" + s_tag);
 		}
 
 		// A timed job whose record is erased before it runs fails, and is written back as Failed.
