@@ -93,6 +93,8 @@ namespace Landevo.Tests.Platform004Web
 			Assert.True((bool)created["success"], created.ToString());
 			Assert.Equal((string)created["id"], (string)JObject.Parse(Body(Send(HttpMethod.Get, "proxy/SALESFORCE/" + query, sid)))["records"][0]["Id"]);
 			Assert.Equal(0, (int)JObject.Parse(Body(Send(HttpMethod.Get, "proxy/SALESFORCE/~CACHED/" + query, sid)))["totalSize"]);
+			// A cached call with another query string is one of its own.
+			Assert.Equal(1, (int)JObject.Parse(Body(Send(HttpMethod.Get, "proxy/SALESFORCE/~CACHED/" + query.Replace("Id%2C%20Name", "Id"), sid)))["totalSize"]);
 			Assert.Equal("NoSuchObject", (string)JObject.Parse(Body(Send(HttpMethod.Get, "proxy/NOPE/x", sid)))["Code"]);
 		}
 

@@ -60,9 +60,9 @@ namespace Landevo.Platform.Web.Controllers
                 // The marker is removed before the cache key is built, so "~cached/x" and
                 // "~CACHED/x" map to the same entry.
                 path = path.Substring(CachedFlag.Length);
-                // The key is built from user, proxy name and path only; the query string is not
-                // part of it, so calls that differ only in query share one cached response.
-                var key = Cache.ProxyCacheKey(session.LoggedInUser, name, path);
+                // The key is built from user, proxy name, path and query string, so calls that
+                // differ only in query are cached apart.
+                var key = Cache.ProxyCacheKey(session.LoggedInUser, name, path + Request.RequestUri.Query);
                 dynamic cached_callout = (JsonObject)Cache.Get(key);
                 if (cached_callout == null)
                 {
