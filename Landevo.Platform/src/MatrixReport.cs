@@ -405,9 +405,10 @@ namespace Landevo.Platform
                                     if (j != 0 && !String.Equals(strCurrentColum[j - 1], (String)recordC.Record[columnFields[j - 1].Name], StringComparison.InvariantCultureIgnoreCase) && columnFields.Length > 1)
                                     {
                                         var wColumns = from c in strCurrentColum.Take(j) select c;
-                                        // The lookup key is the leading column values followed by
-                                        // the row field values of the current row group.
-                                        var objKey = new NTuple<object>(wColumns.Concat(from f in rowFields select (string)recordR.Record[f.Name]));
+                                        // The lookup key is the leading column values, empty inner
+                                        // column values (a subtotal's record has none), then the
+                                        // row field values of the current row group.
+                                        var objKey = new NTuple<object>(wColumns.Concat(new String[columnFields.Length - j]).Concat(from f in rowFields select (string)recordR.Record[f.Name]));
 
                                         // A record matches only when its tuple of all column
                                         // values followed by all row values equals the key
@@ -462,9 +463,9 @@ namespace Landevo.Platform
                                     if (columnFields.Length > 1 && !String.Equals(strCurrentColum[j - 1], (String)recordC.Record[columnFields[j - 1].Name], StringComparison.InvariantCultureIgnoreCase))
                                     {
                                         // This subtotal key covers only the column levels above
-                                        // the innermost one.
+                                        // the innermost one; the innermost is empty.
                                         var wColumns2 = from c in strCurrentColum.Take(j) select c;
-                                        var objKey2 = new NTuple<object>(wColumns2.Concat(from f in rowFields select (string)recordR.Record[f.Name]));
+                                        var objKey2 = new NTuple<object>(wColumns2.Concat(new String[columnFields.Length - j]).Concat(from f in rowFields select (string)recordR.Record[f.Name]));
 
                                         var wRecords2 = from r in records
                                                         where new NTuple<object>(from f in listAllFormulaes
@@ -549,7 +550,7 @@ namespace Landevo.Platform
                                     if (j != 0 && !String.Equals(strCurrentColum[j - 1], (String)recordC.Record[columnFields[j - 1].Name], StringComparison.InvariantCultureIgnoreCase) && columnFields.Length > 1)
                                     {
                                         var wColumns = from c in strCurrentColum.Take(j) select c;
-                                        var objKey = new NTuple<object>(wColumns.Concat(from f in rowFields select (string)recordsForRows[0].Record[f.Name]));
+                                        var objKey = new NTuple<object>(wColumns.Concat(new String[columnFields.Length - j]).Concat(from f in rowFields select (string)recordsForRows[0].Record[f.Name]));
 
                                         var wRecords = from r in records
                                                        where new NTuple<object>(from f in listAllFormulaes
@@ -598,7 +599,7 @@ namespace Landevo.Platform
                                     if (columnFields.Length > 1 && !String.Equals(strCurrentColum[j - 1], (String)recordC.Record[columnFields[j - 1].Name], StringComparison.InvariantCultureIgnoreCase))
                                     {
                                         var wColumns2 = from c in strCurrentColum.Take(j) select c;
-                                        var objKey2 = new NTuple<object>(wColumns2.Concat(from f in rowFields select (string)recordsForRows[0].Record[f.Name]));
+                                        var objKey2 = new NTuple<object>(wColumns2.Concat(new String[columnFields.Length - j]).Concat(from f in rowFields select (string)recordsForRows[0].Record[f.Name]));
 
                                         var wRecords2 = from r in records
                                                         where new NTuple<object>(from f in listAllFormulaes

@@ -116,6 +116,19 @@ namespace Landevo.Tests.Platform004
 			Assert.Equal("application/octet-stream", AttachmentsUtils.GetMimeType("data.unknownext"));
 		}
 
+		// Two column levels: where the outer column value changes, its subtotal is the record
+		// whose inner column value is empty.
+		[Fact]
+		public void MatrixReportSubtotalIsTheRecordOfTheOuterColumnValue()
+		{
+			var columns = new[] { new MatrixReport.MatrixSummaryFormula("Region", "Region", null), new MatrixReport.MatrixSummaryFormula("City", "City", null) };
+			var rows = new[] { new MatrixReport.MatrixSummaryFormula("Kind", "Kind", null) };
+			Func<string, string, string, JsonObject> record = (region, city, total) => { var o = new JsonObject(); o["Region"] = region; o["City"] = city; o["Kind"] = "K"; o["Total"] = total; return o; };
+			var details = new[] { record("A", "a1", "1"), record("A", "a2", "2"), record("B", "b1", "4") };
+			string html = MatrixReport.showRows(columns, rows, new[] { new MatrixReport.MatrixSummaryFormula("Total", "Total", null) }, MatrixReport.GroupBy(details, columns), details.Concat(new[] { record("A", null, "3") }).ToArray());
+			Assert.Contains("<td>2<br /></td><td>Subtotal3<br /></td><td>4<br /></td>", html);
+		}
+
 		[Fact]
 		public void InitializeDBBuildsTheSchemaScriptFromStandardObjects()
 		{
