@@ -1665,15 +1665,15 @@ namespace Landevo.Platform
                     for (int i = 0; i < updateItems.Length; ++i)
                     {
                         // The after-update triggers receive clones, so changes they make to those
-                        // records are not returned in updateItems. Errors they set are still read
-                        // from updateItems.
+                        // records are not returned in updateItems. Errors they set are read from
+                        // the clones.
                         updateItemsCopy[i] = (DatabaseObject)updateItems[i].Clone(false);
                     }
 
                     objectTrigger.OnAfterUpdate(updateItemsCopy, oldItemsArr);
                 }
 
-                finalError = Error.CheckForMultipleErrors(updateItems.Select(r => r.Error).ToArray());
+                finalError = Error.CheckForMultipleErrors((updateItemsCopy ?? updateItems).Select(r => r.Error).ToArray());
 
                 if (!finalError.Success)
                 {
@@ -1691,7 +1691,7 @@ namespace Landevo.Platform
                     trigger.OnAfterUpdate(updateItemsCopy, oldItemsArr);
                 }
 
-                finalError = Error.CheckForMultipleErrors(updateItems.Select(r => r.Error).ToArray());
+                finalError = Error.CheckForMultipleErrors((updateItemsCopy ?? updateItems).Select(r => r.Error).ToArray());
 
                 if (!finalError.Success)
                 {

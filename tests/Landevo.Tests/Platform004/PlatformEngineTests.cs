@@ -129,6 +129,45 @@ namespace Landevo.Tests.Platform004
 			Assert.Contains("<td>2<br /></td><td>Subtotal3<br /></td><td>4<br /></td>", html);
 		}
 
+		// An org's trigger class, named by the object's Triggers, that refuses the records after
+		// their update.
+		public class RefuseAfterUpdate : Landevo.Platform.Interfaces.ITrigger
+		{
+			public override Error OnAfterUpdate(DatabaseObject[] recordsNew, DatabaseObject[] recordsOld)
+			{
+				foreach (DatabaseObject record in recordsNew)
+					record.Error = new Error(ErrorCode.Exception, "Refused after update");
+				return Error.Successful;
+			}
+		}
+
+		// On the platform's database (made by the served platform's start), in a transaction
+		// that is rolled back.
+		[Fact]
+		public void UpdateFailsWhenAnAfterUpdateTriggerSetsAnError()
+		{
+			Platform004Web.PlatformSite.SignIn();
+			User user = NewUser(SharingModel.None);
+			var account = (ObjectDef)Metadata.GetObjectDef(null, user, "Account").Data;
+			account.Id = (string)Platform004Web.PlatformSite.Scalar("Select Id From ObjectDef Where Name = 'Account'");
+			account.Triggers = typeof(RefuseAfterUpdate).FullName;
+			Data.MasterConnectionString = "Driver={MariaDB Unicode};Server=127.0.0.1;Port=3306;Database=platform;Uid=landevo;Pwd=landevo;Option=67108867;INITSTMT=SET SESSION sql_mode='MSSQL,ANSI_QUOTES,NO_BACKSLASH_ESCAPES';Application Name=Tests.";
+			var command = Data.GetCommandWithTransaction(user, "Tests", "Trigger");
+			try
+			{
+				var record = new DatabaseObject("Account") { Name = "Trigger" };
+				Error created = Data.Create(command, user, record, true);
+				Assert.True(created.Success, created.ErrorMessage);
+				Error updated = Data.Update(command, user, new DatabaseObject("Account") { Id = ((DatabaseObject)created.Data).Id, Name = "Trigger 2" }, true);
+				Assert.Equal("Refused after update", updated.ErrorMessage);
+			}
+			finally
+			{
+				command.Connection.Rollback();
+				Data.ReleaseConnection(command.Connection);
+			}
+		}
+
 		[Fact]
 		public void InitializeDBBuildsTheSchemaScriptFromStandardObjects()
 		{
