@@ -266,7 +266,8 @@ namespace Landevo.Platform
                 conDB = new Landevo.Database.Connection(conType, queryType, Data.MasterConnectionString + strSource, LocatedAt.Server, strSource + "." + strMethod);
                 conDB.Open();
                 // Every open connection is tracked, and ReleaseConnection removes it again.
-                s_dictActiveConnections.Add(conDB, strSource);
+                lock (s_dictActiveConnections)
+                    s_dictActiveConnections.Add(conDB, strSource);
             }
             catch (Exception ex)
             {
@@ -286,7 +287,8 @@ namespace Landevo.Platform
             {
                 conDB = new Landevo.Database.Connection(conType, queryType, Data.ReadOnlyConnectionString + strSource, LocatedAt.Server, strSource + "." + strMethod);
                 conDB.Open();
-                s_dictActiveConnections.Add(conDB, strSource);
+                lock (s_dictActiveConnections)
+                    s_dictActiveConnections.Add(conDB, strSource);
             }
             catch (Exception ex)
             {
@@ -300,21 +302,25 @@ namespace Landevo.Platform
         {
             if (conDB != null)
             {
-                s_dictActiveConnections.Remove(conDB);
+                lock (s_dictActiveConnections)
+                    s_dictActiveConnections.Remove(conDB);
                 conDB.Close();
             }
         }
 
         /// <summary>
         /// Caches, per type, the public instance properties that have a getter, a setter and no
-        /// index parameters. The lookup ignores case. The dictionary is not locked.
+        /// index parameters. The lookup ignores case. The dictionary is locked while read or written.
         /// </summary>
         public static Dictionary<string, PropertyInfo> GetPropertyDictionary(object obj)
         {
             string strKey = obj.GetType().FullName;
-            if (dictPropertyCache.ContainsKey(strKey))
+            lock (dictPropertyCache)
             {
-                return dictPropertyCache[strKey];
+                if (dictPropertyCache.ContainsKey(strKey))
+                {
+                    return dictPropertyCache[strKey];
+                }
             }
 
             Dictionary<string, PropertyInfo> dictProperties = new Dictionary<string, System.Reflection.PropertyInfo>(StringComparer.InvariantCultureIgnoreCase);
@@ -327,7 +333,8 @@ namespace Landevo.Platform
                 }
             }
 
-            dictPropertyCache[strKey] = dictProperties;
+            lock (dictPropertyCache)
+                dictPropertyCache[strKey] = dictProperties;
             return dictProperties;
         }
 
