@@ -1953,18 +1953,21 @@ namespace Landevo.Platform
                         return new Error(ErrorCode.InvalidFieldType, new string[] { strKeyField });
                 }
 
-                sbKeys.Append('[');
+                sbKeys.Append("COALESCE(CAST([");
                 sbKeys.Append(strKeyField);
-                // This builds a SQL expression that joins the key columns with '$'. Example: keys
-                // "A,B" give "[A] + '$' +[B] + '$' +", and the trailing '+' is removed below.
-                sbKeys.Append("] + '$' +");
+                // This builds a SQL expression that joins the key columns, as text and NULL as
+                // empty, with '$'. Example: keys "A,B" give
+                // "COALESCE(CAST([A] AS nvarchar(120)), '') + '$' +COALESCE(CAST([B] ...", and the
+                // trailing '+' is removed below.
+                sbKeys.Append("] AS nvarchar(120)), '') + '$' +");
             }
 
             sbKeys.Remove(sbKeys.Length - 1, 1);
-            // MariaDB form: '+' adds numbers there, so the key is joined with CONCAT.
+            // MariaDB form: '+' adds numbers there, so the key is joined with CONCAT; a bit
+            // column is joined as its number.
             if (DBConType == DatabaseType.Odbc)
             {
-                sbKeys = new StringBuilder("CONCAT([" + string.Join("], '$', [", arrKeyFields) + "], '$')");
+                sbKeys = new StringBuilder("CONCAT(" + string.Join(", '$', ", arrKeyFields.Select(f => "COALESCE([" + f + "]" + (dictFields[f].DBTypeEnum == FieldDatabaseType.bit ? " + 0" : "") + ", '')")) + ", '$')");
             }
 
             Dictionary<string, DatabaseObject> itemsForInsert = new Dictionary<string, DatabaseObject>(StringComparer.InvariantCultureIgnoreCase);
@@ -1975,13 +1978,14 @@ namespace Landevo.Platform
                 StringBuilder sbMatchValue = new StringBuilder();
                 for (int i = 0; i < nKeys; ++i)
                 {
-                    object inValueField = kv[arrKeyFields[i]];
+                    object inValueField = dictFields[arrKeyFields[i]].GetDBValue(userLoggedIn, kv[arrKeyFields[i]]);
                     if (inValueField != null)
                     {
                         sbMatchValue.Append(inValueField.ToString());
                     }
-                    // The key is built with the same separator as the SQL side. Example: A = "x",
-                    // B = "y" gives "x$y$". A null value adds only the '$'.
+                    // The key is built from the values as they are stored, with the same separator
+                    // as the SQL side. Example: A = "x", B = "y" gives "x$y$". A null value adds
+                    // only the '$'.
                     sbMatchValue.Append('$');
                 }
                 

@@ -60,6 +60,8 @@ namespace Landevo.Tests.Platform004Web
 			var def = new { ObjType = "ObjectDef", Name = obj };
 			Ok(Post("objectdef", "Update", sid, new { ObjType = "ObjectDef", Name = obj, Label = "Definition" }));
 			Assert.Equal("Definition", (string)Ok(Get("api/objectdef?sid=" + Q(sid) + "&name=" + obj))["Label"]);
+			// The update upserts the object's two default permissions by key, adding none.
+			Assert.Equal(2L, Convert.ToInt64(Scalar("Select count(*) From Permission Where Name = '" + obj + "'")));
 			Ok(Post("objectdef", "Delete", sid, def));
 			Assert.Equal("NoSuchObject", (string)Get("api/objectdef?sid=" + Q(sid) + "&name=" + obj)["Code"]);
 			Assert.Contains(Ok(Get("api/objectdef?sid=" + Q(sid) + "&deleted=deleted")), o => (string)o["Name"] == obj);
