@@ -71,19 +71,25 @@ namespace Landevo.Platform
 			if (!error.Success)
 			{
 				Logger.LogToDB(command, user, "Importer-File Input", error.DebugMessage);
+				Data.ReleaseConnection(command.Connection);
 				return error;
 			}
 
 			importLog.InputFile = attachFile;
 			error = Data.Upsert(command, user, importLog);
 			if (!error.Success)
+			{
+				Data.ReleaseConnection(command.Connection);
 				return error;
+			}
 			importLog = error.Data;
 			command.Connection.Commit();
+			Data.ReleaseConnection(command.Connection);
 			Error result = error;
 
-			// Uses a fresh non-transaction command because the first one was committed; each row
-			// then saves independently, so a failure leaves earlier rows in place.
+			// Uses a fresh non-transaction command because the first one was committed and
+			// released; each row then saves independently, so a failure leaves earlier rows in
+			// place. The fresh command is released when the task ends.
 			System.Threading.Tasks.Task<Error>.Factory.StartNew(() =>
 			{
 				try
@@ -193,6 +199,10 @@ namespace Landevo.Platform
 				{
 					Logger.LogToDB(command, user, "Importer-Log", e.Message + "\n" + e.StackTrace);
 					return new Error(e);
+				}
+				finally
+				{
+					Data.ReleaseConnection(command.Connection);
 				}
 			});
 
