@@ -1300,7 +1300,6 @@ namespace landevo.sforce.webapp.code.WebServices.Public.FTPAttachments.v20
                 result.FailedParts = failedFileParts;
             }
 
-            AmazonMultiPartInfo objAmazonMult = AmazonMultiPartInfo.GetCurrentAmazonUploadStatus(uploadFailRequest.UploadId);
             return result;
         }
 
