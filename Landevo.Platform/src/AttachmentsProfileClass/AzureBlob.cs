@@ -65,7 +65,7 @@ namespace Landevo.Platform.AttachmentsProfileClass
                 s.HttpHeaders = new List<NameValuePair>();
                 s.HttpHeaders.Add(new NameValuePair("x-ms-date", r.TimeStamp));
                 s.HttpHeaders.Add(new NameValuePair("x-ms-version", r.APIVersion));
-                s.HttpUrl = "https://" + settings.Username + ".blob.core.windows.net/";
+                s.HttpUrl = String.IsNullOrWhiteSpace(settings.Server) ? "https://" + settings.Username + ".blob.core.windows.net/" : settings.Server.Replace("{!account-name}", settings.Username);
                 s.HttpUrl += s.Bucket + "/" + f;
                 s.HttpMethod = "DELETE";
                 // This is a service SAS string-to-sign for the signed version. The fields are, in
@@ -187,7 +187,7 @@ namespace Landevo.Platform.AttachmentsProfileClass
                 XmlElement elemCorsRule = doc.CreateElement("CorsRule"); //element creation  
                 elemCors.AppendChild(elemCorsRule);
                 XmlElement elemAllowedOrigins = (XmlElement)elemCorsRule.AppendChild(doc.CreateElement("AllowedOrigins")); //element creation  
-                elemAllowedOrigins.InnerText = "http://localhost"; //element text  
+                elemAllowedOrigins.InnerText = "http://localhost," + new Uri(SystemVars.ApplicationBaseUrl).GetLeftPart(UriPartial.Authority); //element text  
                 XmlElement elemAllowedMethods = (XmlElement)elemCorsRule.AppendChild(doc.CreateElement("AllowedMethods")); //element creation  
                 elemAllowedMethods.InnerText = "GET,PUT,POST,DELETE"; //element text  
                 XmlElement elemMaxAgeInSeconds = (XmlElement)elemCorsRule.AppendChild(doc.CreateElement("MaxAgeInSeconds")); //element creation  

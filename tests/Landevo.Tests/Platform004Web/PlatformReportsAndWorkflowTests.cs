@@ -222,7 +222,8 @@ namespace Landevo.Tests.Platform004Web
 
 		// Storage settings are saved and read back; GetSignature signs for the local s3rver (its
 		// signed delete is run), for Azurite (the test upload first sets CORS there, then its
-		// signed upload is run) and for an AttachmentsExpert service (HMAC-SHA512).
+		// signed upload is run; an attachment's delete is signed for it) and for an
+		// AttachmentsExpert service (HMAC-SHA512).
 		[Fact]
 		public void SettingsAndGetSignatureSignForS3AzureAndAttachmentsExpert()
 		{
@@ -244,6 +245,19 @@ namespace Landevo.Tests.Platform004Web
 			JObject upload = Signature(sid, new { Action = "testupload", ProfileName = azure, StorageType = "AzureBlob", File = "test" + s_tag + ".txt" });
 			Assert.True((bool)upload["Success"], upload.ToString());
 			Assert.Equal(HttpStatusCode.Created, Run(upload, "text/plain;charset=UTF-8", (string)upload["HttpBody"]));
+			// The CORS rule that the test upload set lets a browser on the platform's own origin upload.
+			var preflight = new HttpRequestMessage(HttpMethod.Options, ((string)upload["HttpUrl"]).Split('?')[0]);
+			preflight.Headers.Add("Origin", new Uri(PlatformSite.Url).GetLeftPart(UriPartial.Authority));
+			preflight.Headers.Add("Access-Control-Request-Method", "PUT");
+			Assert.Equal(HttpStatusCode.OK, new HttpClient().SendAsync(preflight).Result.StatusCode);
+			// Deleting an attachment on the profile signs the delete for the configured server (Azurite
+			// checks no SAS older than 2015-04-05, so the link is not run).
+			SaveStorage(sid, new { Name = "azureblob", Type = "AzureBlob", BaseFolder = "landevo", Username = "devstoreaccount1", Server = "http://{!account-name}.blob.localhost:10000/",
+				Password = "Eby8vdM02xNOcqFlqUwJPLlmEtlCDXJ1OUzFT50uSRZ6IFsuFq2UVErCz4I6tq/K1SZFPTOtr/KBHBeksoGMGw==" });
+			string attachment = (string)Ok(Post("data", "Create", sid, new { ObjType = "Attachment", Name = "test" + s_tag + ".txt", File = "test" + s_tag + ".txt", StorageProfile = "Azureblob", Status = "Completed" }))["Id"];
+			Ok(Post("data", "Create", sid, new { ObjType = "AttachmentVersion", Name = "test" + s_tag + ".txt", Attachment = new { ObjType = "Attachment", Id = attachment }, File = "test" + s_tag + ".txt", Version = 1, Status = "Completed" }));
+			JObject deleted = JObject.Parse(Web.Body(Web.Send(HttpMethod.Post, "api/attachments/DeleteAttachment", sid, new StringContent(new JObject { ["strOptions"] = new JObject { ["Id"] = attachment, ["DeleteFromStorage"] = true }.ToString() }.ToString(), Encoding.UTF8, "application/json"))));
+			Assert.StartsWith("http://devstoreaccount1.blob.localhost:10000/landevo/test" + s_tag + ".txt?", (string)Ok(deleted)["Signatures"].Single()["HttpUrl"]);
 			// A CORS step that Azurite refuses (a wrong key), or that finds no server, fails the test upload with that error.
 			SaveStorage(sid, new { Name = azure + "k", Type = "AzureBlob", BaseFolder = "landevo", Username = "devstoreaccount1", Server = "http://{!account-name}.blob.localhost:10000/", Password = Convert.ToBase64String(new byte[64]) });
 			SaveStorage(sid, new { Name = azure + "p", Type = "AzureBlob", BaseFolder = "landevo", Username = "devstoreaccount1", Server = "http://{!account-name}.blob.localhost:1/", Password = Convert.ToBase64String(new byte[64]) });
