@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Globalization;
 using System.Linq;
 using System.Text;
 using System.Xml;
@@ -275,7 +276,7 @@ namespace Landevo.Database
                     strValue = ((DateTimeOffset)objValue).ToString("yyyy-MM-dd HH:mm:ss.fffffff K");
                     break;
                 default:
-                    strValue = objValue.ToString();
+                    strValue = Convert.ToString(objValue, CultureInfo.InvariantCulture);
                     break;
             }
             strValue = GetStringValueWithoutQualifier(strValue, typeValue);
@@ -437,7 +438,7 @@ namespace Landevo.Database
 
         public string GetStringValue(decimal dValue)
         {
-            string strValue = dValue.ToString();
+            string strValue = dValue.ToString(CultureInfo.InvariantCulture);
             return GetStringValue(strValue, typeof(decimal));
         }
 

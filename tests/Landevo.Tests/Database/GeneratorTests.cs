@@ -1,3 +1,4 @@
+using System.Globalization;
 using Landevo.Database;
 using Xunit;
 
@@ -14,9 +15,26 @@ namespace Landevo.Tests
             gen.AddTable("Customer");
             gen.AddWhereCriteria(new Criteria("OrgID", Operator.Equals, gen.GetStringValue("00D1")));
             gen.AddOrderByField("Name");
+            // Decimal and double values keep the invariant "." whatever the thread's culture.
+            CultureInfo culture = CultureInfo.CurrentCulture;
+            string total;
+            CultureInfo.CurrentCulture = new CultureInfo("de-DE");
+            try
+            {
+                gen.AddField(1.5m, "Price", false);
+                gen.AddField(0.25, "Rate", false);
+                total = gen.GetStringValue(2.75m);
+            }
+            finally
+            {
+                CultureInfo.CurrentCulture = culture;
+            }
             string sql = gen.GenerateSelectQuery();
             Assert.Contains("[Customer]", sql);
             Assert.Contains("N'00D1'", sql);
+            Assert.Contains("1.5", sql);
+            Assert.Contains("0.25", sql);
+            Assert.Equal("2.75", total);
             Assert.Contains("Order By", sql, System.StringComparison.OrdinalIgnoreCase);
         }
     
