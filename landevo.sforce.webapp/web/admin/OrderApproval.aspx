@@ -5,7 +5,7 @@
 <asp:HiddenField ID="hdnCustomerID" runat="server" />
 <asp:ObjectDataSource ID="Order" runat="server" TypeName="landevo.sforce.webapp.code.Business" SelectMethod="GetOrderByID"><SelectParameters><asp:ControlParameter Name="strID" ControlID="hdnOrderID" PropertyName="Value" Type="String" /></SelectParameters></asp:ObjectDataSource>
 <asp:HiddenField ID="hdnProductCode" runat="server" />
-<table id="Table1" runat="server"><tr><td></td></tr></table>
+<table id="Table1" runat="server"><tr><td>
 <asp:Label ID="lblOrderNumber" runat="server" />
 <asp:Label ID="lblOrderDate" runat="server" />
 <asp:Label ID="lblSubscriptionType" runat="server" />
@@ -32,5 +32,6 @@
 <asp:RequiredFieldValidator ID="RequiredFieldValidatorComment" runat="server" ControlToValidate="txtComment" ErrorMessage="Comment is required." Enabled="false" />
 <lw:ImageButton ID="btnSave" runat="server" OnClick="btnSubmit_Click" Text="Approve" />
 <lw:ImageButton ID="btnReject" runat="server" Text="Reject" OnClick="btnSubmit_Click" />
+</td></tr></table>
 <asp:Label ID="lbError" runat="server" />
 </asp:Content>
